@@ -1,0 +1,32 @@
+using UnityEngine;
+using RaldeRa.Common;
+using RaldeRa.ArmelloEngine;
+using RaldeRa.ArmelloEngine.Kings;
+using RaldeRa.ArmelloEngine.NetworkGameEvents;
+using RaldeRa.ArmelloEngine.Player.Message;
+using RaldeRa.ArmelloEngine.Player.Minor;
+using RaldeRa.Platform;
+using RaldeRa.Serialization;
+using RaldeRa.UnityCommon;
+using Color = RaldeRa.Common.Color;
+
+
+namespace RaldeRa.ArmelloUnity {
+    /// <summary>
+    /// Play-card input is on only while this state has focus, and goes off again when another state
+    /// takes focus.
+    /// </summary>
+    public class HeroShelfGameState : GameState {
+        public override void Focus() {
+            base.Focus();
+
+            PlayerInput.Instance.SetPlayCardInputEnabled(true);
+        }
+
+        public override void OutFocus() {
+            base.OutFocus();
+            
+            PlayerInput.Instance.SetPlayCardInputEnabled(false);
+        }
+    }
+}
