@@ -17,7 +17,8 @@ public enum LogTag
     None, // Always disabled
     Unity, Animation, AI, Board, Turn, ResourceLoad, Player, Encounter, Movement, Dice, Combat, Game, Spell, Item,
     KingsDec, Network, PreGameNetwork, Peril, TurnManager, Tutorial, Shader, Clipboard, Explore, AssetBundles,
-    TileEncounter, LevelGeneration, GameplayVisualization, Gameplay, Curse, GooglePlayServices
+    TileEncounter, LevelGeneration, GameplayVisualization, Gameplay, Curse, GooglePlayServices,
+    UI, Deck, Timer, Card, StateMachine, Analytics, Material, MapMaking
 }
 
 /// <summary>

@@ -336,7 +336,7 @@ namespace RaldeRa.ArmelloEngine
 			// Only an uncorrupted hero other than this Bane earns 1 Prestige for the kill.
 			if (killer != null && killer != this && killer is Hero && !killer.Corrupted.IsActive)
 			{
-				killer.CreatureStats.ChangeStatRelative(CreatureStatsType.Prestige, 1, reason: CreatureResourceChangeSource.KillingBane);
+				killer.CreatureStats.ChangeStatRelative(CreatureStatsType.Prestige, 1, resourceChangeSource: CreatureResourceChangeSource.KillingBane);
 			}
 			base.BeginDeath(onComplete);
 		}

@@ -369,7 +369,7 @@ namespace RaldeRa.ArmelloEngine
 			}
 		}
 
-		public CreatureStatsChange ChangeStatRelative(CreatureStatsType statsType, int value, CreatureHealthChangeSource healthChangeSource, CreatureResourceChangeSource resourceChangeSource,
+		public CreatureStatsChange ChangeStatRelative(CreatureStatsType statsType, int value, CreatureHealthChangeSource healthChangeSource = CreatureHealthChangeSource.None, CreatureResourceChangeSource resourceChangeSource = CreatureResourceChangeSource.None,
 			CreatureStats effecterStats = null, Card card = null, bool triggerDeath = true)
 		{
 			// A missing stat reads as 0, so the first change to a stat starts from 0.
@@ -511,7 +511,7 @@ namespace RaldeRa.ArmelloEngine
 					ChangeStatRelative(CreatureStatsType.ActionPoints, changeAmount, CreatureHealthChangeSource.None, CreatureResourceChangeSource.ActionPointRefill);
 				} else if(changeAmount > 0) {
 					ITurnTaker turnTaker = Creature.GetTurnTaker();
-					if(turnTaker == null || turnTaker.TurnState == ITurnTaker.State.Inactive)
+					if(turnTaker == null || turnTaker.TurnState == TurnState.Waiting)
 						ChangeStatRelative(CreatureStatsType.ActionPoints, changeAmount, CreatureHealthChangeSource.None, CreatureResourceChangeSource.ActionPointRefill);
 				}
 			} else if (statType == CreatureStatsType.ActionPoints) {

@@ -42,6 +42,7 @@ namespace RaldeRa.ArmelloEngine
 
         [JsonProperty] private List<InstanceId> _serializedExcludedCardInstanceIds;
         private List<Card> _excludedCards = new List<Card>(); // Card I've discarded that are excluded from the deck.
+        public List<Card> ExcludedList { get { return _excludedCards; } }
 
         [JsonProperty] private List<InstanceId> _serializedDiscardPileInstanceIds;
         private List<Card> _discardPile = new List<Card>(); // Discard Pile of this deck

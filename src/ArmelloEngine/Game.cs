@@ -1,13 +1,8 @@
 using System;
 using System.Collections.Generic;
-using RaldeRa.ArmelloEngine.Map;
-using RaldeRa.ArmelloEngine.Cards;
-using RaldeRa.ArmelloEngine.Quests;
 using System.Linq;
 using RaldeRa.Serialization;
 using RaldeRa.Common;
-using RaldeRa.ArmelloEngine.Skills;
-using RaldeRa.ArmelloEngine.Gameplay;
 using System.IO;
 using System.Xml.Serialization;
 using Newtonsoft.Json;
@@ -55,7 +50,7 @@ namespace RaldeRa.ArmelloEngine
         Game(GameMode gameMode)
             : this()
         {
-            State = GameState.PreGame;
+            State = GameState.Created;
             LoadState = GameLoadState.Fresh;
             this.GameMode = gameMode;
 
@@ -566,8 +561,8 @@ namespace RaldeRa.ArmelloEngine
                     {
                         if(deckSetup.PlayerId == player.Info.Id && deckSetup.CardAssetInfo != null)
                         {
-                            Deck deck = DeckManager.GetDeck((CardData.CardType)deckSetup.CardAssetInfo.AssetType);
-                            Card card = deck.GetExcludedCardByAssetId(deckSetup.CardAssetInfo.AssetId);
+                            Deck deck = DeckManager.GetDeck(deckSetup.CardAssetInfo.AssetType);
+                            Card card = deck.PeekCard(deckSetup.CardAssetInfo.AssetId, CardLocation.Excluded);
                             AddCardTransaction.AddCardUsingTransaction(card, deck.ExcludedList, player.Inventory.GetList(card.CardType), null, true, null, true);
                         }
                     }

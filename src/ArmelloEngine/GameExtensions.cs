@@ -1,4 +1,3 @@
-using RaldeRa.Common.Interfaces;
 
 namespace RaldeRa.ArmelloEngine
 {

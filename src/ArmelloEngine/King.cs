@@ -159,7 +159,7 @@ namespace RaldeRa.ArmelloEngine
 				CreatureStats.ChangeStatRelative(CreatureStatsType.Health, -CreatureStats.Health, CreatureHealthChangeSource.EnvironmentEffect, CreatureResourceChangeSource.None); 
 			});
 			
-			Message<Message.Banish, SimpleTransaction>.Send(transaction, LogTag.AI);
+			IMessage<Message.Banish, SimpleTransaction>.Send(transaction, LogTag.AI);
 			
 			Log.Trace(LogTag.AI, "Banishing king");
 		}
@@ -172,7 +172,7 @@ namespace RaldeRa.ArmelloEngine
 			if (!hero.Bounty.IsActive && !hero.StatusEffectList.DoesGrantBountyImmunity())
 			{
 				hero.Bounty.IsActive = true;
-				Message<Message.ApplyBounty, Hero>.Send(hero, LogTag.None);
+				IMessage<Message.ApplyBounty, Hero>.Send(hero, LogTag.None);
 			}
 
 			if (hero.Bounty.IsActive)
@@ -194,17 +194,17 @@ namespace RaldeRa.ArmelloEngine
 						CreatureHealthChangeSource.None, CreatureResourceChangeSource.Bounty);
 					killer.CreatureStats.ChangeStatRelative( CreatureStatsType.Gold, _bountyGold, 
 						CreatureHealthChangeSource.None, CreatureResourceChangeSource.Bounty);
-					Message<Message.ClaimBounty, Hero, Hero>.Send(bountyHero, killer as Hero, LogTag.None);
+					IMessage<Message.ClaimBounty, Hero, Hero>.Send(bountyHero, killer as Hero, LogTag.None);
 				}
 				else if (killer as KingsGuard != null)
 				{
 					// King's guard killed the hero with the active bounty
-					Message<Message.JusticeBounty, Hero>.Send(bountyHero, LogTag.None);
+					IMessage<Message.JusticeBounty, Hero>.Send(bountyHero, LogTag.None);
 				}
 				else
 				{
 					// Hero died but not due to killer... recall, falling, environmental (edge), or lava encounter (e.g. Pickaxe Miners)
-					Message<Message.ClearBounty, Hero>.Send(bountyHero, LogTag.None);
+					IMessage<Message.ClearBounty, Hero>.Send(bountyHero, LogTag.None);
 				}
 
 				// The bounty is cleared after the message is sent, so handlers still see it as
@@ -223,17 +223,17 @@ namespace RaldeRa.ArmelloEngine
 				// Hero killed a hero with an active bounty, so just clear it
 				if (killer as Hero != null)
 				{
-					Message<Message.ClearBounty, Hero>.Send(bountyHero, LogTag.None);
+					IMessage<Message.ClearBounty, Hero>.Send(bountyHero, LogTag.None);
 				}
 				else if (killer as KingsGuard != null)
 				{
 					// King's guard killed the hero with the active bounty
-					Message<Message.JusticeBounty, Hero>.Send(bountyHero, LogTag.None);
+					IMessage<Message.JusticeBounty, Hero>.Send(bountyHero, LogTag.None);
 				}
 				else
 				{
 					// Hero died but not due to killer... recall, falling, environmental (edge), or lava encounter (e.g. Pickaxe Miners)
-					Message<Message.ClearBounty, Hero>.Send(bountyHero, LogTag.None);
+					IMessage<Message.ClearBounty, Hero>.Send(bountyHero, LogTag.None);
 				}
 
 				bountyHero.Bounty.IsActive = false;
@@ -257,7 +257,7 @@ namespace RaldeRa.ArmelloEngine
 		{
 			CreatureStats.ResetActionPoints();
 
-			Message<Message.EndTurn, SimpleTransaction>.Send(completeEndTurnTransaction, LogTag.AI);
+			IMessage<Message.EndTurn, SimpleTransaction>.Send(completeEndTurnTransaction, LogTag.AI);
 		}
 
 		public override void PrepareToTakeAction(Action onComplete)
@@ -298,7 +298,7 @@ namespace RaldeRa.ArmelloEngine
 					PrepareToEndTurn();
 			});
 
-			Message<Message.CompleteDeclaring, SimpleTransaction>.Send(transaction, LogTag.None);
+			IMessage<Message.CompleteDeclaring, SimpleTransaction>.Send(transaction, LogTag.None);
 
 			// If no handler accepted the message, the transaction is completed here so the turn
 			// does not stall.

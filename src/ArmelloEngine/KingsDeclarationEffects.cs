@@ -651,7 +651,7 @@ namespace RaldeRa.ArmelloEngine
       if (Game.Instance.IsAuthority)
       {
         List<CardType> cardTypes = new List<CardType>() { CardType.Trickery };
-        Game.Instance.King.PlayCardsFromDecks(cardTypes, 4, transaction);
+        Game.Instance.King.PlayCardsFromDecks(cardTypes, 4, transaction, false);
       }
     }
 
@@ -677,8 +677,8 @@ namespace RaldeRa.ArmelloEngine
         List<GameDatabaseAssetId> perilCardsToPlay = new List<GameDatabaseAssetId>(kingsDec.CardIds);
 
         // The count passed is the number of tiles of that type, so one peril card can be placed on
-        // each matching tile, and tiles that already hold a peril are allowed.
-        Game.Instance.King.PlaySpecificCards(perilCardsToPlay, TileManager.TileCountMatchingTileFlags(tileType), transaction, allowExistingPerils: true, tileTypeFlags: tileType);
+        // each matching tile that has no peril yet.
+        Game.Instance.King.PlaySpecificCards(perilCardsToPlay, TileManager.TileCountMatchingTileFlags(tileType), transaction, false, tileTypeFlags: tileType);
       }
     }
 
@@ -869,14 +869,14 @@ namespace RaldeRa.ArmelloEngine
       {
         List<GameDatabaseAssetId> perilCardsToPlay = new List<GameDatabaseAssetId>(kingsDec.CardIds);
 
-        Game.Instance.King.PlaySpecificCards(perilCardsToPlay, 4, transaction);
+        Game.Instance.King.PlaySpecificCards(perilCardsToPlay, 4, transaction, false);
       }
     }
 
     private void RoyalChallengeBegin(KingsDeclarationInfo kingsDec, SimpleTransaction transaction)
     {
       Player prestigeLeader = Game.Instance.PrestigeLeader;
-      Game.Instance.King.RequestApplyBounty(prestigeLeader.Hero, isChallengeBounty: true);
+      Game.Instance.King.RequestApplyBounty(prestigeLeader.Hero, isChallenge: true);
     }
 
     private void RoyalChallengeEnd(KingsDeclarationInfo kingsDec)
@@ -909,8 +909,7 @@ namespace RaldeRa.ArmelloEngine
       if (Game.Instance.IsAuthority)
       {
         List<GameDatabaseAssetId> cardsToPlayToPalace = new List<GameDatabaseAssetId>(kingsDec.CardIds);
-        Game.Instance.King.PlaySpecificCardsToPalace(cardsToPlay: cardsToPlayToPalace, transaction: transaction,
-                                                    requestedSpawnsFromDeck: true, normalizeCardsForArtAssets: true);
+        Game.Instance.King.PlaySpecificCardsToPalace(cardsToPlayToPalace, transaction, false, false);
       }
     }
 
@@ -973,7 +972,7 @@ namespace RaldeRa.ArmelloEngine
     {
       // A bane added outside the night phase gets no stealth; the handler for the night phase
       // start covers every creature when the next night begins.
-      if (npc is Bane && Game.Instance.TurnManager.CurrentPhase == TurnPhase.Night)
+      if (npc is Bane && Game.Instance.TurnManager.CurrentPhase == PhaseType.Night)
         npc.AddStatusEffect(Game.Instance.KingsDecManager.ChosenDeclaration.StatusEffectConfig);
     }
     

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Newtonsoft.Json;
+using RaldeRa.Common;
 
 namespace RaldeRa.ArmelloEngine
 {
@@ -20,7 +21,7 @@ namespace RaldeRa.ArmelloEngine
 
         protected NPC() { }
 
-        protected NPC(CreatureConfig creatureConfig, InstanceId instanceId, StatsConfig statsConfig, Pos startPos, bool shouldLoseAllAPOnPalaceTiles, PhaseType[] activePhases) : base(creatureConfig, instanceId, statsConfig, startPos)
+        protected NPC(CreatureConfig creatureConfig, InstanceId instanceId, StatsConfig statsConfig, Pos startPos, bool initializeStats, PhaseType[] activePhases) : base(creatureConfig, instanceId, statsConfig, startPos, initializeStats)
         {
             // The phases are copied so later adds or removes, such as for night maneuvers, do not
             // change the caller's array.

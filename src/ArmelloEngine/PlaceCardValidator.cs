@@ -41,12 +41,12 @@ namespace RaldeRa.ArmelloEngine
 			/// Default checks come first, the clan grounds check is then put in front of them, and
 			/// the optional stealth check always runs last.
 			/// </summary>
-			public PlaceCardValidator Build(bool shouldCheckStealthedCreatures = false)
+			public PlaceCardValidator Build(bool shouldCheckStealthedCreatures = false, bool playerControlCheck = true)
 			{
 				List<ValidationDelegate> validationDelegates = new List<ValidationDelegate>();
 				List<ValidationCode> validationReturnCodes = new List<ValidationCode>();
 
-				GetDefaultValidations(validationDelegates, validationReturnCodes);
+				GetDefaultValidations(validationDelegates, validationReturnCodes, playerControlCheck);
 
 				GetCustomValidations(validationDelegates, validationReturnCodes);
 
@@ -86,13 +86,22 @@ namespace RaldeRa.ArmelloEngine
 				validationReturnCodes.Add(ValidationCode.TileAlreadyHasPeril);
 			}
 
-			private static void GetDefaultValidations(List<ValidationDelegate> validationDelegates, List<ValidationCode> validationReturnCodes)
+			/// <summary>
+			/// The cost and range checks concern the player who controls the card; the King's plays
+			/// skip them with playerControlCheck false.
+			/// </summary>
+			private static void GetDefaultValidations(List<ValidationDelegate> validationDelegates, List<ValidationCode> validationReturnCodes, bool playerControlCheck)
 			{
 				validationDelegates.Add(ValidationDelegates.IsInBounds);
 				validationReturnCodes.Add(ValidationCode.OutOfBounds);
 				
 				validationDelegates.Add(ValidationDelegates.NoCombatOnTile);
 				validationReturnCodes.Add(ValidationCode.TileInCombat);
+
+				if (!playerControlCheck)
+				{
+					return;
+				}
 
 				// Wrapped because CanAffordCard takes only the context, not the position.
 				validationDelegates.Add((i, pb) => ValidationDelegates.CanAffordCard(pb));

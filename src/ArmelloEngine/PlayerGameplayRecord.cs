@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using RaldeRa.Common;
-using RaldeRa.DocumentGeneration;
 using RaldeRa.Serialization;
 using Newtonsoft.Json;
 using UnityOS;
@@ -901,7 +900,7 @@ namespace RaldeRa.ArmelloEngine
         private void OnStealthChanged(Creature creature)
         {
             // Counts each loss of stealth during the night phase.
-            if (creature == _player.Creature && Game.Instance.TurnManager.CurrentPhase == TurnPhase.Night && !creature.Stealth.IsActive)
+            if (creature == _player.Creature && Game.Instance.TurnManager.CurrentPhase == PhaseType.Night && !creature.Stealth.IsActive)
             {
                 NumberOfStealthRevealsAtNight++;
             }

@@ -21,6 +21,7 @@ public class PrologueConfig : EngineData
     public string AssetIdString = string.Empty;
     
     public ProloguePlayerSetup[] PlayerSetups;
+    public ProloguePlayerDeckSetup[] PlayerDeckSetups;
     
     public PrologueAct PrologueAct;
     

@@ -4,6 +4,7 @@ using Newtonsoft.Json;
 using UnityEngine;
 
 using RaldeRa.Common;
+using RaldeRa.Serialization;
 
 namespace RaldeRa.ArmelloEngine
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Comparers;
 using InControl;
 using RaldeRa.ArmelloEngine;
 using RaldeRa.UnityCommon;

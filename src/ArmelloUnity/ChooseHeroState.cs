@@ -6,7 +6,6 @@ using RaldeRa.ArmelloEngine;
 using RaldeRa.UnityCommon;
 using RaldeRa.Common;
 using RaldeRa.Serialization;
-using RaldeRa.ArmelloEngine.Message;
 
 namespace RaldeRa.ArmelloUnity
 {

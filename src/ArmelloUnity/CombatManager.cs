@@ -1021,7 +1021,7 @@
                 }
                 else if (combatResult.AttackingPlayerResult == CombatResult.Result.Lose || 
                     combatResult.AttackingPlayerResult == CombatResult.Result.Undecided ||
-                    (combatResult.AttackingPlayerResult == CombatResult.Result.Won && combatResult.Defender is King))
+                    (combatResult.AttackingPlayerResult == CombatResult.Result.Win && combatResult.Defender is King))
                 {
                     SimpleTransaction retreatTransaction = SimpleTransaction.Create();
 

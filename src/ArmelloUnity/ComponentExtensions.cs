@@ -16,5 +16,13 @@ namespace RaldeRa.ArmelloUnity
             var results = component.GetComponentsInChildren<T>(includeInactive);
             return results.Length > 0 ? results[0] : default(T);
         }
+
+        /// <summary>
+        /// Adds the component to the component's own GameObject.
+        /// </summary>
+        public static T AddComponent<T>(this Component component) where T : Component
+        {
+            return component.gameObject.AddComponent<T>();
+        }
     }
 }

@@ -1,6 +1,5 @@
 using System.Collections;
 using RaldeRa.ArmelloEngine;
-using RaldeRa.ArmelloEngine.SymbolResolver;
 using UnityEngine;
 using RaldeRa.UnityCommon;
  using Resolution = RaldeRa.ArmelloEngine.SymbolResolver.Resolution;

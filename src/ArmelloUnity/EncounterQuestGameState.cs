@@ -84,7 +84,7 @@ namespace RaldeRa.ArmelloUnity
 		void HandleQuestOptionSelected(Quest quest) {
 			// Test actions show their possible outcomes first and resolve only when that
 			// transaction completes; other actions resolve straight away.
-			if(quest.SelectedAction.Type == ActionType.Test) {
+			if(quest.SelectedAction.Type == QuestActionType.Test) {
 				SimpleTransaction transaction = SimpleTransaction.Create(() => {
 					DetermineQuestOutcome(quest);
 				});

@@ -839,7 +839,7 @@ namespace RaldeRa.ArmelloUnity
             TileController tileController = MonoBehaviourSingleton<MapController>.Instance.GetClosestTileControllerToWorldPos(groundPos);
 
             // Create source if inactive
-            if (Game.Instance.State != GameState.End)
+            if (Game.Instance.State != RaldeRa.ArmelloEngine.GameState.End)
             {
                 if (_tileAudioSource == null)
                 {

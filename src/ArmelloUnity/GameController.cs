@@ -6,7 +6,7 @@ using Newtonsoft.Json.Bson;
 using UnityEngine;
 using RaldeRa.ArmelloEngine;
 using RaldeRa.UnityCommon;
-using RaldeRa.UnityCommon.StringTable;
+using static RaldeRa.UnityCommon.StringTable;
 using RaldeRa.Common;
 
 namespace RaldeRa.ArmelloUnity
@@ -121,7 +121,7 @@ namespace RaldeRa.ArmelloUnity
         public void LoadSaveGame()
         {
             Log.Trace("GameController.LoadSaveGame");
-            byte[] saveGameData = RaldeRa.UnityCommon.SaveGame.Instance.LoadGameProgress(SaveGameCategory.SavedGameState, "SAVE_GAME_PROGRESS_UNITY");
+            byte[] saveGameData = RaldeRa.UnityCommon.SaveGame.Instance.LoadGameProgress(SaveGameCategory.SavedGameState, "SAVE_GAME_PROGRESS_UNITY", null);
             // A missing save is skipped quietly; the loaded object is discarded here, so any
             // effect comes from its deserialize hook.
             if(saveGameData != null)

@@ -3,7 +3,6 @@ using RaldeRa.ArmelloUnity;
 using RaldeRa.Common;
 using RaldeRa.UnityCommon;
 using RaldeRa.ArmelloEngine;
-using RaldeRa.Logging;
 using UnityEngine;
 
 namespace RaldeRa.ArmelloUnity
@@ -49,7 +48,7 @@ namespace RaldeRa.ArmelloUnity
             if (Game.Instance.IsAuthority)
             {
                 //start up game, and ready when game setup is complete
-                if (Game.Instance.State == GameState.Created)
+                if (Game.Instance.State == RaldeRa.ArmelloEngine.GameState.Created)
                 {
                     // Only the authority picks the seed; other clients wait for setup to complete
                     // rather than seeding their own game.
@@ -75,7 +74,7 @@ namespace RaldeRa.ArmelloUnity
 
         IEnumerator ReadyUpWhenGameSetupComplete()
         {
-            while (Game.Instance.State != GameState.SetupComplete)
+            while (Game.Instance.State != RaldeRa.ArmelloEngine.GameState.SetupComplete)
             {
                 yield return null;
             }

@@ -1,10 +1,7 @@
 using UnityEngine;
 using System;
 using RaldeRa.Common;
-using RaldeRa.ArmelloAnalytics;
 using RaldeRa.ArmelloEngine;
-using RaldeRa.ArmelloEngine.NetworkGameEvents;
-using RaldeRa.Platform;
 using RaldeRa.Serialization;
 using RaldeRa.UnityCommon;
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 using RaldeRa.ArmelloEngine;
 using RaldeRa.Common;
-using RaldeRa.Armello;
 using RaldeRa.UnityCommon;
 using Player = RaldeRa.ArmelloEngine.Player;
 using Object = UnityEngine.Object;

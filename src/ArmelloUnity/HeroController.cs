@@ -1,7 +1,6 @@
 using RaldeRa.Common;
 using RaldeRa.UnityCommon;
 using RaldeRa.ArmelloEngine;
-using RaldeRa.ArmelloEngine.Network;
 using RaldeRa.Serialization;
 using UnityEngine;
 

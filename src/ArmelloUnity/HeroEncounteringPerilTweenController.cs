@@ -8,7 +8,6 @@ namespace RaldeRa.ArmelloUnity
     using RaldeRa.ArmelloEngine;
     using RaldeRa.Common;
     using RaldeRa.UnityCommon;
-    using RaldeRa.TransactionQueues;
 
     /// <summary>
     /// Status-panel item showing one sprite per symbol of the active peril; each sprite is hidden

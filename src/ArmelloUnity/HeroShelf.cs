@@ -4,7 +4,6 @@ using RaldeRa.ArmelloUnity;
 using RaldeRa.Common;
 using RaldeRa.ArmelloEngine;
 using RaldeRa.UnityCommon;
-using RaldeRa.Logging;
 using com.ootii.Messages;
 
 namespace RaldeRa.ArmelloUnity

@@ -1,14 +1,8 @@
 using UnityEngine;
 using RaldeRa.Common;
 using RaldeRa.ArmelloEngine;
-using RaldeRa.ArmelloEngine.Kings;
-using RaldeRa.ArmelloEngine.NetworkGameEvents;
-using RaldeRa.ArmelloEngine.Player.Message;
-using RaldeRa.ArmelloEngine.Player.Minor;
-using RaldeRa.Platform;
 using RaldeRa.Serialization;
 using RaldeRa.UnityCommon;
-using Color = RaldeRa.Common.Color;
 
 
 namespace RaldeRa.ArmelloUnity {

@@ -1,7 +1,7 @@
 using UnityEngine;
 using RaldeRa.Common;
 using RaldeRa.ArmelloEngine;
-using RaldeRa.ArmelloEngine.Combat.Message;
+using static RaldeRa.ArmelloEngine.Combat.Message;
 using RaldeRa.UnityCommon;
 
 namespace RaldeRa.ArmelloUnity {

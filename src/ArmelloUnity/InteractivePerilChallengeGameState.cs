@@ -1,13 +1,9 @@
-using RaldeRa.ArmelloEngine.Player;
 using UnityEngine;
 using RaldeRa.Common;
 using RaldeRa.ArmelloEngine;
-using RaldeRa.ArmelloEngine.NetworkGameEvents;
-using RaldeRa.ArmelloEngine.Player.Message;
-using RaldeRa.Platform;
+using static RaldeRa.ArmelloEngine.Player.Message;
 using RaldeRa.Serialization;
 using RaldeRa.UnityCommon;
-using Color = RaldeRa.Common.Color;
 using PerilChallenge = RaldeRa.ArmelloEngine.PerilChallenge;
 
 namespace RaldeRa.ArmelloUnity {

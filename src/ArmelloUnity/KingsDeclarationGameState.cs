@@ -3,14 +3,10 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using RaldeRa.Common;
-using RaldeRa.ArmelloAnalytics;
 using RaldeRa.ArmelloEngine;
-using RaldeRa.ArmelloEngine.Kings;
-using RaldeRa.ArmelloEngine.NetworkGameEvents;
-using RaldeRa.Platform;
+using static RaldeRa.ArmelloEngine.NetworkGameEvents;
 using RaldeRa.Serialization;
 using RaldeRa.UnityCommon;
-using Color = RaldeRa.Common.Color;
 
 namespace RaldeRa.ArmelloUnity {
     /// <summary>

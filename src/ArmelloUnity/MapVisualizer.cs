@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using RaldeRa.ArmelloEngine;
-using RaldeRa.ArmelloEngine.GameStates;
 using RaldeRa.ArmelloUnity;
 using RaldeRa.UnityCommon;
 using UnityEngine;

@@ -439,7 +439,7 @@ public string CreateGameStatsString() {
 
    if(Game.Instance != null) {
       statsString.AppendFormat("Game State: {0}\n", Game.Instance.State);
-      statsString.AppendFormat("Game Loaded State: {0}\n", Game.Instance.LoadState == GameLoadState.FRESH ? "FRESH" : "LOADED FROM SAVE");
+      statsString.AppendFormat("Game Loaded State: {0}\n", Game.Instance.LoadState == GameLoadState.Fresh ? "FRESH" : "LOADED FROM SAVE");
 
       statsString.AppendFormat("Player List ({0}):\n", Game.Instance.Players.Count);
       foreach(Player player in Game.Instance.Players) {

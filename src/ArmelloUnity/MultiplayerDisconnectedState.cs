@@ -1,5 +1,4 @@
 using RaldeRa.UnityCommon;
-using RaldeRa.UnityCommon.StringTable;
 
 namespace RaldeRa.ArmelloUnity
 {

@@ -67,7 +67,7 @@ namespace RaldeRa.ArmelloUnity {
       info.DiceInstanceId = (InstanceId)formatter.Deserialize(stream);
       info.ExplodeDie = (bool)formatter.Deserialize(stream);
       info.InitialPosition = ((float[])formatter.Deserialize(stream)).FromArray();
-      info.InitialRotation = ((float[])formatter.Deserialize(stream)).FromArray();
+      info.InitialRotation = ((float[])formatter.Deserialize(stream)).QuaternionFromArray();
       info.Force = ((float[])formatter.Deserialize(stream)).FromArray();
       info.Torque = ((float[])formatter.Deserialize(stream)).FromArray();
       stream.Close();

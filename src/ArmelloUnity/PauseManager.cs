@@ -1,7 +1,6 @@
 using UnityEngine;
 using RaldeRa.UnityCommon;
 using RaldeRa.Common;
-using RaldeRa.Armello;
 using RaldeRa.ArmelloEngine;
 
 namespace RaldeRa.ArmelloUnity

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Config;
 using RaldeRa.Common;
 using RaldeRa.ArmelloEngine;
 using RaldeRa.UnityCommon;

@@ -2,7 +2,6 @@ using UnityEngine;
 using RaldeRa.ArmelloEngine;
 using RaldeRa.Common;
 using RaldeRa.UnityCommon;
-using Config;
 
 namespace RaldeRa.ArmelloUnity
 {

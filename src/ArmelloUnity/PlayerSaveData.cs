@@ -328,7 +328,7 @@ namespace RaldeRa.ArmelloUnity
         private void OnStartRound(SimpleTransaction transaction)
         {
             // No save once the game has ended, since OnGameEnd clears the resumable save.
-            if (RaldeRa.ArmelloEngine.Game.Instance.State == GameState.End) return;
+            if (RaldeRa.ArmelloEngine.Game.Instance.State == RaldeRa.ArmelloEngine.GameState.End) return;
             
             // Only single-player matches are made resumable; other modes still run the save thread
             // for analytics.

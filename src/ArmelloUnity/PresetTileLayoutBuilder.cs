@@ -1,6 +1,5 @@
 using RaldeRa.ArmelloEngine;
 using RaldeRa.Common;
-using RaldeRa.Debugging;
 using RaldeRa.UnityCommon;
 using UnityEngine;
 

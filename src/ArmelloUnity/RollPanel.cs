@@ -1,7 +1,7 @@
 using UnityEngine;
 using RaldeRa.ArmelloEngine;
 using RaldeRa.Common;
-using RaldeRa.ArmelloEngine.Combat.Message;
+using static RaldeRa.ArmelloEngine.Combat.Message;
 
 namespace RaldeRa.ArmelloUnity
 {

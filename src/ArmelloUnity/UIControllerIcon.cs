@@ -3,7 +3,6 @@ using InControl;
 using RaldeRa.Common;
 using RaldeRa.UnityCommon;
 using UnityEngine;
-using Log = RaldeRa.Common.Log;
 
 namespace RaldeRa.ArmelloUnity
 {

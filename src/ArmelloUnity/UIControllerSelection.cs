@@ -3,7 +3,6 @@ using RaldeRa.Serialization;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Log = RaldeRa.Common.Log;
 
 namespace RaldeRa.ArmelloUnity
 {

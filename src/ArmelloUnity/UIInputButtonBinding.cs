@@ -3,7 +3,6 @@ using InControl;
 using RaldeRa.UnityCommon;
 using UnityEngine;
 using BindingSource = InControl.BindingSource;
-using Xbox360Controller = RaldeRa.UnityCommon.Xbox360Controller;
 
 namespace RaldeRa.ArmelloUnity {
 	internal class UIInputButtonBinding : MonoBehaviour {

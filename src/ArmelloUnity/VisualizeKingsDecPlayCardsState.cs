@@ -3,10 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using RaldeRa.UnityCommon;
 using RaldeRa.Common;
-using RaldeRa.Armello;
 using RaldeRa.ArmelloEngine;
-using RaldeRa.ArmelloEngine.TurnPhase.Message;
-using RaldeRa.ArmelloUnity.Message;
 using Tile = RaldeRa.ArmelloEngine.Tile;
 using Player = RaldeRa.ArmelloEngine.Player;
 

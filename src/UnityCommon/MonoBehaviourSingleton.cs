@@ -39,6 +39,18 @@ namespace RaldeRa.UnityCommon
 
 
         /// <summary>
+        /// True while a live instance exists; unlike IsAvailable this goes through Instance, so it
+        /// searches the scene when nothing is cached yet.
+        /// </summary>
+        public static bool HasInstance
+        {
+            get
+            {
+                return Instance != null;
+            }
+        }
+
+        /// <summary>
         /// Reads only the cached field and never searches the scene, so this stays false until
         /// Instance has been read or set at least once.
         /// </summary>

@@ -2,7 +2,6 @@ namespace RaldeRa.UnityCommon
 {
     using System;
     using System.Runtime.CompilerServices;
-    using RaldeRa.UnityCommon.Localization;
     using UnityEngine;
     using Object = UnityEngine.Object;
 

@@ -14,7 +14,7 @@ namespace RaldeRa.UnityCommon
         /// caller that stores the returned string keeps the old language's text after a switch and
         /// has to read the property again.
         /// </summary>
-        public static class Strings
+        public static partial class Strings
         {
 			/// <summary>
 			/// The property name exists only for code. The lookup uses the unsigned key alone, so

@@ -13,6 +13,7 @@ namespace RaldeRa.UnityCommon
 	{
 		public static partial class Strings
 		{
+			public static string CARD_GALLERY_PAGE_FOOTER { get { return Instance.GetText(3201454648u); } }
 			//KING03
 			public static string CARD_KING03_NAME { get { return Instance.GetText(3373684554u); } }
 			/// <summary>

@@ -1,5 +1,4 @@
 using RaldeRa.Common;
-using RaldeRa.MonoUtils;
 using UnityEngine;
 namespace RaldeRa.UnityCommon
 {

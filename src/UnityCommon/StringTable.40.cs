@@ -1,4 +1,3 @@
-using RaldeRa.SampleConversationFramework;
 using UnityEngine;
 
 namespace RaldeRa.UnityCommon

@@ -4,7 +4,7 @@ using RaldeRa.Common;
 
 namespace RaldeRa.UnityCommon
 {
-    public class StringTable : MonoBehaviourSingleton<StringTable>
+    public partial class StringTable : MonoBehaviourSingleton<StringTable>
     {
         /// <summary>
         /// Members after hero take consecutive values from 1, so inserting a key mid-list renumbers

@@ -1,0 +1,11 @@
+namespace RaldeRa.ArmelloEngine
+{
+    /// <summary>
+    /// The encounter a card is burned in.
+    /// </summary>
+    public enum CardBurnContext
+    {
+        Battle,
+        Perils
+    }
+}

@@ -1,0 +1,14 @@
+namespace RaldeRa.ArmelloEngine
+{
+    /// <summary>
+    /// What a card's effect did to its target; the payload of the effect transaction.
+    /// </summary>
+    [System.Flags]
+    public enum CardEffectResult
+    {
+        None = 0,
+        TargetDied = 1,
+        TargetMovedOffTile = 2,
+        TargetForceEndTurn = 4
+    }
+}

@@ -1,0 +1,12 @@
+namespace RaldeRa.ArmelloEngine
+{
+    /// <summary>
+    /// Where a drawn card came from.
+    /// </summary>
+    public enum CardSource
+    {
+        Draw,
+        Dungeon,
+        Stolen
+    }
+}

@@ -1,0 +1,8 @@
+namespace RaldeRa.ArmelloEngine
+{
+    public enum CombatantType
+    {
+        PrimaryCombatant,
+        SecondaryCombatant
+    }
+}

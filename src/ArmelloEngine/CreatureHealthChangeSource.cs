@@ -1,0 +1,15 @@
+namespace RaldeRa.ArmelloEngine
+{
+    public enum CreatureHealthChangeSource
+    {
+        None,
+        Combat,
+        Routed,
+        Card,
+        EnvironmentEffect,
+        Poison,
+        KingsDec,
+        BodyChange,
+        Reset
+    }
+}

@@ -1,0 +1,8 @@
+namespace RaldeRa.ArmelloEngine
+{
+    public enum EncounterAppearanceRequirementType
+    {
+        OnPhaseStart,
+        OnEnterTile
+    }
+}

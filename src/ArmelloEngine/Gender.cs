@@ -1,0 +1,8 @@
+namespace RaldeRa.ArmelloEngine
+{
+    public enum Gender
+    {
+        Male,
+        Female
+    }
+}

@@ -1,0 +1,10 @@
+namespace RaldeRa.ArmelloEngine
+{
+    public enum PatrolType
+    {
+        World,
+        Palace,
+        King,
+        PrologueAct1KillPlayer
+    }
+}

@@ -1,0 +1,9 @@
+namespace RaldeRa.ArmelloEngine
+{
+    public enum PlayerType
+    {
+        Local,
+        Remote,
+        AI
+    }
+}

@@ -1,0 +1,10 @@
+namespace RaldeRa.ArmelloEngine
+{
+    public enum RemotePlayerState
+    {
+        OffTurn,
+        OnTurn,
+        DrawingCards,
+        ChoosingRumour
+    }
+}

@@ -1,0 +1,10 @@
+namespace RaldeRa.ArmelloEngine
+{
+    public enum SettlementOwnerChangeSource
+    {
+        HeroClaim,
+        BaneTerrorise,
+        KingsGuardTerrorise,
+        KingsDec
+    }
+}

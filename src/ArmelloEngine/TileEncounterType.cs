@@ -1,0 +1,10 @@
+namespace RaldeRa.ArmelloEngine
+{
+    public enum TileEncounterType
+    {
+        ActiveMove,
+        PassiveMove,
+        Encounter,
+        Spawn
+    }
+}

@@ -1,0 +1,12 @@
+namespace RaldeRa.ArmelloUnity
+{
+    /// <summary>
+    /// Shadow type of a ShadowOptions preset.
+    /// </summary>
+    public enum ShadowMode
+    {
+        Disabled,
+        Hard,
+        Soft,
+    }
+}

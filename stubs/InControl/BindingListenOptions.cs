@@ -1,0 +1,15 @@
+// Stands in for InControl's BindingListenOptions: how an action listening for a binding (PlayerAction.
+// ListenForBinding) treats a newly pressed key or mouse button. OnBindingFound may refuse it (false); a found
+// binding the action already has only ends the listening; otherwise the binding is added (when MaxAllowedBindings,
+// if not 0, is reached the action's oldest bindings make room), OnBindingAdded is called and listening ends.
+using System;
+
+namespace InControl
+{
+    public class BindingListenOptions
+    {
+        public uint MaxAllowedBindings;
+        public Func<PlayerAction, BindingSource, bool> OnBindingFound;
+        public Action<PlayerAction, BindingSource> OnBindingAdded;
+    }
+}
