@@ -9,10 +9,16 @@ namespace RaldeRa
     public static class CollectionExtensions
     {
         /// <summary>
+        /// Used when a caller passes no random source: picks that need not be replayed.
+        /// </summary>
+        private static readonly Random _unseededRandom = new Random();
+
+        /// <summary>
         /// A random element of the list, or the default value when it is empty.
         /// </summary>
-        public static T Random<T>(this IList<T> list, Random random)
+        public static T Random<T>(this IList<T> list, Random random = null)
         {
+            random = random ?? _unseededRandom;
             if (list.Count == 0)
             {
                 return default(T);
@@ -24,8 +30,9 @@ namespace RaldeRa
         /// <summary>
         /// Shuffles the list in place (Fisher-Yates).
         /// </summary>
-        public static void Shuffle<T>(this IList<T> list, Random random)
+        public static void Shuffle<T>(this IList<T> list, Random random = null)
         {
+            random = random ?? _unseededRandom;
             for (int i = list.Count - 1; i > 0; --i)
             {
                 int j = random.Next(0, i + 1);

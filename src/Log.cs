@@ -435,6 +435,12 @@ public class Log : MonoBehaviourSingleton<Log>
         Log.ErrorToFile(format, args);
     }
 
+    public static void Error(LogTag logTag, string format, params object[] args)
+    {
+        // Errors are never filtered by tag; the tag only prefixes the message.
+        Log.Error((object)string.Format("{0}: {1}", logTag, string.Format(format, args)));
+    }
+
     public static void ErrorToFile(string format, params object[] args)
     {
         Log.Assert(Thread.CurrentThread.ManagedThreadId == Instance._mainThreadId);

@@ -547,6 +547,15 @@ namespace RaldeRa.ArmelloUnity
             }
         }
 
+        private void MakeTileTransform(Tile tile, Vector3 min, out Vector3 tilePos, out Quaternion tileLocalRot)
+        {
+            // Same layout as MapPosToWorldPos, against the bounds already made for this build.
+            Pos zigZag = HexGrid.SlantToZigZag(tile.MapPos);
+            float adjustedOffset = (zigZag.y % 2) == 0 ? _altRowOffset : 0;
+            tilePos = new Vector3(min.x + adjustedOffset + ((zigZag.x + 1) * _xSpacing), 0, min.z + (_xSpacing / 2.0f) + (zigZag.y * _ySpacing));
+            tileLocalRot = Quaternion.identity;
+        }
+
         private TileController MakeTileController(Tile tile, GameObject tileModel)
         {
             TileController controller = (TileController)Instantiate(TileControllerPrefab, Vector3.zero, Quaternion.identity);

@@ -457,7 +457,7 @@ namespace RaldeRa.ArmelloUnity
 
                 if (player.PhotonPlayer.isMasterClient)
                 {
-                    Game.Instance.SetMasterClientPlayerId(playerConfig.PlayerId, isMasterClient: true);
+                    Game.Instance.SetMasterClientPlayerId(playerConfig.PlayerId, setAuthority: true);
                 }
             }
 

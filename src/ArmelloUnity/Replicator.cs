@@ -6,7 +6,7 @@ namespace RaldeRa.ArmelloUnity {
 
     public PhotonView NetworkView { get; private set; }
 
-    public bool IsMasterClient { get { return PhotonNetwork.isMasterClient; } }
+    public static bool IsMasterClient { get { return PhotonNetwork.isMasterClient; } }
     protected bool IsSinglePlayer { get { return MetaGame.Instance.IsSinglePlayer; } }
 
     protected virtual void Awake() {

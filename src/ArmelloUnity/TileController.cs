@@ -64,6 +64,12 @@ namespace RaldeRa.ArmelloUnity
 
             transform.position = tileModel.transform.position;
             _tileModel = tileModel;
+
+            // Stones spawned before the board was built, at game start or in a saved game.
+            if (tile.StoneCircleStateData != null && tile.StoneCircleStateData.HasSpiritStone)
+            {
+                CreateSpiritStoneObject();
+            }
         }
 
         /// <summary>
@@ -101,11 +107,14 @@ namespace RaldeRa.ArmelloUnity
 
         private void OnSpiritStoneSpawned(Tile tile, Creature creature, SimpleTransaction transaction)
         {
-            if (tile != Tile || _spiritStoneObject != null)
+            if (tile == Tile && _spiritStoneObject == null)
             {
-                return;
+                CreateSpiritStoneObject();
             }
+        }
 
+        private void CreateSpiritStoneObject()
+        {
             _spiritStoneObject = (GameObject)Instantiate(SpiritStonePrefab);
             _spiritStoneObject.transform.parent = transform;
             _spiritStoneObject.transform.localPosition = Vector3.zero;

@@ -75,6 +75,17 @@ namespace RaldeRa.ArmelloUnity
             _messageRegister.Add<Player.Message.AddCardToHand, Player, Card, CardDisplayState, CardSource>(OnAddCardToHand);
         }
 
+        /// <summary>
+        /// Cards dealt before the level was loaded, or kept in a saved game, are laid out at once.
+        /// </summary>
+        void Start()
+        {
+            foreach (Card card in Game.Instance.LocalPlayer.Cards)
+            {
+                AddToRow(CreateCardController(card), false);
+            }
+        }
+
         void OnDestroy()
         {
             _messageRegister.Clear();
@@ -145,14 +156,20 @@ namespace RaldeRa.ArmelloUnity
                 return;
             }
 
-            UICardController cardController = UICardController.Create(card, player.Hero, true);
-            cardController.LoadArt();
+            UICardController cardController = CreateCardController(card);
             cardController.transform.parent = transform;
             cardController.transform.position = CardSpawnPose.Position;
             cardController.transform.rotation = CardSpawnPose.Rotation;
             cardController.transform.localScale = CardSpawnPose.Scale;
 
             AddToRow(cardController, true);
+        }
+
+        private UICardController CreateCardController(Card card)
+        {
+            UICardController cardController = UICardController.Create(card, Game.Instance.LocalPlayer.Hero, true);
+            cardController.LoadArt();
+            return cardController;
         }
 
         private void AddToRow(UICardController card, bool animate)

@@ -1,0 +1,10 @@
+namespace RaldeRa.ArmelloUnity
+{
+    /// <summary>
+    /// How far the hero shelf slides open.
+    /// </summary>
+    public enum HeroShelfOpenDistance
+    {
+        Full,
+    }
+}
