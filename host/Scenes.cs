@@ -8,7 +8,7 @@ namespace Host
     /// The scenes the code names, built the way the engine would load them: each scene's root objects
     /// with their components. The host and the tests load scenes through here.
     /// </summary>
-    public static class Scenes
+    public static partial class Scenes
     {
         public const string Boot = "Boot";
         public const string Frontend = "Frontend";
@@ -44,25 +44,23 @@ namespace Host
                 case Boot:
                     BuildBoot();
                     break;
+                case Frontend:
+                    BuildFrontend();
+                    break;
+                case GameLoading:
+                    BuildGameLoading();
+                    break;
+                case GameLevel:
+                    BuildGameLevel();
+                    break;
                 default:
                     Report(string.Format("scene '{0}': empty for now", sceneName));
                     break;
             }
         }
 
-        #region Boot
-
-        /// <summary>The persistent singletons every scene uses; Log comes first so the others can log.</summary>
-        private static void BuildBoot()
-        {
-            Persistent<Log>("Log");
-            Report(string.Format("scene '{0}': created Log", Boot));
-        }
-
-        #endregion
-
         /// <summary>A root object holding one component, kept across level loads.</summary>
-        private static T Persistent<T>(string name) where T : Component
+        internal static T Persistent<T>(string name) where T : Component
         {
             var go = new GameObject(name);
             UnityEngine.Object.DontDestroyOnLoad(go);
