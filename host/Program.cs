@@ -62,12 +62,23 @@ namespace Host
                     Console.WriteLine(Status("ran " + n + " frames"));
                     break;
                 case "click":
-                    var target = StandIn.AllObjects.FirstOrDefault(go => go.activeInHierarchy && go.name == arg);
+                    // NAME, or the end of a path (Parent/NAME) where several objects share a name.
+                    var target = StandIn.AllObjects.FirstOrDefault(go => go.activeInHierarchy && (go.name == arg || ObjectPath(go).EndsWith("/" + arg)));
                     if (target == null)
                     {
                         Console.WriteLine("click: no active object named '" + arg + "'");
                         return;
                     }
+                    // NGUI's raycast misses an object whose collider is switched off.
+                    var collider = target.GetComponent<Collider>();
+                    if (collider != null && !collider.enabled)
+                    {
+                        Console.WriteLine("click: " + ObjectPath(target) + " is disabled");
+                        return;
+                    }
+                    // A click is a press, a release on the same object, then the click itself.
+                    UICamera.Notify(target, "OnPress", true);
+                    UICamera.Notify(target, "OnPress", false);
                     UICamera.Notify(target, "OnClick", null);
                     Console.WriteLine("clicked " + ObjectPath(target));
                     break;

@@ -170,6 +170,10 @@ namespace RaldeRa.ArmelloEngine
             SetCircadianPeriod(NextPhase == PhaseType.Day ? CircadianPeriod.Day : CircadianPeriod.Night);
            
             Message.PrepareToChangePhase.Send(NextPhase, prepareToChangePhaseTransaction, LogTag.Gameplay);
+
+            // A change no listener holds up goes on at once.
+            if (prepareToChangePhaseTransaction != null && !prepareToChangePhaseTransaction.Accepted)
+                prepareToChangePhaseTransaction.AcceptAndComplete();
         }
         
         /// <summary>

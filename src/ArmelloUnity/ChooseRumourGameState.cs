@@ -94,7 +94,8 @@ namespace RaldeRa.ArmelloUnity
 			_onCompleteTransaction.Complete();
 			// Clearing the transaction makes the state interruptible again.
 			_onCompleteTransaction = null;
-
+			// The forced choice is over; the play state takes focus back (and spawns the new quest).
+			FinishState();
 		}
 	}
 }

@@ -1,6 +1,7 @@
 using System.Collections;
 using UnityEngine;
 using RaldeRa.ArmelloEngine;
+using RaldeRa.Common;
 using RaldeRa.UnityCommon;
 
 namespace RaldeRa.ArmelloUnity
@@ -21,11 +22,19 @@ namespace RaldeRa.ArmelloUnity
         public const string DefendTrigger = "Defend";
         public const string AmbushedTrigger = "Ambushed";
         public const string CombatEndTrigger = "CombatEnd";
+        public const string StrikeTrigger = "Strike";
 
         public float TauntDuration = 1.5f;
         public float DawnDuration = 1.5f;
         public float PickpocketDuration = 1.0f;
         public float CombatStartDuration = 0.5f;
+
+        /// <summary>
+        /// A strike in a fight: the blow lands (the victim's health changes) after StrikeHitDelay,
+        /// and the strike is over after StrikeDuration.
+        /// </summary>
+        public float StrikeHitDelay = 0.3f;
+        public float StrikeDuration = 0.6f;
 
         /// <summary>
         /// How far towards the shared edge a fighter stands, as a share of the distance between
@@ -36,6 +45,7 @@ namespace RaldeRa.ArmelloUnity
         private CreatureController _controller;
         private int _specialAnimationCount;
         private bool _inCombat;
+        private MessageRegister _messageRegister;
 
         public bool IsPlayingSpecialAnimation
         {
@@ -45,6 +55,43 @@ namespace RaldeRa.ArmelloUnity
         public void Init(CreatureController controller)
         {
             _controller = controller;
+
+            _messageRegister = new MessageRegister();
+            _messageRegister.Add<Combat.Message.Attack, Creature, Creature, int, SimpleTransaction, SimpleTransaction>(OnAttack);
+        }
+
+        private void OnDestroy()
+        {
+            if (_messageRegister != null)
+            {
+                _messageRegister.Clear();
+            }
+        }
+
+        /// <summary>
+        /// The striker's view plays the blow: the damage transaction is completed when it lands and
+        /// the state transaction when the strike is over.
+        /// </summary>
+        private void OnAttack(Creature striker, Creature victim, int healthChange, SimpleTransaction stateTransaction, SimpleTransaction damageTransaction)
+        {
+            if (striker != _controller.Creature)
+            {
+                return;
+            }
+
+            stateTransaction.Accept();
+            damageTransaction.Accept();
+            FaceTowards(WorldPos(victim.MapPos));
+            CreatureAnimator.SetTrigger(StrikeTrigger);
+            StartCoroutine(Strike(stateTransaction, damageTransaction));
+        }
+
+        private IEnumerator Strike(SimpleTransaction stateTransaction, SimpleTransaction damageTransaction)
+        {
+            yield return new WaitForSeconds(StrikeHitDelay);
+            damageTransaction.Complete();
+            yield return new WaitForSeconds(StrikeDuration - StrikeHitDelay);
+            stateTransaction.Complete();
         }
 
         public void Taunt(SimpleTransaction onCompleteTransaction)

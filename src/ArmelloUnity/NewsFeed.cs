@@ -8,6 +8,11 @@ namespace RaldeRa.ArmelloUnity {
   public class NewsFeed : MonoBehaviour {
     public const int Version = 1;
 
+    /// <summary>
+    /// The server the version file and the feed bundle are fetched from; set with the scene.
+    /// </summary>
+    public string Address = string.Empty;
+
     private void Awake() {
       StartCoroutine(LoadAssetBundle());
     }
@@ -18,7 +23,7 @@ namespace RaldeRa.ArmelloUnity {
 
       int remoteVersion = 0;
 
-      using (var www = new WWW("http://newsfeed.example/newsfeed_version.txt")) {
+      using (var www = new WWW(Address + "/newsfeed_version.txt")) {
         yield return www;
 
         if (!string.IsNullOrEmpty(www.error)) {
@@ -34,7 +39,7 @@ namespace RaldeRa.ArmelloUnity {
 
       // Update news feed asset bundle
       if (localVersion <= remoteVersion) {
-        using (var www = WWW.LoadFromCacheOrDownload("http://newsfeed.example/newsfeed", remoteVersion)) {
+        using (var www = WWW.LoadFromCacheOrDownload(Address + "/newsfeed", remoteVersion)) {
           yield return www;
 
           if (!string.IsNullOrEmpty(www.error)) {

@@ -196,6 +196,7 @@ namespace RaldeRa.ArmelloUnity
                 }
 
                 action.StopListeningForBinding();
+                this.OnControlsChanged();
             };
 
             // Changing the toggle and slider values above can raise change callbacks; clearing

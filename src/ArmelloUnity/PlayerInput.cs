@@ -82,6 +82,17 @@ namespace RaldeRa.ArmelloUnity
             _messageRegister.Clear();
         }
 
+        /// <summary>
+        /// The end-turn key (Return) ends the local player's turn while they are free to act on the map.
+        /// </summary>
+        private void Update()
+        {
+            if (MoveActionInputEnabled && Input.GetKeyDown(KeyCode.Return))
+            {
+                CompleteTurn(false);
+            }
+        }
+
         #endregion
 
         #region Input switches

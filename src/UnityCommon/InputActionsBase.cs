@@ -97,6 +97,9 @@ namespace RaldeRa.UnityCommon
             scrollPageUp.AddDefaultBinding(Mouse.PositiveScrollWheel);
             ScrollGameGuidePage = CreateOneAxisPlayerAction(scrollPageDown, scrollPageUp);
 
+            // A key picked on the controls screen replaces the action's key; its controller binding stays.
+            ListenOptions.MaxAllowedBindingsPerType = 1;
+
             LoadBindings();
         }
 

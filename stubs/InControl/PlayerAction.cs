@@ -141,6 +141,10 @@ namespace InControl
             {
                 RemoveBinding(_bindings[0]);
             }
+            while (options.MaxAllowedBindingsPerType > 0 && _bindings.Count(b => b.GetType() == binding.GetType()) >= options.MaxAllowedBindingsPerType)
+            {
+                RemoveBinding(_bindings.First(b => b.GetType() == binding.GetType()));
+            }
             AddBinding(binding);
             if (options.OnBindingAdded != null)
             {

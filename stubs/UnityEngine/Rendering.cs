@@ -106,6 +106,11 @@ namespace UnityEngine
             this.shader = shader;
         }
 
+        /// <summary>A material asset read from data (Resources).</summary>
+        private Material()
+        {
+        }
+
         public Material(Material source)
         {
             shader = source.shader;
@@ -212,6 +217,15 @@ namespace UnityEngine
 
     public class TextAsset : Object
     {
+        public TextAsset()
+        {
+        }
+
+        public TextAsset(string text)
+        {
+            this.text = text;
+        }
+
         public string text { get; internal set; } = "";
         public byte[] bytes { get { return System.Text.Encoding.UTF8.GetBytes(text); } }
 

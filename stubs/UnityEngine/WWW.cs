@@ -14,7 +14,20 @@ namespace UnityEngine
         public WWW(string url)
         {
             this.url = url;
-            _request = Client.GetByteArrayAsync(url);
+            _request = Request(url);
+        }
+
+        /// <summary>A malformed address fails the request (error set) instead of throwing, as the engine reports it.</summary>
+        private static Task<byte[]> Request(string url)
+        {
+            try
+            {
+                return Client.GetByteArrayAsync(url);
+            }
+            catch (Exception e) when (e is InvalidOperationException || e is UriFormatException)
+            {
+                return Task.FromException<byte[]>(e);
+            }
         }
 
         public string url { get; private set; }

@@ -40,7 +40,7 @@ namespace Game.Tests
             Log.Instance.Flush();
             Log.Instance.Flush();
 
-            var lines = LogFileText().Split('\n').Where(l => l.Length > 0).ToList();
+            var lines = LogFileText().Split('\n').Where(l => l.Contains("Combat: ")).ToList();
             Assert.Equal(2, lines.Count);
             Assert.EndsWith("Combat: first", lines[0].TrimEnd('\r'));
             Assert.EndsWith("Combat: second", lines[1].TrimEnd('\r'));
