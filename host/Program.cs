@@ -8,7 +8,7 @@ namespace Host
 {
     /// <summary>
     /// The engine's part: loads the first scene, runs frames and passes on commands read from standard
-    /// input, one a line: frames N, click NAME, key KEY, show, quit. End of input quits.
+    /// input, one a line: frames N, click NAME, key KEY, seed N, show, quit. End of input quits.
     /// </summary>
     public static class Program
     {
@@ -92,6 +92,17 @@ namespace Host
                     StandIn.PressKey(key);
                     Console.WriteLine("pressed " + key + " (seen during the next frame)");
                     break;
+                case "seed":
+                    int seed;
+                    if (!int.TryParse(arg, out seed))
+                    {
+                        Console.WriteLine("seed: expected a number, got '" + arg + "'");
+                        return;
+                    }
+                    Scenes.Seed = seed;
+                    UnityEngine.Random.seed = seed;
+                    Console.WriteLine("seeded " + seed + " (the engine now, the next match's rules when it loads)");
+                    break;
                 case "show":
                     Show();
                     break;
@@ -101,7 +112,7 @@ namespace Host
                     _quit = true;
                     break;
                 default:
-                    Console.WriteLine("unknown command '" + command + "' (frames N, click NAME, key KEY, show, quit)");
+                    Console.WriteLine("unknown command '" + command + "' (frames N, click NAME, key KEY, seed N, show, quit)");
                     break;
             }
         }

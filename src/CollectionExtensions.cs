@@ -9,9 +9,13 @@ namespace RaldeRa
     public static class CollectionExtensions
     {
         /// <summary>
-        /// Used when a caller passes no random source: picks that need not be replayed.
+        /// Used when a caller passes no random source: picks that need not be replayed, drawn from
+        /// the engine's generator like the other view-side picks.
         /// </summary>
-        private static readonly Random _unseededRandom = new Random();
+        private static Random _unseededRandom
+        {
+            get { return new Random(UnityEngine.Random.Range(0, int.MaxValue)); }
+        }
 
         /// <summary>
         /// A random element of the list, or the default value when it is empty.

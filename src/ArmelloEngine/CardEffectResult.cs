@@ -1,9 +1,9 @@
 namespace RaldeRa.ArmelloEngine
 {
     /// <summary>
-    /// What a card's effect did to its target; the payload of the effect transaction.
+    /// What a card's effect did to its target; the payload of the effect transaction. One value
+    /// at a time: readers switch on it.
     /// </summary>
-    [System.Flags]
     public enum CardEffectResult
     {
         None = 0,

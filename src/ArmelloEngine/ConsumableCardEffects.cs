@@ -40,7 +40,13 @@ namespace RaldeRa.ArmelloEngine
 
             SimpleTransaction applyEffectTransaction = SimpleTransaction.Create(() =>
             {
-                CardEffectResult result = ApplyCardEffects(card, sourceCreature);
+                CardEffectResult result = ApplyCardEffects(card, sourceCreature, precalculatedResult != null ? precalculatedResult.EffectLevel : 1);
+
+                // A played card is used up; a peril's card is discarded by its challenge.
+                if (card.Action != CardAction.Peril)
+                {
+                    Game.Instance.DeckManager.GiveDiscardedCard(card);
+                }
 
                 if (effectResultTransaction != null)
                 {
@@ -60,7 +66,11 @@ namespace RaldeRa.ArmelloEngine
             }
         }
 
-        CardEffectResult ApplyCardEffects(Card card, Creature sourceCreature)
+        /// <summary>
+        /// Stat changes are made effectLevel times (a lost peril's fail amount). The result is one
+        /// value: a death outweighs the end of the turn.
+        /// </summary>
+        CardEffectResult ApplyCardEffects(Card card, Creature sourceCreature, int effectLevel)
         {
             CardEffectResult result = CardEffectResult.None;
             CreatureStats sourceStats = sourceCreature != null ? sourceCreature.CreatureStats : null;
@@ -78,27 +88,28 @@ namespace RaldeRa.ArmelloEngine
                         {
                             // A steal takes what the target loses; the target's stat is clamped at
                             // zero, so no more than it has is given to the player.
-                            if (effect.StealStats && sourceStats != null && statChange.StatsAmount < 0)
+                            int statsAmount = statChange.StatsAmount * effectLevel;
+                            if (effect.StealStats && sourceStats != null && statsAmount < 0)
                             {
-                                _creature.CreatureStats.StealStatViaCard(-statChange.StatsAmount, statChange.StatsType, sourceStats, card);
+                                _creature.CreatureStats.StealStatViaCard(-statsAmount, statChange.StatsType, sourceStats, card);
                             }
                             else
                             {
-                                _creature.CreatureStats.ChangeStatRelative(statChange.StatsType, statChange.StatsAmount,
+                                _creature.CreatureStats.ChangeStatRelative(statChange.StatsType, statsAmount,
                                     CreatureHealthChangeSource.Card, CreatureResourceChangeSource.CardEffect, sourceStats, card);
                             }
                         }
                         break;
 
                     case CardEffect.EffectType.ForceEndTurn:
-                        result |= CardEffectResult.TargetForceEndTurn;
+                        result = CardEffectResult.TargetForceEndTurn;
                         break;
                 }
             }
 
             if (_creature.CreatureStats.IsDead)
             {
-                result |= CardEffectResult.TargetDied;
+                result = CardEffectResult.TargetDied;
             }
 
             return result;

@@ -33,6 +33,11 @@ namespace RaldeRa.ArmelloEngine
         public List<Pos> MapPositions { get; set; }
         public List<InstanceId> CardInstanceIds { get; set; }
         public List<PlayerId> PlayerIds { get; set; }
+        /// <summary>
+        /// How many times the effect's stat changes are made: for a lost peril the number of its
+        /// failed slots, as the authority counted them; otherwise once.
+        /// </summary>
+        public int EffectLevel { get; set; } = 1;
 
         public override string ToString()
         {
