@@ -123,7 +123,10 @@ namespace Host
                 Application.loadedLevelName, StandIn.AllObjects.Count());
         }
 
-        /// <summary>The active objects as a tree, with their label text and buttons.</summary>
+        /// <summary>
+        /// The active objects as a tree, with their label text and buttons. A screen of a state machine
+        /// that is not its current state sits off screen, so it is listed by name only.
+        /// </summary>
         private static void Show()
         {
             var roots = StandIn.AllObjects.Where(go => go.transform.parent == null && go.activeInHierarchy).ToList();
@@ -141,6 +144,13 @@ namespace Host
             var button = go.GetComponent<UIButton>();
             if (button != null)
                 text.Append(button.isEnabled ? " [button]" : " [button, disabled]");
+            var state = go.GetComponent<RaldeRa.UnityCommon.BaseState>();
+            var machine = state != null && go.transform.parent != null ? go.transform.parent.GetComponentInParent<RaldeRa.UnityCommon.StateMachine>() : null;
+            if (machine != null && machine.CurrentState != state)
+            {
+                Console.WriteLine(text.Append(" (off screen)").ToString());
+                return;
+            }
             Console.WriteLine(text.ToString());
             foreach (Transform child in go.transform)
                 if (child.gameObject.activeSelf)
