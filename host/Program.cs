@@ -8,7 +8,7 @@ namespace Host
 {
     /// <summary>
     /// The engine's part: loads the first scene, runs frames and passes on commands read from standard
-    /// input, one a line: frames N, click NAME, key KEY, seed N, show, quit. End of input quits.
+    /// input, one a line: frames N, click NAME, key KEY, seed N, peer ... (Peers), show, quit. End of input quits.
     /// </summary>
     public static class Program
     {
@@ -103,6 +103,9 @@ namespace Host
                     UnityEngine.Random.seed = seed;
                     Console.WriteLine("seeded " + seed + " (the engine now, the next match's rules when it loads)");
                     break;
+                case "peer":
+                    Console.WriteLine(Peers.Run(arg));
+                    break;
                 case "show":
                     Show();
                     break;
@@ -112,7 +115,7 @@ namespace Host
                     _quit = true;
                     break;
                 default:
-                    Console.WriteLine("unknown command '" + command + "' (frames N, click NAME, key KEY, seed N, show, quit)");
+                    Console.WriteLine("unknown command '" + command + "' (frames N, click NAME, key KEY, seed N, peer ..., show, quit)");
                     break;
             }
         }

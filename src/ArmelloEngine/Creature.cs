@@ -214,7 +214,8 @@ namespace RaldeRa.ArmelloEngine
 
         /// <summary>
         /// Equips the creature's loadout: for a prologue creature the items its setup lists, for a
-        /// hero its hero power, its clan's bonus and the signet and amulet its player chose.
+        /// hero its hero power, its clan's bonus and the signet and amulet its player chose, and
+        /// for the King the hero power the game config names.
         /// </summary>
         public virtual void Setup()
         {
@@ -245,6 +246,10 @@ namespace RaldeRa.ArmelloEngine
                     loadoutItemIds.Add(player.PreGameConfig.ChosenSignetId);
                     loadoutItemIds.Add(player.PreGameConfig.ChosenAmuletId);
                 }
+            }
+            else if (this is King)
+            {
+                loadoutItemIds.Add(Game.Instance.Config.KingHeroPowerAssetId);
             }
 
             foreach (GameDatabaseAssetId loadoutItemId in loadoutItemIds)
@@ -658,9 +663,28 @@ namespace RaldeRa.ArmelloEngine
             return _consumableCardEffects.PrecalculateEffectResult(card);
         }
 
+        /// <summary>
+        /// Items, treasures and followers are equipped (and discarded when every slot of their
+        /// kind is taken); any other card takes effect and is used up.
+        /// </summary>
         public virtual void TakeCardEffect(Card card, ITurnTaker cardPlayer, StatChangeInfo statPaidInfo,
             PrecalculatedEffectResult precalculatedResult, SimpleTransaction<CardEffectResult> onCompleteTransaction)
         {
+            if (card.IsEquippableItem || card.Type == CardType.Follower)
+            {
+                if (EquipCard(card, cardPlayer) < 0)
+                {
+                    Game.Instance.DeckManager.GiveDiscardedCard(card);
+                }
+
+                if (onCompleteTransaction != null)
+                {
+                    onCompleteTransaction.Accept();
+                    onCompleteTransaction.Complete(CardEffectResult.None);
+                }
+                return;
+            }
+
             _consumableCardEffects.ApplyEffect(card, cardPlayer, statPaidInfo, precalculatedResult, onCompleteTransaction);
         }
 
@@ -770,11 +794,22 @@ namespace RaldeRa.ArmelloEngine
         }
 
         /// <summary>
-        /// Swords hit and shields block; the sun hits by day and the moon by night. A burned sword
+        /// A symbol change of one of the creature's combat effects comes first. Otherwise swords
+        /// hit and shields block; the sun hits by day and the moon by night. A burned sword
         /// pierces for a creature whose effects say so. Everything else misses.
         /// </summary>
         public SymbolResolver.Resolution ResolveSymbol(DiceSymbol symbol, CombatConfig combatConfig, PhaseType phase, RollResolveType resolveType)
         {
+            StatusEffectCombatRole combatRole = combatConfig != null && combatConfig.CombatRole == CombatRole.Attacker ? StatusEffectCombatRole.Attacker : StatusEffectCombatRole.Defender;
+            foreach (StatusEffect statusEffect in GetDiceStatusEffects(phase, StatusEffectContext.Combat, combatRole))
+            {
+                StatusEffectSymbolChangeConfig symbolChange = statusEffect.Config.SymbolChanges.List.Find(change => change.Symbol == symbol);
+                if (symbolChange != null)
+                {
+                    return symbolChange.Resolution;
+                }
+            }
+
             switch (symbol)
             {
                 case DiceSymbol.Sword:
@@ -807,29 +842,65 @@ namespace RaldeRa.ArmelloEngine
         }
 
         /// <summary>
-        /// No burned card grants an extra explode by default.
+        /// A die of a burned card explodes once more when one of the creature's effects for the
+        /// current roll (its combat, or else its peril) names the card's type.
         /// </summary>
         public bool ResolveBonusExplode(CardType burnedCardType)
         {
-            return false;
+            if (burnedCardType == CardType.Invalid)
+            {
+                return false;
+            }
+
+            StatusEffectContext context = CurrentCombatConfig != null ? StatusEffectContext.Combat : StatusEffectContext.Perils;
+            StatusEffectCombatRole combatRole = CurrentCombatConfig == null ? StatusEffectCombatRole.All
+                : CurrentCombatConfig.CombatRole == CombatRole.Attacker ? StatusEffectCombatRole.Attacker : StatusEffectCombatRole.Defender;
+            return GetDiceStatusEffects(Game.Instance.TurnManager.CurrentPhase, context, combatRole)
+                .Exists(statusEffect => statusEffect.Config.BonusExplodeCardTypes.Contains(burnedCardType));
         }
 
         /// <summary>
-        /// Symbols that explode on every roll. None do by default.
+        /// Symbols that explode on every roll, gathered from the creature's effects that work in
+        /// the phase, context and combat role.
         /// </summary>
         public List<DiceSymbol> GetExplodes(PhaseType phase, StatusEffectContext context, StatusEffectCombatRole combatRole)
         {
-            return new List<DiceSymbol>();
+            return GetDiceSymbols(phase, context, combatRole, config => config.ExplodingSymbols);
         }
 
+        /// <summary>
+        /// Each listing explodes once; a symbol listed twice explodes twice.
+        /// </summary>
         public List<DiceSymbol> GetLimitedExplodes(PhaseType phase, StatusEffectContext context, StatusEffectCombatRole combatRole)
         {
-            return new List<DiceSymbol>();
+            return GetDiceSymbols(phase, context, combatRole, config => config.LimitedExplodes);
         }
 
         public List<DiceSymbol> GetLimitedPierces(PhaseType phase, StatusEffectContext context, StatusEffectCombatRole combatRole)
         {
-            return new List<DiceSymbol>();
+            return GetDiceSymbols(phase, context, combatRole, config => config.LimitedPierces);
+        }
+
+        private List<DiceSymbol> GetDiceSymbols(PhaseType phase, StatusEffectContext context, StatusEffectCombatRole combatRole, Func<StatusEffectConfig, HideableList_DiceSymbol> symbols)
+        {
+            List<DiceSymbol> diceSymbols = new List<DiceSymbol>();
+            foreach (StatusEffect statusEffect in GetDiceStatusEffects(phase, context, combatRole))
+            {
+                diceSymbols.AddRange(symbols(statusEffect.Config).List);
+            }
+            return diceSymbols;
+        }
+
+        /// <summary>
+        /// The effects that work in the phase, in the context (World effects count everywhere)
+        /// and, unless they are for All, in the combat role; perils ask with All.
+        /// </summary>
+        private List<StatusEffect> GetDiceStatusEffects(PhaseType phase, StatusEffectContext context, StatusEffectCombatRole combatRole)
+        {
+            return StatusEffectList.StatusEffects.FindAll(statusEffect =>
+                (statusEffect.Config.ActivePhase == PhaseType.Both || statusEffect.Config.ActivePhase == phase)
+                && (statusEffect.Context & (context | StatusEffectContext.World)) != 0
+                && (statusEffect.Config.CombatRole == StatusEffectCombatRole.All || statusEffect.Config.CombatRole == combatRole));
         }
 
         #endregion

@@ -322,6 +322,7 @@ namespace RaldeRa.ArmelloEngine
 
         public void AddCardToHand(Card card, CardSource cardSource, CardDisplayState displayState)
         {
+            card.InstanceData.Source = cardSource;
             Inventory.GetList(card.Type).Add(card);
             UpdateCardData();
 
@@ -412,6 +413,7 @@ namespace RaldeRa.ArmelloEngine
         public void OnPlayCardOnCreature(Card card, Creature target, PrecalculatedEffectResult precalculatedResult, SimpleTransaction networkEventProcessedTransaction)
         {
             RemoveCardFromHand(card);
+            StatChangeInfo statPaidInfo = PayCardCost(card);
             networkEventProcessedTransaction.Accept();
 
             SimpleTransaction<CardEffectResult> effectResultTransaction = SimpleTransaction<CardEffectResult>.Create((CardEffectResult effectResult) =>
@@ -422,7 +424,7 @@ namespace RaldeRa.ArmelloEngine
 
             SimpleTransaction playCardTransaction = SimpleTransaction.Create(() =>
             {
-                target.TakeCardEffect(card, this, null, precalculatedResult, effectResultTransaction);
+                target.TakeCardEffect(card, this, statPaidInfo, precalculatedResult, effectResultTransaction);
             });
 
             Message.PlayCardOnCreature.Send(this, card, target, playCardTransaction, LogTag.Player);
@@ -436,10 +438,11 @@ namespace RaldeRa.ArmelloEngine
         public void OnPlayCardOnTile(Card card, Tile tile, PrecalculatedEffectResult precalculatedResult, SimpleTransaction networkEventProcessedTransaction)
         {
             RemoveCardFromHand(card);
+            StatChangeInfo statPaidInfo = PayCardCost(card);
 
             networkEventProcessedTransaction.InsertCompleteAction(() =>
             {
-                tile.TileCardEffects.ApplyEffect(card, this, null, precalculatedResult);
+                tile.TileCardEffects.ApplyEffect(card, this, statPaidInfo, precalculatedResult);
                 OnCardPlayed(card);
             });
 
@@ -454,10 +457,11 @@ namespace RaldeRa.ArmelloEngine
         public void OnPlayCardAsPeril(Card card, Tile tile, InstanceId perilInstanceId, SimpleTransaction networkEventProcessedTransaction)
         {
             RemoveCardFromHand(card);
+            StatChangeInfo statPaidInfo = PayCardCost(card);
 
             networkEventProcessedTransaction.InsertCompleteAction(() =>
             {
-                tile.AddPeril(card, this, perilInstanceId);
+                tile.AddPeril(card, this, perilInstanceId, statPaidInfo);
                 OnCardPlayed(card);
             });
 
@@ -470,10 +474,44 @@ namespace RaldeRa.ArmelloEngine
         }
 
         /// <summary>
+        /// The equip the authority allowed: the card leaves the hand, is paid for and fills a slot
+        /// of the hero. A hero with every slot of its kind taken keeps the card in hand.
+        /// </summary>
+        public void OnEquipCard(Card card)
+        {
+            if (Hero.EquipCard(card, this) < 0)
+            {
+                return;
+            }
+
+            RemoveCardFromHand(card);
+            PayCardCost(card);
+            Message.EquipCard.Send(this, card, LogTag.Player);
+        }
+
+        /// <summary>
         /// Runs on every machine once a play from this hand has taken effect.
         /// </summary>
         protected virtual void OnCardPlayed(Card card)
         {
+        }
+
+        /// <summary>
+        /// Takes the card's gold and magic costs from the hero. Returns what was paid, the magic
+        /// change for a card that costs magic and otherwise the gold change; null for a free card.
+        /// </summary>
+        private StatChangeInfo PayCardCost(Card card)
+        {
+            StatChangeInfo statPaidInfo = null;
+            if (card.GoldCost != 0)
+            {
+                statPaidInfo = Hero.CreatureStats.ChangeStatRelative(CreatureStatsType.Gold, -card.GoldCost, CreatureHealthChangeSource.None, CreatureResourceChangeSource.CardEffect, null, card).StatChangeInfo;
+            }
+            if (card.MagicCost != 0)
+            {
+                statPaidInfo = Hero.CreatureStats.ChangeStatRelative(CreatureStatsType.Magic, -card.MagicCost, CreatureHealthChangeSource.None, CreatureResourceChangeSource.CardEffect, null, card).StatChangeInfo;
+            }
+            return statPaidInfo;
         }
 
         /// <summary>
@@ -495,12 +533,13 @@ namespace RaldeRa.ArmelloEngine
         }
 
         /// <summary>
-        /// A lost peril's card takes effect on this player's hero. The peril challenge learns the
-        /// outcome when the effect completes.
+        /// A lost peril's card takes effect on this player's hero, once for each failed slot. The
+        /// peril challenge learns the outcome when the effect completes.
         /// </summary>
-        public void OnTakePerilEffect(Card card, ITurnTaker perilOwner, PrecalculatedEffectResult precalculatedResult, SimpleTransaction networkEventProcessedTransaction)
+        public void OnTakePerilEffect(Card card, ITurnTaker perilOwner, int failAmount, PrecalculatedEffectResult precalculatedResult, SimpleTransaction networkEventProcessedTransaction)
         {
             networkEventProcessedTransaction.Accept();
+            precalculatedResult.EffectLevel = failAmount;
 
             Message.TakePerilEffect.Send(perilOwner, card, this, LogTag.Player);
 

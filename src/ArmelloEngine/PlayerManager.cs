@@ -56,6 +56,15 @@ namespace RaldeRa.ArmelloEngine
             NetworkGameEvent<NetworkGameEvents.PlayerPlayCardOnTileSuccess, PlayerId, InstanceId, Pos, PrecalculatedEffectResult>.RegisterCallback(OnPlayerPlayCardOnTileSuccess);
             NetworkGameEvent<NetworkGameEvents.PlayerPlayCardAsPerilSuccess, PlayerId, InstanceId, Pos, InstanceId>.RegisterCallback(OnPlayerPlayCardAsPerilSuccess);
             NetworkGameEvent<NetworkGameEvents.PlayerBurnCard, PlayerId, InstanceId>.RegisterCallback(OnPlayerBurnCard);
+            NetworkGameEvent<NetworkGameEvents.PlayerAttemptPlayCardOnCreature, PlayerId, InstanceId, InstanceId>.RegisterCallback(OnPlayerAttemptPlayCardOnCreature);
+            NetworkGameEvent<NetworkGameEvents.PlayerAttemptPlayCardOnTile, PlayerId, InstanceId, Pos>.RegisterCallback(OnPlayerAttemptPlayCardOnTile);
+            NetworkGameEvent<NetworkGameEvents.PlayerAttemptPlayCardAsPeril, PlayerId, InstanceId, Pos>.RegisterCallback(OnPlayerAttemptPlayCardAsPeril);
+            NetworkGameEvent<NetworkGameEvents.PlayerAttemptEquipCard, PlayerId, InstanceId, int>.RegisterCallback(OnPlayerAttemptEquipCard);
+            NetworkGameEvent<NetworkGameEvents.PlayerEquipCardSuccess, PlayerId, InstanceId, PrecalculatedEffectResult, int>.RegisterCallback(OnPlayerEquipCardSuccess);
+            NetworkGameEvent<NetworkGameEvents.PlayerPlayCardOnCreatureFail, PlayerId, InstanceId, InstanceId>.RegisterCallback((e, t, playerId, cardId, targetId) => OnPlayCardFail(t, playerId, cardId));
+            NetworkGameEvent<NetworkGameEvents.PlayerPlayCardOnTileFail, PlayerId, InstanceId, Pos, bool>.RegisterCallback((e, t, playerId, cardId, pos, illegal) => OnPlayCardFail(t, playerId, cardId));
+            NetworkGameEvent<NetworkGameEvents.PlayerPlayCardAsPerilFail, PlayerId, InstanceId, Pos>.RegisterCallback((e, t, playerId, cardId, pos) => OnPlayCardFail(t, playerId, cardId));
+            NetworkGameEvent<NetworkGameEvents.PlayerEquipCardFail, PlayerId, InstanceId, int>.RegisterCallback((e, t, playerId, cardId, choice) => OnPlayCardFail(t, playerId, cardId));
             NetworkGameEvent<NetworkGameEvents.PlayerTakePerilEffect, PlayerId, InstanceId, InstanceId, InstanceId, int, PrecalculatedEffectResult>.RegisterCallback(OnPlayerTakePerilEffect);
             NetworkGameEvent<NetworkGameEvents.PlayerStealCardFromPlayer, PlayerId, InstanceId, PlayerId>.RegisterCallback(OnPlayerStealCardFromPlayer);
             NetworkGameEvent<NetworkGameEvents.AIPlayerRollDiceEarly, PlayerId>.RegisterCallback(OnAIPlayerRollDiceEarly);
@@ -370,6 +379,115 @@ namespace RaldeRa.ArmelloEngine
             player.OnPlayCardAsPeril(card, tile, perilInstanceId, networkEventProcessedTransaction);
         }
 
+        #region Card play attempts
+        /// <summary>
+        /// A player's machine asks to play a card from the hand; the authority checks the play
+        /// with PlaceCardValidator, as NPCManager does for the King, and sends the success, which
+        /// every machine carries out, or the fail.
+        /// </summary>
+        private ValidationCode ValidateCardPlay(Player player, Card card, Pos targetPos)
+        {
+            if (card == null || player.Hero == null)
+            {
+                return ValidationCode.NotValidCardTarget;
+            }
+
+            Dictionary<string, object> context = PlaceCardValidator.MakeContext(player, card);
+            return new PlaceCardValidator.Builder().Build().Validate(targetPos, context);
+        }
+
+        private void OnPlayerAttemptPlayCardOnCreature(NetworkGameEvent networkGameEvent, SimpleTransaction networkEventProcessedTransaction, PlayerId playerId, InstanceId cardInstanceId, InstanceId targetCreatureId)
+        {
+            Player player = GetPlayer(playerId);
+            Card card = player.GetCardInHand(cardInstanceId);
+            Creature target = Game.Instance.GetCreatureByInstanceId(targetCreatureId);
+
+            if (target != null && ValidateCardPlay(player, card, target.MapPos) == ValidationCode.IsValid
+                && ValidationDelegates.CanBePlayedOnCreature(PlaceCardValidator.MakeContext(player, card), target))
+            {
+                player.PlayCardOnCreatureAsAuthority(card, target);
+            }
+            else
+            {
+                NetworkGameEvent<NetworkGameEvents.PlayerPlayCardOnCreatureFail, PlayerId, InstanceId, InstanceId>.SendAsAuthority(playerId, cardInstanceId, targetCreatureId);
+            }
+            networkEventProcessedTransaction.AcceptAndComplete();
+        }
+
+        private void OnPlayerAttemptPlayCardOnTile(NetworkGameEvent networkGameEvent, SimpleTransaction networkEventProcessedTransaction, PlayerId playerId, InstanceId cardInstanceId, Pos targetPos)
+        {
+            Player player = GetPlayer(playerId);
+            Card card = player.GetCardInHand(cardInstanceId);
+            ValidationCode code = ValidateCardPlay(player, card, targetPos);
+
+            if (code == ValidationCode.IsValid && card.PlayOnTile && card.Action != CardAction.Peril)
+            {
+                player.PlayCardOnTileAsAuthority(card, Game.Instance.TileManager.GetTile(targetPos));
+            }
+            else
+            {
+                NetworkGameEvent<NetworkGameEvents.PlayerPlayCardOnTileFail, PlayerId, InstanceId, Pos, bool>.SendAsAuthority(playerId, cardInstanceId, targetPos, code != ValidationCode.IsValid);
+            }
+            networkEventProcessedTransaction.AcceptAndComplete();
+        }
+
+        private void OnPlayerAttemptPlayCardAsPeril(NetworkGameEvent networkGameEvent, SimpleTransaction networkEventProcessedTransaction, PlayerId playerId, InstanceId cardInstanceId, Pos targetPos)
+        {
+            Player player = GetPlayer(playerId);
+            Card card = player.GetCardInHand(cardInstanceId);
+
+            if (ValidateCardPlay(player, card, targetPos) == ValidationCode.IsValid && card.Action == CardAction.Peril)
+            {
+                player.PlayCardAsPerilAsAuthority(card, Game.Instance.TileManager.GetTile(targetPos));
+            }
+            else
+            {
+                NetworkGameEvent<NetworkGameEvents.PlayerPlayCardAsPerilFail, PlayerId, InstanceId, Pos>.SendAsAuthority(playerId, cardInstanceId, targetPos);
+            }
+            networkEventProcessedTransaction.AcceptAndComplete();
+        }
+
+        /// <summary>
+        /// Items, treasures and followers are equipped on the player's own hero.
+        /// </summary>
+        private void OnPlayerAttemptEquipCard(NetworkGameEvent networkGameEvent, SimpleTransaction networkEventProcessedTransaction, PlayerId playerId, InstanceId cardInstanceId, int choice)
+        {
+            Player player = GetPlayer(playerId);
+            Card card = player.GetCardInHand(cardInstanceId);
+
+            if (ValidateCardPlay(player, card, player.Hero.MapPos) == ValidationCode.IsValid && (card.IsEquippableItem || card.Type == CardType.Follower)
+                && ValidationDelegates.CanBePlayedOnCreature(PlaceCardValidator.MakeContext(player, card), player.Hero))
+            {
+                NetworkGameEvent<NetworkGameEvents.PlayerEquipCardSuccess, PlayerId, InstanceId, PrecalculatedEffectResult, int>.SendAsAuthority(playerId, cardInstanceId, player.Hero.PrecalculateCardEffectResult(card, false), choice);
+            }
+            else
+            {
+                NetworkGameEvent<NetworkGameEvents.PlayerEquipCardFail, PlayerId, InstanceId, int>.SendAsAuthority(playerId, cardInstanceId, choice);
+            }
+            networkEventProcessedTransaction.AcceptAndComplete();
+        }
+
+        private void OnPlayerEquipCardSuccess(NetworkGameEvent networkGameEvent, SimpleTransaction networkEventProcessedTransaction, PlayerId playerId, InstanceId cardInstanceId, PrecalculatedEffectResult precalculatedResult, int choice)
+        {
+            Player player = GetPlayer(playerId);
+            Card card = player.GetCardInHand(cardInstanceId);
+            if (card != null)
+            {
+                player.OnEquipCard(card);
+            }
+            networkEventProcessedTransaction.AcceptAndComplete();
+        }
+
+        /// <summary>
+        /// A refused play leaves the card in the hand.
+        /// </summary>
+        private void OnPlayCardFail(SimpleTransaction networkEventProcessedTransaction, PlayerId playerId, InstanceId cardInstanceId)
+        {
+            Log.Trace(LogTag.Player, "PlayerManager - {0} may not play card {1} there", playerId, cardInstanceId);
+            networkEventProcessedTransaction.AcceptAndComplete();
+        }
+        #endregion
+
         private void OnPlayerBurnCard(NetworkGameEvent networkGameEvent, SimpleTransaction networkEventProcessedTransaction, PlayerId playerId, InstanceId cardInstanceId)
         {
             Player player = GetPlayer(playerId);
@@ -393,7 +511,7 @@ namespace RaldeRa.ArmelloEngine
             Card card = Game.Instance.DeckManager.GetCardByInstanceId(cardInstanceId);
             Creature perilOwner = Game.Instance.GetCreatureByInstanceId(perilOwnerCreatureId);
 
-            player.OnTakePerilEffect(card, perilOwner != null ? perilOwner.GetTurnTaker() : null, precalculatedResult, networkEventProcessedTransaction);
+            player.OnTakePerilEffect(card, perilOwner != null ? perilOwner.GetTurnTaker() : null, failAmount, precalculatedResult, networkEventProcessedTransaction);
         }
 
         private void OnPlayerStealCardFromPlayer(NetworkGameEvent networkGameEvent, SimpleTransaction networkEventProcessedTransaction, PlayerId stealingPlayerId, InstanceId cardInstanceId, PlayerId cardHolderId)

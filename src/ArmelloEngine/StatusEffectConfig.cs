@@ -61,6 +61,22 @@ namespace RaldeRa.ArmelloEngine
         public DiceBuffConfig BonusDiceBuff = new DiceBuffConfig();
         public PhaseType BonusDiceBuffPhase = PhaseType.Both;
 
+        /// <summary>
+        /// Symbols that explode on every roll, symbols that explode once per listing on a normal
+        /// roll, and symbols that pierce once per listing on a normal roll.
+        /// </summary>
+        public HideableList_DiceSymbol ExplodingSymbols = new HideableList_DiceSymbol();
+        public HideableList_DiceSymbol LimitedExplodes = new HideableList_DiceSymbol();
+        public HideableList_DiceSymbol LimitedPierces = new HideableList_DiceSymbol();
+        /// <summary>
+        /// Die symbols that resolve differently in combat while the effect is held.
+        /// </summary>
+        public HideableList_StatusEffectSymbolChangeConfig SymbolChanges = new HideableList_StatusEffectSymbolChangeConfig();
+        /// <summary>
+        /// The die of a burned card of one of these types explodes once more.
+        /// </summary>
+        public List<CardType> BonusExplodeCardTypes = new List<CardType>();
+
         public List<SpecialStatusType> SpecialStatuses = new List<SpecialStatusType>();
         public int AutoMatchPerilCount;
 
@@ -99,6 +115,11 @@ namespace RaldeRa.ArmelloEngine
             DiceBuff = new DiceBuffConfig(other.DiceBuff);
             BonusDiceBuff = new DiceBuffConfig(other.BonusDiceBuff);
             BonusDiceBuffPhase = other.BonusDiceBuffPhase;
+            ExplodingSymbols = new HideableList_DiceSymbol(other.ExplodingSymbols);
+            LimitedExplodes = new HideableList_DiceSymbol(other.LimitedExplodes);
+            LimitedPierces = new HideableList_DiceSymbol(other.LimitedPierces);
+            SymbolChanges = new HideableList_StatusEffectSymbolChangeConfig(other.SymbolChanges);
+            BonusExplodeCardTypes = new List<CardType>(other.BonusExplodeCardTypes);
             SpecialStatuses = new List<SpecialStatusType>(other.SpecialStatuses);
             AutoMatchPerilCount = other.AutoMatchPerilCount;
             GrantsBountyImmunity = other.GrantsBountyImmunity;

@@ -21,9 +21,10 @@ namespace RaldeRa.ArmelloEngine
         }
 
         /// <summary>
-        /// The transaction, when given, completes once the effects are in place.
+        /// statPaidInfo, what the player paid for the card, goes with the tile's status effects.
+        /// The card is used up once its effects are in place.
         /// </summary>
-        public void ApplyEffect(Card card, ITurnTaker cardPlayer, SimpleTransaction transaction, PrecalculatedEffectResult precalculatedResult)
+        public void ApplyEffect(Card card, ITurnTaker cardPlayer, StatChangeInfo statPaidInfo, PrecalculatedEffectResult precalculatedResult)
         {
             Creature sourceCreature = cardPlayer != null ? cardPlayer.Creature : null;
             PlayedCardData playedCardData = new PlayedCardData(card, sourceCreature, null, _tile);
@@ -37,7 +38,7 @@ namespace RaldeRa.ArmelloEngine
                     continue;
                 }
 
-                _tile.AddStatusEffect(effect.StatusEffectConfig, playedCardData);
+                _tile.AddStatusEffect(effect.StatusEffectConfig, playedCardData, new StatusEffectOptionalData(statPaidInfo));
                 if (_tile.HasPeril() && (effect.StatusEffectConfig.Context & StatusEffectContext.Perils) != 0)
                 {
                     _tile.Peril.StatusEffectList.AddStatus(effect.StatusEffectConfig, playedCardData, null);
@@ -46,10 +47,7 @@ namespace RaldeRa.ArmelloEngine
 
             IMessage<Message.ApplyEffect, PlayedCardData>.Send(playedCardData, LogTag.Gameplay);
 
-            if (transaction != null && !transaction.Accepted)
-            {
-                transaction.AcceptAndComplete();
-            }
+            Game.Instance.DeckManager.GiveDiscardedCard(card);
         }
 
         /// <summary>

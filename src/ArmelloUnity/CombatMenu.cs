@@ -52,6 +52,7 @@ namespace RaldeRa.ArmelloUnity
 
             _messageRegister = new MessageRegister();
             _messageRegister.Add<DiceRollConfig.Message.SetupFinished>(OnDiceRollConfigSetupFinished);
+            _messageRegister.Add<PlayerInput.Message.SelectCard, Player, Card>(OnSelectCard);
 
             EventDelegate.Add(RollButton.onClick, RollLocalPlayerDice);
             NGUITools.SetActive(CombatPanel, false);
@@ -285,6 +286,18 @@ namespace RaldeRa.ArmelloUnity
             if (creature == Game.Instance.LocalPlayer.Hero)
             {
                 NGUITools.SetActive(BurnCardsLabel.gameObject, false);
+            }
+        }
+
+        /// <summary>
+        /// While cards can be burned, a card the local player in the fight selects is burned.
+        /// </summary>
+        private void OnSelectCard(Player player, Card card)
+        {
+            if (_cardBurningTransaction != null && Game.Instance.Combat.LocalPlayerInCombat && player == Game.Instance.LocalPlayer)
+            {
+                PlayerInput.Instance.DeselectCard();
+                NetworkGameEvents.PlayerBurnCard.SendAsAuthority(player.Info.Id, card.InstanceId);
             }
         }
 

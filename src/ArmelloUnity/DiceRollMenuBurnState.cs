@@ -1,5 +1,6 @@
 using System;
 using RaldeRa.ArmelloEngine;
+using RaldeRa.Common;
 using RaldeRa.UnityCommon;
 
 namespace RaldeRa.ArmelloUnity
@@ -18,11 +19,33 @@ namespace RaldeRa.ArmelloUnity
         private SimpleTransaction _onCompleteTransaction;
         private Func<bool> _earlyCompleteFunc;
         private bool _localTimerRunning;
+        private MessageRegister _messageRegister;
 
         protected void Awake()
         {
             EventDelegate.Add(RollButton.onClick, RollDice);
             NGUITools.SetActive(RollButton.gameObject, false);
+
+            _messageRegister = new MessageRegister();
+            _messageRegister.Add<PlayerInput.Message.SelectCard, Player, Card>(OnSelectCard);
+        }
+
+        protected void OnDestroy()
+        {
+            _messageRegister.Clear();
+        }
+
+        /// <summary>
+        /// While the step is open, a card the local player in peril selects is burned.
+        /// </summary>
+        private void OnSelectCard(Player player, Card card)
+        {
+            if (_onCompleteTransaction != null && Game.Instance.ActivePerilChallenge != null
+                && Game.Instance.ActivePerilChallenge.LocalPlayerInPeril && player == Game.Instance.LocalPlayer)
+            {
+                PlayerInput.Instance.DeselectCard();
+                NetworkGameEvents.PlayerBurnCard.SendAsAuthority(player.Info.Id, card.InstanceId);
+            }
         }
 
         public void SetOnCompleteTransaction(SimpleTransaction onCompleteTransaction)

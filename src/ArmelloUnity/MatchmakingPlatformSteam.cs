@@ -314,6 +314,8 @@ namespace RaldeRa.ArmelloUnity
                 return;
             }
 
+            if (!SteamManager.Initialized) { return; }
+
             // The id is set before the join completes so that IsInPlatformRoom and the id check in
             // HandleSteamLobbyEnterResult treat this lobby as the current one; a failed enter then
             // calls LeaveRoom, which resets it to 0.

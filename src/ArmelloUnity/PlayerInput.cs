@@ -12,7 +12,10 @@ namespace RaldeRa.ArmelloUnity
     /// console block all of it at once with SetAllInputEnabled without losing those settings. A
     /// selected tile moves the hero there when the move is allowed, and is reported as an invalid
     /// move otherwise. The card views report card focus, selection and drags through the messages
-    /// below; PlayerInput follows the drags so a tile is not selected under a dragged card.
+    /// below; PlayerInput follows the drags so a tile is not selected under a dragged card. While a
+    /// card of the hand is selected, the next tile selected is the card's target instead: the
+    /// creature on it, the hero itself for an item or follower, or else the tile or a peril there.
+    /// The authority checks the play and answers with its success or fail event.
     /// </summary>
     public class PlayerInput : MonoBehaviourSingleton<PlayerInput>
     {
@@ -58,6 +61,16 @@ namespace RaldeRa.ArmelloUnity
         public Pos SelectedTilePos { get; private set; } = Pos.InvalidPos;
 
         public bool IsDraggingCard { get; private set; }
+
+        /// <summary>
+        /// The hand card to be played on the next tile selected; null when none is.
+        /// </summary>
+        public Card SelectedCard { get; private set; }
+
+        /// <summary>
+        /// A card shown up close after it was drawn focused; it is put down with a click.
+        /// </summary>
+        public Card FocusedCard { get; private set; }
 
         public bool MoveActionInputEnabled { get { return _allInputEnabled && _moveActionInputEnabled; } }
         public bool PlayCardInputEnabled { get { return _allInputEnabled && _playCardInputEnabled; } }
@@ -164,6 +177,12 @@ namespace RaldeRa.ArmelloUnity
                 Message.SelectedTilePosChanged.Send(SelectedTilePos, LogTag.UI);
             }
 
+            if (SelectedCard != null && PlayCardInputEnabled)
+            {
+                PlaySelectedCard(tile);
+                return;
+            }
+
             if (!MoveActionInputEnabled)
             {
                 return;
@@ -186,6 +205,80 @@ namespace RaldeRa.ArmelloUnity
             else
             {
                 Message.InvalidMove.Send(tile, LogTag.UI);
+            }
+        }
+
+        /// <summary>
+        /// Selects a card of the local player's hand, or deselects it when it is selected already.
+        /// </summary>
+        public void SelectCard(Card card)
+        {
+            bool wasSelected = SelectedCard == card;
+            DeselectCard();
+            if (!wasSelected)
+            {
+                SelectedCard = card;
+                Message.SelectCard.Send(Game.Instance.LocalPlayer, card, LogTag.UI);
+            }
+        }
+
+        public void DeselectCard()
+        {
+            if (SelectedCard != null)
+            {
+                Card card = SelectedCard;
+                SelectedCard = null;
+                Message.DeselectCard.Send(Game.Instance.LocalPlayer, card, LogTag.UI);
+            }
+        }
+
+        public void FocusCard(Card card)
+        {
+            UnfocusCard();
+            FocusedCard = card;
+            Message.FocusCard.Send(Game.Instance.LocalPlayer, card, LogTag.UI);
+        }
+
+        public void UnfocusCard()
+        {
+            if (FocusedCard != null)
+            {
+                Card card = FocusedCard;
+                FocusedCard = null;
+                Message.UnfocusCard.Send(Game.Instance.LocalPlayer, card, LogTag.UI);
+            }
+        }
+
+        /// <summary>
+        /// Asks the authority to play the selected card with the tile as its target.
+        /// </summary>
+        private void PlaySelectedCard(Tile tile)
+        {
+            Card card = SelectedCard;
+            DeselectCard();
+
+            LocalPlayer player = Game.Instance.LocalPlayer;
+            Creature target = Game.Instance.FindFirstPlaceable<Creature>(tile.MapPos);
+            Log.Trace(LogTag.UI, "PlayerInput: {0} playing {1} on {2}", player.Info.Name, card, tile.MapPos);
+
+            if (target != null && ValidationDelegates.CanBePlayedOnCreature(PlaceCardValidator.MakeContext(player, card), target))
+            {
+                if (target == player.Hero && (card.IsEquippableItem || card.Type == CardType.Follower))
+                {
+                    NetworkGameEvent<NetworkGameEvents.PlayerAttemptEquipCard, PlayerId, InstanceId, int>.SendAsAuthority(player.Info.Id, card.InstanceId, 0);
+                }
+                else
+                {
+                    NetworkGameEvent<NetworkGameEvents.PlayerAttemptPlayCardOnCreature, PlayerId, InstanceId, InstanceId>.SendAsAuthority(player.Info.Id, card.InstanceId, target.InstanceId);
+                }
+            }
+            else if (card.Action == CardAction.Peril)
+            {
+                NetworkGameEvent<NetworkGameEvents.PlayerAttemptPlayCardAsPeril, PlayerId, InstanceId, Pos>.SendAsAuthority(player.Info.Id, card.InstanceId, tile.MapPos);
+            }
+            else
+            {
+                NetworkGameEvent<NetworkGameEvents.PlayerAttemptPlayCardOnTile, PlayerId, InstanceId, Pos>.SendAsAuthority(player.Info.Id, card.InstanceId, tile.MapPos);
             }
         }
 

@@ -1,5 +1,6 @@
 using UnityEngine;
 using RaldeRa.ArmelloEngine;
+using RaldeRa.Common;
 using RaldeRa.UnityCommon;
 
 namespace RaldeRa.ArmelloUnity
@@ -8,7 +9,9 @@ namespace RaldeRa.ArmelloUnity
     /// One card on screen: the engine card it shows, the creature it belongs to, its name, range
     /// and art, the layer it is drawn in, and a state machine of CardIdleState and
     /// CardDisabledState that switches its input on and off. Cards are made from the prefab at
-    /// Resources/Cards/UICard.
+    /// Resources/Cards/UICard. A card of the local player's hand takes clicks (NGUI OnClick): a
+    /// focused card is put down, any other is selected or deselected, as PlayerInput's
+    /// CardInputState allows; a drag (OnDragStart / OnDragEnd) selects the card and is reported.
     /// </summary>
     public class UICardController : MonoBehaviour
     {
@@ -65,6 +68,50 @@ namespace RaldeRa.ArmelloUnity
         public void SetLayer(CardLayer layer)
         {
             Layer = layer;
+        }
+
+        private bool InLocalHand
+        {
+            get { return Game.HasInstance && Game.Instance.LocalPlayer != null && Game.Instance.LocalPlayer.Cards.Contains(Card); }
+        }
+
+        void OnClick()
+        {
+            PlayerInput input = PlayerInput.Instance;
+            if (!InLocalHand || input.CardInputState == CardInputState.Inactive)
+            {
+                return;
+            }
+
+            if (input.FocusedCard == Card)
+            {
+                input.UnfocusCard();
+            }
+            else if (input.CardInputState == CardInputState.Active)
+            {
+                input.SelectCard(Card);
+            }
+        }
+
+        void OnDragStart()
+        {
+            PlayerInput input = PlayerInput.Instance;
+            if (InLocalHand && input.CardInputState == CardInputState.Active && !input.IsDraggingCard)
+            {
+                if (input.SelectedCard != Card)
+                {
+                    input.SelectCard(Card);
+                }
+                PlayerInput.Message.DragCardStart.Send(Card, LogTag.UI);
+            }
+        }
+
+        void OnDragEnd()
+        {
+            if (InLocalHand && PlayerInput.Instance.IsDraggingCard)
+            {
+                PlayerInput.Message.DragCardEnd.Send(Card, LogTag.UI);
+            }
         }
     }
 }

@@ -163,6 +163,12 @@ namespace RaldeRa.ArmelloUnity
             cardController.transform.localScale = CardSpawnPose.Scale;
 
             AddToRow(cardController, true);
+
+            // A card drawn focused is shown up close until the player puts it down.
+            if (displayState == CardDisplayState.CardDrawFocused)
+            {
+                PlayerInput.Instance.FocusCard(card);
+            }
         }
 
         private UICardController CreateCardController(Card card)

@@ -204,6 +204,24 @@ public static class PhotonNetwork
         });
     }
 
+    /// <summary>Not PUN API: the server drops the client (PhotonStandIn); the room is gone and the failure is reported next frame.</summary>
+    internal static bool LoseConnection()
+    {
+        if (_offlineMode || _state == PeerState.PeerCreated || _state == PeerState.Disconnected)
+        {
+            return false;
+        }
+
+        LeaveCurrentRoom();
+        _state = PeerState.Disconnected;
+        PhotonHandler.Defer(() =>
+        {
+            SendCallback("OnConnectionFail", DisconnectCause.TimeoutDisconnect);
+            SendCallback("OnDisconnectedFromPhoton", null);
+        });
+        return true;
+    }
+
     #endregion
 
     #region Rooms
@@ -483,6 +501,14 @@ public static class PhotonNetwork
         object[] received = (object[])WireCopy(parameters);
         _messagesReceived++;
         ExecuteRpc(view, methodName, received, new PhotonMessageInfo(_player, view));
+    }
+
+    /// <summary>Not PUN API: an RPC another client of the local client's room sent reaches this client (PhotonStandIn).</summary>
+    internal static void ReceiveRpc(PhotonView view, PhotonPlayer sender, string methodName, object[] parameters)
+    {
+        object[] received = (object[])WireCopy(parameters ?? new object[] { null });
+        _messagesReceived++;
+        ExecuteRpc(view, methodName, received, new PhotonMessageInfo(sender, view));
     }
 
     private static void ExecuteRpc(PhotonView view, string methodName, object[] arguments, PhotonMessageInfo info)

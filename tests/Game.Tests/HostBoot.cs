@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using Host;
 using UnityEngine;
 using Xunit;
@@ -28,12 +29,30 @@ namespace Game.Tests
         {
             StandIn.Reset();
             PhotonStandIn.Reset();
+            ClearMessageHandlers();
             Scenes.Language = RaldeRa.UnityCommon.StringTable.SupportedLanguage.English;
             Scenes.NewsFeedAddress = string.Empty;
             RaldeRa.ArmelloUnity.FrontendManager.PrologueActCompleted = RaldeRa.ArmelloEngine.PrologueAct.None;
             Scenes.Report = _ => { };
             beforeBoot?.Invoke();
             Scenes.Start();
+        }
+
+        /// <summary>
+        /// Drops every handler of the game's messages (IMessage). States and engine objects of the last run that were
+        /// destroyed without leaving (e.g. a matchmaking state still entered) would otherwise still answer them.
+        /// </summary>
+        private static void ClearMessageHandlers()
+        {
+            foreach (var type in typeof(RaldeRa.ArmelloUnity.MetaGame).Assembly.GetTypes())
+            {
+                var baseType = type.BaseType;
+                if (baseType == null || !baseType.IsGenericType || baseType.GetGenericTypeDefinition().Name != "IMessage`" + baseType.GetGenericArguments().Length
+                    || baseType.Namespace != "RaldeRa.Common")
+                    continue;
+                var callbacks = baseType.GetField("_callbacks", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                callbacks.GetType().GetMethod("Clear").Invoke(callbacks, null);
+            }
         }
 
         /// <summary>The active object named so, or whose path ends so (Parent/Name), as the host's click finds it.</summary>
