@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using RaldeRa.ArmelloEngine;
@@ -34,6 +35,11 @@ namespace RaldeRa.ArmelloUnity
         /// </summary>
         public float MoveAnimationLength = 1.0f;
 
+        /// <summary>
+        /// Length in seconds of the clips the triggers start.
+        /// </summary>
+        public float ClipLength = 0.5f;
+
         private readonly Dictionary<string, float> _floatParameters = new Dictionary<string, float>();
         private string _lastTrigger;
         private GoTween _moveTween;
@@ -60,6 +66,21 @@ namespace RaldeRa.ArmelloUnity
         {
             _lastTrigger = triggerName;
             Log.Trace(LogTag.Animation, "CreatureAnimator {0}: trigger {1}", name, _lastTrigger);
+            StartCoroutine(PlayClip(triggerName));
+        }
+
+        /// <summary>
+        /// The clip a trigger starts plays for ClipLength and ends with its animation event,
+        /// On&lt;Trigger&gt;Animation, which the creature's controller receives (the Spawn clip calls
+        /// BaneController.OnSpawnAnimation).
+        /// </summary>
+        private IEnumerator PlayClip(string triggerName)
+        {
+            yield return new WaitForSeconds(ClipLength);
+            if (RootMotionTransform != null)
+            {
+                RootMotionTransform.gameObject.SendMessage("On" + triggerName + "Animation", SendMessageOptions.DontRequireReceiver);
+            }
         }
 
         public void SetFloat(string parameterName, float value)

@@ -4,7 +4,7 @@
 //   and OnJoinedLobby + OnReceivedRoomList when autoJoinLobby) comes on the next frame, like a network answer.
 //   Disconnect leaves any room (OnLeftRoom) and ends in OnDisconnectedFromPhoton on the next frame.
 // - Rooms: one room list in this process, holding the local player while it is in a room (PhotonStandIn adds rooms
-//   of other players for tests). CreateRoom/JoinRoom/JoinRandomRoom/JoinOrCreateRoom need a ready connection and
+//   of other players, and reports the other clients' players joining and leaving, their RPCs and a lost connection). CreateRoom/JoinRoom/JoinRandomRoom/JoinOrCreateRoom need a ready connection and
 //   no current room (else they answer false at once); the result comes on the next frame: OnCreatedRoom and/or
 //   OnJoinedRoom, or OnPhotonCreateRoomFailed (name taken), OnPhotonJoinRoomFailed (no such room, closed or full),
 //   OnPhotonRandomJoinFailed (no open, visible room with a free place). Players get actor numbers 1, 2, ... per

@@ -109,6 +109,19 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void InvitingFriendsWithSteamNotRunningReportsTheErrorAndKeepsTheParty()
+        {
+            OpenQueue();
+
+            HostBoot.Click("InviteFriendsButton");
+            StandIn.Frames(2);
+
+            Assert.True(Matchmaking.StateMachine.IsCurrentState<InRoomState>());
+            Assert.Equal(StringTable.Strings.MP_MSG_PS4_MATCHMAKING_ERROR, HostBoot.Text("MessagePanel/TextLabel"));
+            Assert.True(PhotonNetwork.inRoom);
+        }
+
+        [Fact]
         public void FindGameJoinsAPublicRoomAndLeaveQueueGoesBackToAPrivateParty()
         {
             PhotonStandIn.Reset();
@@ -182,13 +195,18 @@ namespace Game.Tests
         public void AFriendsInviteFollowsTheirLobbyWhichWaitsForSteamAndBackLeaves()
         {
             HostBoot.Start();
+            int exceptions = 0;
+            Application.LogCallback onLog = (message, stack, type) => exceptions += type == LogType.Exception ? 1 : 0;
+            Application.logMessageReceived += onLog;
 
             IMessage<MatchmakingPlatform.Message.FriendRequestJoinRoom, object>.Send(76561198000000001UL);
             StandIn.Frames(10);
+            Application.logMessageReceived -= onLog;
 
             Assert.Equal("MultiplayerQueueState", HostBoot.Screen);
             Assert.True(Matchmaking.StateMachine.IsCurrentState<JoinPlatformRoomState>());
             Assert.False(PhotonNetwork.inRoom);
+            Assert.Equal(0, exceptions);
             HostBoot.Click("Back");
             StandIn.Frames(2);
             Assert.Equal("MainMenuState", HostBoot.Screen);
