@@ -289,6 +289,16 @@ namespace RaldeRa.ArmelloUnity
 			PerilStartedSound.PlayOneShot(1f);
 		}
 		
+		/// <summary>
+		/// The opening panel has closed once the background is in, as the combat screen's start
+		/// completes there.
+		/// </summary>
+		protected override void OnEaseBackgroundInFinished ()
+		{
+			base.OnEaseBackgroundInFinished ();
+			_perilsMenuStartState.OnPanelClosed();
+		}
+
 		protected override void OnEaseBackgroundOutFinished ()
 		{
 			base.OnEaseBackgroundOutFinished ();

@@ -14,51 +14,6 @@ namespace Game.Tests
     /// </summary>
     public class EngineRulesTests
     {
-        private static RaldeRa.ArmelloEngine.Game NewMatch(string kingHeroPower = null)
-        {
-            HostBoot.Start();
-            MonoBehaviourSingleton<MetaGame>.Instance.Savegame.CreateGame(GameMode.SingleplayerMatch);
-            var game = RaldeRa.ArmelloEngine.Game.Instance;
-            game.PlayerManager.InitLocalPlayer(new PlayerConfig { Name = "Local", PlayerId = PlayerId.Player1 });
-            game.SeedInstanceIdGeneratorOnLocalPlayerId();
-            MonoBehaviourSingleton<MetaGame>.Instance.PlayerSelection.FillInDefaultAIPlayers();
-
-            HeroAsset[] heroes = MonoBehaviourSingleton<GameDatabaseManager>.Instance.GetAssets<HeroAsset>();
-            for (int i = 0; i < game.Players.Count; i++)
-            {
-                game.Players[i].PreGameConfig.ChosenHeroAssetId = heroes[i % heroes.Length].AssetId;
-            }
-            if (kingHeroPower != null)
-            {
-                game.Config.KingHeroPowerAssetId = Resources.Load<LoadoutItemAsset>("GameDatabase/LoadoutItem/" + kingHeroPower).AssetId;
-            }
-
-            game.SetMasterClientPlayerId(game.LocalPlayer.Info.Id, true);
-            game.NetworkGameSequenceManager.BeginProcessing();
-            game.Setup(1);
-            return game;
-        }
-
-        /// <summary>Draws the named card from its deck into the player's hand, or takes it from the hand dealt it.</summary>
-        private static Card GiveCard(Player player, CardType deckType, string assetName, CardSource source = CardSource.Draw)
-        {
-            var game = RaldeRa.ArmelloEngine.Game.Instance;
-            Card card = game.DeckManager.GetDeck(deckType).Cards.FirstOrDefault(c => c.AssetIdString == assetName);
-            if (card != null)
-            {
-                player.DrawCardAsAuthority(card.InstanceId, source, CardDisplayState.Idle);
-                return card;
-            }
-
-            Player holder = game.Players.First(p => p.Cards.Exists(c => c.AssetIdString == assetName));
-            card = holder.Cards.First(c => c.AssetIdString == assetName);
-            if (holder != player)
-            {
-                player.OnStealCard(card, holder);
-            }
-            return card;
-        }
-
         private static PlayerInput BoardInput()
         {
             var input = new GameObject("PlayerInput").AddComponent<PlayerInput>();
@@ -69,13 +24,14 @@ namespace Game.Tests
         [Fact]
         public void AClickedItemPlayedOnTheHerosTileIsPaidForAndEquipped()
         {
-            var game = NewMatch();
+            var game = Match.New();
             LocalPlayer player = game.LocalPlayer;
             Hero hero = player.Hero;
             hero.CreatureStats.ChangeStatRelative(CreatureStatsType.Gold, 3);
             int gold = hero.CreatureStats.Gold;
+            int fight = hero.CreatureStats.Fight;
             PlayerInput input = BoardInput();
-            Card item = GiveCard(player, CardType.Item, "Item01", CardSource.Dungeon);
+            Card item = Match.GiveCard(player, CardType.Item, "Item01", CardSource.Dungeon);
             Assert.Equal(CardSource.Dungeon, item.InstanceData.Source);
 
             UICamera.Notify(UICardController.Create(item, hero, true).gameObject, "OnClick", null);
@@ -84,19 +40,20 @@ namespace Game.Tests
             Assert.DoesNotContain(item, player.Cards);
             Assert.Contains(item, hero.EquippedItems);
             Assert.Equal(gold - item.GoldCost, hero.CreatureStats.Gold);
+            Assert.Equal(fight + 1, hero.CreatureStats.Fight);
             Assert.Null(input.SelectedCard);
         }
 
         [Fact]
         public void ASpellIsRefusedOutOfRangeAndOtherwiseTakesEffectIsPaidAndDiscarded()
         {
-            var game = NewMatch();
+            var game = Match.New();
             LocalPlayer player = game.LocalPlayer;
             Hero hero = player.Hero;
             hero.CreatureStats.ChangeStatRelative(CreatureStatsType.Magic, 3);
             Hero rival = game.Players.First(p => p != player).Hero;
             PlayerInput input = BoardInput();
-            Card spell = GiveCard(player, CardType.Spell, "Spell02");
+            Card spell = Match.GiveCard(player, CardType.Spell, "Spell02");
             int magic = hero.CreatureStats.Magic;
             int rivalHealth = rival.CreatureStats.Health;
             Deck spells = game.DeckManager.GetDeck(CardType.Spell);
@@ -108,7 +65,7 @@ namespace Game.Tests
             Assert.Contains(spell, player.Cards);
             Assert.Equal(magic, hero.CreatureStats.Magic);
 
-            Card heal = GiveCard(player, CardType.Spell, "Spell01");
+            Card heal = Match.GiveCard(player, CardType.Spell, "Spell01");
             hero.CreatureStats.ChangeStatRelative(CreatureStatsType.Health, -1);
             int health = hero.CreatureStats.Health;
             input.SelectCard(heal);
@@ -124,7 +81,7 @@ namespace Game.Tests
         [Fact]
         public void ALostPerilHitsOncePerFailedSlotAndADeathOutweighsTheEndOfTheTurn()
         {
-            var game = NewMatch();
+            var game = Match.New();
             Player player = game.LocalPlayer;
             Hero hero = player.Hero;
             Card peril = game.DeckManager.GetDeck(CardType.Trickery).Cards.Concat(game.Players.SelectMany(p => p.Cards)).First(c => c.AssetIdString == "Trickery01");
@@ -151,7 +108,7 @@ namespace Game.Tests
         [Fact]
         public void StatusEffectDiceListsFeedTheDiceRollResolver()
         {
-            var game = NewMatch("HeroPower01");
+            var game = Match.New("HeroPower01");
             Hero hero = game.LocalPlayer.Hero;
             Assert.Contains(game.King.LoadoutItems, item => item.AssetId == game.Config.KingHeroPowerAssetId);
 
