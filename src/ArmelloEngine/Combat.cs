@@ -389,7 +389,10 @@ namespace RaldeRa.ArmelloEngine
         void OnStartBattleDiceRolling(NetworkGameEvent networkGameEvent, SimpleTransaction networkEventProcessedTransaction)
         {
             State = InCombat ? CombatState.DiceRolling : CombatState.None;
-            RunStep(networkEventProcessedTransaction,
+            // The thrown dice come to rest through their own events (ResolveDie), so the event is
+            // done at once and the rolling step waits on a transaction of its own.
+            networkEventProcessedTransaction.AcceptAndComplete();
+            RunStep(SimpleTransaction.Create(),
                 t => IMessage<Message.StartBattleDiceRolling, SimpleTransaction>.Send(t, LogTag.Combat),
                 () => NetworkGameEvent<NetworkGameEvents.CompleteBattleDiceRolling>.SendAsAuthority());
         }

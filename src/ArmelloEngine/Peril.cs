@@ -44,7 +44,22 @@ namespace RaldeRa.ArmelloEngine
         #region Properties
         [JsonProperty] public InstanceId InstanceId { get; private set; }
         public Card Card { get; private set; }
-        public ITurnTaker Owner { get; private set; }
+        /// <summary>
+        /// A loaded peril finds its owner once the turn takers are back, which is after the tiles.
+        /// </summary>
+        public ITurnTaker Owner
+        {
+            get
+            {
+                if (_owner == null && _serializedOwnerId != TurnTakerId.Invalid)
+                {
+                    _owner = Game.Instance.GetTurnTaker(_serializedOwnerId);
+                }
+                return _owner;
+            }
+            private set { _owner = value; }
+        }
+        private ITurnTaker _owner;
         [JsonProperty] public StatChangeInfo StatPaidInfo { get; private set; }
         [JsonProperty] public CreatureStatsType CharacterStatsType { get; private set; }
         [JsonProperty] public List<DiceSymbol> PerilSymbols { get; private set; }
@@ -52,18 +67,29 @@ namespace RaldeRa.ArmelloEngine
         /// <summary>
         /// The peril card's own effects on the challenger's roll.
         /// </summary>
-        public TileStatusEffectList StatusEffectList { get; private set; }
+        public TileStatusEffectList StatusEffectList
+        {
+            get
+            {
+                if (_statusEffectList == null)
+                {
+                    BuildStatusEffectList();
+                }
+                return _statusEffectList;
+            }
+        }
+        private TileStatusEffectList _statusEffectList;
         #endregion
 
         void BuildStatusEffectList()
         {
-            StatusEffectList = new TileStatusEffectList(null);
+            _statusEffectList = new TileStatusEffectList(null);
             Creature ownerCreature = Owner != null ? Owner.Creature : null;
             foreach (CardEffect effect in Card.Effects)
             {
                 if (effect.Type == CardEffect.EffectType.StatusEffect && (effect.StatusEffectConfig.Context & StatusEffectContext.Perils) != 0)
                 {
-                    StatusEffectList.AddStatus(effect.StatusEffectConfig, new PlayedCardData(Card, ownerCreature, null, null), null);
+                    _statusEffectList.AddStatus(effect.StatusEffectConfig, new PlayedCardData(Card, ownerCreature, null, null), null);
                 }
             }
         }
@@ -98,13 +124,13 @@ namespace RaldeRa.ArmelloEngine
         }
 
         /// <summary>
-        /// Cards and turn takers must be loaded first.
+        /// Cards must be loaded first; the owner and the status effects follow when first used.
         /// </summary>
         public void OnSaveGameDeserialized()
         {
             Card = Game.Instance.DeckManager.GetCardByInstanceId(_serializedCardInstanceId);
-            Owner = Game.Instance.GetTurnTaker(_serializedOwnerId);
-            BuildStatusEffectList();
+            _owner = null;
+            _statusEffectList = null;
         }
         #endregion
 

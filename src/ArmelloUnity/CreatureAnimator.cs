@@ -66,7 +66,10 @@ namespace RaldeRa.ArmelloUnity
         {
             _lastTrigger = triggerName;
             Log.Trace(LogTag.Animation, "CreatureAnimator {0}: trigger {1}", name, _lastTrigger);
-            StartCoroutine(PlayClip(triggerName));
+            if (gameObject.activeInHierarchy)
+            {
+                StartCoroutine(PlayClip(triggerName));
+            }
         }
 
         /// <summary>

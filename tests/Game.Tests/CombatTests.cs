@@ -54,7 +54,7 @@ namespace Game.Tests
 
             defender.SnapPosition(defender.CastlePos);
             Assert.False(attacker.CanAttack(defender));
-            attacker.SnapPosition(game.TileManager.GetTile(defender.CastlePos).AdjacentTiles.First(IsOpen).MapPos);
+            attacker.SnapPosition(game.TileManager.GetTile(defender.CastlePos).AdjacentTiles.First(t => t.Category == TileCategory.World && !t.IsOccupied()).MapPos);
             Assert.False(attacker.CanAttack(defender));
         }
 

@@ -11,27 +11,23 @@ namespace Game.Tests
         {
             var game = Match.New();
             Player player = game.LocalPlayer;
-            Deck spells = game.DeckManager.GetDeck(CardType.Spell);
-            // Set up with every copy: the rest were dealt to the players or placed by the King as perils.
-            int dealt = game.Players.Sum(p => p.Cards.Count(c => c.Type == CardType.Spell));
-            int perils = game.TileManager.AllPerilTiles.Count(t => t.Peril.Card.Type == CardType.Spell);
-            Assert.Equal(game.Config.CardList.Where(c => c.Type == CardType.Spell).Sum(c => c.DeckCount), spells.CardCount + dealt + perils);
+            Deck followers = game.DeckManager.GetDeck(CardType.Follower);
+            Assert.Equal(game.Config.CardList.Where(c => c.Type == CardType.Follower).Sum(c => c.DeckCount), followers.CardCount);
             // Cards are made in database order; shuffled, not every deck keeps that order.
             Assert.Contains(game.DeckManager.AllDecks, d => !d.Cards.OrderBy(c => c.InstanceId).SequenceEqual(d.Cards));
 
-            Card top = spells.PeekNextCard();
-            player.DrawNextCardFromDeckAsAuthority(CardType.Spell);
-            Assert.DoesNotContain(top, spells.Cards);
+            Card top = followers.PeekNextCard();
+            player.DrawNextCardFromDeckAsAuthority(CardType.Follower);
+            Assert.DoesNotContain(top, followers.Cards);
             Assert.Contains(top, player.Cards);
 
-            var discarded = player.Cards.Where(c => c.Type == CardType.Spell).ToList();
             player.DiscardAllCards();
-            Assert.Equal(discarded, spells.DiscardPile);
-            for (int left = spells.CardCount; left > 0; left--)
-                player.DrawNextCardFromDeckAsAuthority(CardType.Spell);
+            Assert.Equal(new[] { top }, followers.DiscardPile);
+            for (int left = followers.CardCount; left > 0; left--)
+                player.DrawNextCardFromDeckAsAuthority(CardType.Follower);
 
-            Assert.Empty(spells.DiscardPile);
-            Assert.Equal(discarded.OrderBy(c => c.InstanceId), spells.Cards.OrderBy(c => c.InstanceId));
+            Assert.Empty(followers.DiscardPile);
+            Assert.Equal(new[] { top }, followers.Cards);
         }
 
         [Fact]
@@ -40,7 +36,7 @@ namespace Game.Tests
             var game = Match.New();
             Player player = game.LocalPlayer;
             Card peril = Match.GiveCard(player, CardType.Trickery, "Trickery01");
-            Tile tile = game.TileManager.GetTile(player.Hero.MapPos).AdjacentTiles.First(t => t.Category == TileCategory.World && !t.IsOccupied());
+            Tile tile = game.TileManager.GetTile(player.Hero.MapPos).AdjacentTiles.First(t => t.Category == TileCategory.World && !t.IsOccupied() && !t.HasPeril());
             Hero rival = game.Players.First(p => p != player).Hero;
             rival.SnapPosition(tile.MapPos);
 

@@ -59,7 +59,13 @@ namespace Game.Tests
         {
             var game = Match.Play();
             Hero hero = game.LocalPlayer.Hero;
-            Tile step = game.TileManager.GetTile(hero.MapPos).AdjacentTiles.First(IsOpenTerrain);
+            Tile quest = game.LocalPlayerQuestData.ActiveQuest.Tile;
+            // Three open tiles in a row, the quest's tile not among them; the hero starts on the first.
+            var (start, step, next) = game.TileManager.Tiles.Where(IsOpenTerrain)
+                .SelectMany(t => t.AdjacentTiles.Where(IsOpenTerrain), (t, n) => (t, n))
+                .SelectMany(p => p.n.AdjacentTiles.Where(m => m != p.t && IsOpenTerrain(m)), (p, m) => (p.t, p.n, m))
+                .First(l => quest != l.t && quest != l.n && quest != l.m);
+            hero.SnapPosition(start.MapPos);
             int actionPoints = hero.CreatureStats.ActionPoints;
 
             PlayerInput.Instance.SelectTile(step);
@@ -67,7 +73,6 @@ namespace Game.Tests
             Assert.Equal(actionPoints - step.GetMovementCost(hero.CreatureStats), hero.CreatureStats.ActionPoints);
 
             hero.CreatureStats.ClearActionPoints();
-            Tile next = step.AdjacentTiles.First(IsOpenTerrain);
             PlayerInput.Instance.SelectTile(next);
             UnityEngine.StandIn.Frames(60);
 
