@@ -76,7 +76,9 @@ namespace Host
                         Console.WriteLine("click: " + ObjectPath(target) + " is disabled");
                         return;
                     }
-                    // A click is a press, a release on the same object, then the click itself.
+                    // A click is a press, a release on the same object, then the click itself; the pointer is over
+                    // the object first, as a mouse must be.
+                    UICamera.Notify(target, "OnHover", true);
                     UICamera.Notify(target, "OnPress", true);
                     UICamera.Notify(target, "OnPress", false);
                     UICamera.Notify(target, "OnClick", null);

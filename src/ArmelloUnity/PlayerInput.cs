@@ -96,11 +96,11 @@ namespace RaldeRa.ArmelloUnity
         }
 
         /// <summary>
-        /// The end-turn key (Space) ends the local player's turn while they are free to act on the map.
+        /// The end-turn key (Return) ends the local player's turn while they are free to act on the map.
         /// </summary>
         private void Update()
         {
-            if (MoveActionInputEnabled && Input.GetKeyDown(KeyCode.Space))
+            if (MoveActionInputEnabled && Input.GetKeyDown(KeyCode.Return))
             {
                 CompleteTurn(false);
             }

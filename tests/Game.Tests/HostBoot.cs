@@ -66,10 +66,11 @@ namespace Game.Tests
             return Find(path).GetComponent<UILabel>().text;
         }
 
-        /// <summary>A click as the host gives it: press, release and click.</summary>
+        /// <summary>A click as the host gives it: hover, press, release and click.</summary>
         public static void Click(string path)
         {
             var target = Find(path);
+            UICamera.Notify(target, "OnHover", true);
             UICamera.Notify(target, "OnPress", true);
             UICamera.Notify(target, "OnPress", false);
             UICamera.Notify(target, "OnClick", null);
