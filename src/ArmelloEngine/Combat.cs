@@ -352,18 +352,25 @@ namespace RaldeRa.ArmelloEngine
                 () => NetworkGameEvent<NetworkGameEvents.StartBattleCardBurning>.SendAsAuthority());
         }
 
+        /// <summary>
+        /// The event is processed at once: the burns and early rolls sent while cards can be burned are events
+        /// too, and would otherwise wait behind this one. The burning ends when its own transaction completes.
+        /// </summary>
         void OnStartBattleCardBurning(NetworkGameEvent networkGameEvent, SimpleTransaction networkEventProcessedTransaction)
         {
-            if (InCombat)
+            networkEventProcessedTransaction.AcceptAndComplete();
+            if (!InCombat)
             {
-                State = CombatState.CardBurning;
-                foreach (Creature combatant in Combatants())
-                {
-                    combatant.StartCardBurning(CardBurnContext.Battle);
-                }
+                return;
             }
 
-            RunStep(networkEventProcessedTransaction,
+            State = CombatState.CardBurning;
+            foreach (Creature combatant in Combatants())
+            {
+                combatant.StartCardBurning(CardBurnContext.Battle);
+            }
+
+            RunStep(SimpleTransaction.Create(),
                 t => IMessage<Message.StartBattleCardBurning, SimpleTransaction>.Send(t, LogTag.Combat),
                 () => NetworkGameEvent<NetworkGameEvents.CompleteBattleCardBurning>.SendAsAuthority());
         }

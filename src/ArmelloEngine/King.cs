@@ -65,6 +65,12 @@ namespace RaldeRa.ArmelloEngine
 		public override bool IgnoreFirstTurn { get { return false; } }
 
 		public override bool RemoveOnDeath { get { return false; } }
+
+		public override void Init()
+		{
+			base.Init();
+			MessageRegister.Add<TurnManager.Message.DayPhaseStart>(OnDayStart);
+		}
 		#endregion
 
 		#region Properties
@@ -312,6 +318,28 @@ namespace RaldeRa.ArmelloEngine
 		{
 		}
 		
+		#endregion
+
+		#region Decay
+
+		/// <summary>
+		/// The dawn. Each dawn, the first one included, the King gains 1 Rot (KingController plays
+		/// "Dawn" on a change of his Rot and maps RotTier onto his idle animation). At InfectedRot he
+		/// is infected, and an infected King loses 1 health (the KingDawn animation of his day turn).
+		/// From Rot 0 he dies with no killer at the dawn after GameConfig.DefaultTurnCount turns,
+		/// and Game.End gives the prestige leader the victory. DayPhaseStart is sent within the
+		/// ChangePhaseComplete network event on every peer, like the heroes' dawn income.
+		/// </summary>
+		private void OnDayStart()
+		{
+			CreatureStats.ChangeStatRelative(CreatureStatsType.Rot, 1, CreatureHealthChangeSource.None, CreatureResourceChangeSource.None);
+
+			if (Infected.IsActive)
+			{
+				CreatureStats.ChangeStatRelative(CreatureStatsType.Health, -1, CreatureHealthChangeSource.EnvironmentEffect, CreatureResourceChangeSource.None);
+			}
+		}
+
 		#endregion
 
 		#region Forbidden Tiles

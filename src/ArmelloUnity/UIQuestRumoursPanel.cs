@@ -28,6 +28,8 @@ namespace RaldeRa.ArmelloUnity
         {
             ClearRumourButtons();
             _onRumourSelected = onRumourSelected;
+            // A new selection starts enabled; the state that shows it disables it only while out of focus.
+            _selectionEnabled = true;
             DialoguePanel.SetActive(true);
 
             List<Rumour> rumours = Game.Instance.QuestManager.GetPlayerQuestData(Game.Instance.LocalPlayer).CurrentRumours;

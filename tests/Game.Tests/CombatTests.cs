@@ -1,6 +1,9 @@
 using System;
 using System.Linq;
 using RaldeRa.ArmelloEngine;
+using RaldeRa.ArmelloUnity;
+using RaldeRa.Common;
+using UnityEngine;
 using Xunit;
 
 namespace Game.Tests
@@ -43,6 +46,30 @@ namespace Game.Tests
             Assert.Equal(CombatResult.Result.Victory, killed.AttackingPlayerResult);
             Assert.True(killed.WasCreatureKilled(defender));
             Assert.False(killed.WasCreatureKilled(attacker));
+        }
+
+        [Fact]
+        public void AnAttackClickedOnTheMapIsFoughtToItsResultWithOurDiceThrownByTheAutomaticRoller()
+        {
+            var game = Match.Play();
+            var (attacker, defender, _) = FaceOff(game);
+            CombatResult result = null;
+            Creature[] combatants = null;
+            var messages = new MessageRegister();
+            messages.Add<Combat.Message.End, CombatResult>(r => { result = r; combatants = game.Combat.Combatants().ToArray(); });
+
+            HostBoot.Click("Tile " + defender.MapPos);
+            Match.RunUntil(() => GameController.Instance.PlayGameState.PushedState is InteractiveCombatGameState);
+            Match.RunUntil(() => StandIn.AllObjects.Any(go => go.activeInHierarchy && go.name == "RollButton"));
+            DiceRollConfig ourDice = attacker.CurrentDiceRollConfig;
+            Assert.True(ourDice.IsRollAuthority);
+            HostBoot.Click("RollButton");
+            Match.RunUntil(() => result != null, 6000);
+            messages.Clear();
+
+            Assert.Equal(new Creature[] { attacker, defender }, combatants);
+            Assert.NotEqual(CombatResult.Result.None, result.AttackingPlayerResult);
+            Assert.All(ourDice.Dice, die => Assert.True(die.Rolled));
         }
 
         [Fact]

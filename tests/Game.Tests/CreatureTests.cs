@@ -35,6 +35,26 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TheKingDecaysEachDawnAndWhenHeDiesOfItThePrestigeLeaderWins()
+        {
+            var game = Match.Play();
+            King king = game.King;
+            // The first dawn has passed: one Rot infects him, and the infected King lost 1 health.
+            Assert.Equal(1, king.CreatureStats.Rot);
+            Assert.Equal(game.Config.KingStatsConfig.Health - 1, king.CreatureStats.Health);
+
+            king.CreatureStats.ChangeStatRelative(CreatureStatsType.Health, 1 - king.CreatureStats.Health, CreatureHealthChangeSource.None, CreatureResourceChangeSource.None);
+            game.LocalPlayer.Hero.CreatureStats.ChangeStatRelative(CreatureStatsType.Prestige, 3, CreatureHealthChangeSource.None, CreatureResourceChangeSource.None);
+            TurnManager.Message.DayPhaseStart.Send();
+            Match.RunUntil(() => game.State == RaldeRa.ArmelloEngine.GameState.End);
+
+            Assert.Equal(2, king.CreatureStats.Rot);
+            Assert.Null(king.CreatureStats.Killer);
+            Assert.Equal(RaldeRa.ArmelloEngine.Game.VictoryType.Prestige, game.GameVictoryType);
+            Assert.Same(game.LocalPlayer, game.Winner);
+        }
+
+        [Fact]
         public void AStealingCardMovesTheStatFromItsTargetToThePlayersHero()
         {
             var game = Match.New();

@@ -1,5 +1,6 @@
 using System.Linq;
 using RaldeRa.ArmelloEngine;
+using RaldeRa.ArmelloUnity;
 using Xunit;
 
 namespace Game.Tests
@@ -28,6 +29,21 @@ namespace Game.Tests
 
             Assert.Empty(followers.DiscardPile);
             Assert.Equal(new[] { top }, followers.Cards);
+        }
+
+        [Fact]
+        public void ACardTheLocalPlayerDrawsAppearsInTheHandWithItsCardController()
+        {
+            var game = Match.Play();
+            var hand = HostBoot.Find("UILocalPlayerHandController").GetComponent<UILocalPlayerHandController>();
+            Card card = game.DeckManager.GetDeck(CardType.Spell).PeekNextCard();
+
+            game.LocalPlayer.DrawNextCardFromDeckAsAuthority(CardType.Spell);
+            Match.RunUntil(() => hand.Cards.Any(c => c.Card == card));
+
+            UICardController controller = hand.Cards.Single(c => c.Card == card);
+            Assert.Same(hand.transform, controller.transform.parent);
+            Assert.Equal(game.LocalPlayer.Cards.Count, hand.Cards.Count);
         }
 
         [Fact]

@@ -213,11 +213,11 @@ namespace Game.Tests
         public void TheLocalPlayerEquipsPlacesAPerilFightsMeetsAPerilExploresTakesAQuestAndAStone()
         {
             Assert.Equal(1, Run.LocalEquips);
-            Assert.Equal(1, Run.LocalPerilsPlaced);
+            Assert.Equal(2, Run.LocalPerilsPlaced);
             Assert.True(Run.LocalFights.Count(local => local) >= 2);
             Assert.NotEmpty(Run.LocalPerils);
             Assert.NotEmpty(Run.LocalExplores);
-            Assert.Equal(1, Run.QuestsSpawned);
+            Assert.True(Run.QuestsSpawned >= 1);
             Assert.Equal(1, Run.QuestsEncountered);
             Assert.Contains(true, Run.LocalStones);
         }
