@@ -1,10 +1,9 @@
-// Stands in for InControl's InputManager, InputDevice and InControlManager. No device is attached: Devices is empty
-// and ActiveDevice is InputDevice.Null. The manager's tick advances once per Unity frame: every PlayerActionSet is
-// updated (keys and mouse through UnityEngine.Input) by the InControlManager component's Update, or earlier in
-// that frame by the first read of an action. The InControlManager lives on an "InControl" object kept across
+// Stands in for InControl's InputManager, InputDevice and InControlManager. No device is attached: ActiveDevice
+// is InputDevice.Null. The manager's tick advances once per Unity frame: every PlayerActionSet is updated (keys
+// and mouse through UnityEngine.Input) by the InControlManager component's Update, or earlier in that frame by
+// the first read of an action. The InControlManager lives on an "InControl" object kept across
 // level loads, made when an action set is created (and again if the scene was cleared).
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using UnityEngine;
 
 namespace InControl
@@ -24,7 +23,6 @@ namespace InControl
     public static class InputManager
     {
         private static readonly List<PlayerActionSet> _actionSets = new List<PlayerActionSet>();
-        private static readonly ReadOnlyCollection<InputDevice> _devices = new List<InputDevice>().AsReadOnly();
         private static ulong _currentTick;
         private static int _updatedFrame = -1;
 
@@ -35,11 +33,6 @@ namespace InControl
                 UpdateIfNeeded();
                 return _currentTick;
             }
-        }
-
-        public static ReadOnlyCollection<InputDevice> Devices
-        {
-            get { return _devices; }
         }
 
         public static InputDevice ActiveDevice

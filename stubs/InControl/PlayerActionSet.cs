@@ -36,11 +36,6 @@ namespace InControl
             get { return ListeningAction != null; }
         }
 
-        public PlayerAction CreatePlayerAction(string name)
-        {
-            return new PlayerAction(name, this);
-        }
-
         internal void AddPlayerAction(PlayerAction action)
         {
             _actions.Add(action);

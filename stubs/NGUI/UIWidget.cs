@@ -36,12 +36,6 @@ public class UIWidget : UIRect
         set { mColor.a = value; }
     }
 
-    public Pivot pivot
-    {
-        get { return mPivot; }
-        set { mPivot = value; }
-    }
-
     public int width
     {
         get { return mWidth; }

@@ -1,21 +1,13 @@
 // Stands in for Steamworks.NET: SteamAPI and the Steam interfaces (SteamUser, SteamFriends, SteamMatchmaking,
 // SteamUserStats, SteamRemoteStorage, SteamApps) with the members src/ calls.
-// Steam is not running here: SteamAPI.Init() and RestartAppIfNecessary answer false, RunCallbacks does nothing,
-// and every interface answers as a client without Steam would (empty names, no lobbies, no cloud, failures).
-// Test-only (not Steamworks API): SteamApps.SetDlcInstalled(AppId_t, bool) marks a DLC installed for this
-// process; BIsDlcInstalled answers false for every other app id. Only a test's own call sets it.
-using System.Collections.Generic;
+// Steam is not running here: SteamAPI.Init() answers false, RunCallbacks does nothing, and every interface
+// answers as a client without Steam would (empty names, no lobbies, no cloud, failures, no DLC installed).
 
 namespace Steamworks
 {
     public static class SteamAPI
     {
         public static bool Init()
-        {
-            return false;
-        }
-
-        public static bool RestartAppIfNecessary(AppId_t unOwnAppID)
         {
             return false;
         }
@@ -149,24 +141,9 @@ namespace Steamworks
 
     public static class SteamApps
     {
-        private static readonly HashSet<uint> _installedDlc = new HashSet<uint>();
-
         public static bool BIsDlcInstalled(AppId_t appID)
         {
-            return _installedDlc.Contains(appID.m_AppId);
-        }
-
-        /// <summary>Test-only, not Steamworks API: marks a DLC installed (or not) for this process.</summary>
-        public static void SetDlcInstalled(AppId_t appID, bool installed)
-        {
-            if (installed)
-            {
-                _installedDlc.Add(appID.m_AppId);
-            }
-            else
-            {
-                _installedDlc.Remove(appID.m_AppId);
-            }
+            return false;
         }
     }
 }

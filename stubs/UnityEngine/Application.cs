@@ -89,11 +89,6 @@ namespace UnityEngine
             }
         }
 
-        public static string dataPath
-        {
-            get { return Path.Combine(Root, "Data"); }
-        }
-
         public static RuntimePlatform platform
         {
             get

@@ -607,7 +607,6 @@ namespace UnityEngine
             Time.Reset();
             Input.Reset();
             Resources.ClearCache();
-            PlayerPrefs.Reset();
         }
 
         #endregion

@@ -235,11 +235,6 @@ namespace UnityEngine
             return null;
         }
 
-        public static GameObject FindWithTag(string tag)
-        {
-            return Engine.SceneObjects().FirstOrDefault(g => g.activeInHierarchy && g.tag == tag);
-        }
-
         #endregion
     }
 }

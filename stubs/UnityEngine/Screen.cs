@@ -52,23 +52,6 @@ namespace UnityEngine
 
     public static class QualitySettings
     {
-        private static int _level = 3;
-
-        public static string[] names { get; } = { "Fastest", "Fast", "Simple", "Good", "Beautiful", "Fantastic" };
-
-        public static int GetQualityLevel() { return _level; }
-
-        public static void SetQualityLevel(int index) { SetQualityLevel(index, true); }
-
-        public static void SetQualityLevel(int index, bool applyExpensiveChanges)
-        {
-            _level = Mathf.Clamp(index, 0, names.Length - 1);
-        }
-
-        public static ShadowResolution shadowResolution { get; set; } = ShadowResolution.Medium;
-        public static ShadowProjection shadowProjection { get; set; } = ShadowProjection.StableFit;
-        public static float shadowDistance { get; set; } = 40f;
-        public static int antiAliasing { get; set; }
         public static int vSyncCount { get; set; } = 1;
     }
 

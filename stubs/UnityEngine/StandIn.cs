@@ -13,7 +13,7 @@ namespace UnityEngine
         /// <summary>Scene names in build order (Application.LoadLevel(int), Application.loadedLevel).</summary>
         public static List<string> Levels;
 
-        /// <summary>Root of Application.persistentDataPath / dataPath (and PlayerPrefs) for this run.</summary>
+        /// <summary>Root of Application.persistentDataPath for this run.</summary>
         public static string DataPath;
 
         /// <summary>

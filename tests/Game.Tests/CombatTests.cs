@@ -53,10 +53,17 @@ namespace Game.Tests
         {
             var game = Match.Play();
             var (attacker, defender, _) = FaceOff(game);
+            int attackerHealth = attacker.CreatureStats.Health, defenderHealth = defender.CreatureStats.Health;
             CombatResult result = null;
             Creature[] combatants = null;
+            int[] healthAtEnd = null;
             var messages = new MessageRegister();
-            messages.Add<Combat.Message.End, CombatResult>(r => { result = r; combatants = game.Combat.Combatants().ToArray(); });
+            messages.Add<Combat.Message.End, CombatResult>(r =>
+            {
+                result = r;
+                combatants = game.Combat.Combatants().ToArray();
+                healthAtEnd = new[] { attacker.CreatureStats.Health, defender.CreatureStats.Health };
+            });
 
             HostBoot.Click("Tile " + defender.MapPos);
             Match.RunUntil(() => GameController.Instance.PlayGameState.PushedState is InteractiveCombatGameState);
@@ -68,7 +75,9 @@ namespace Game.Tests
             messages.Clear();
 
             Assert.Equal(new Creature[] { attacker, defender }, combatants);
-            Assert.NotEqual(CombatResult.Result.None, result.AttackingPlayerResult);
+            // The damage the rules computed from the thrown dice is what each side lost (down to 0).
+            Assert.Equal(Math.Max(0, attackerHealth - result.DamageToAttacker), healthAtEnd[0]);
+            Assert.Equal(Math.Max(0, defenderHealth - result.DamageToDefender), healthAtEnd[1]);
             Assert.All(ourDice.Dice, die => Assert.True(die.Rolled));
         }
 

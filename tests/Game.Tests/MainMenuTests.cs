@@ -64,7 +64,7 @@ namespace Game.Tests
             System.Action onQuit = () => quit = true;
             Application.quitting += onQuit;
 
-            HostBoot.Click("QuitButton");
+            HostBoot.Click("MainMenuState/QuitButton");
             Application.quitting -= onQuit;
 
             Assert.True(quit);

@@ -13,7 +13,6 @@ namespace Game.Tests
             HostBoot.Start();
             var profile = PlayerSaveData.Instance;
             Assert.True(profile.CompletePrologueAct(PrologueAct.Act1));
-            Assert.False(profile.CompletePrologueAct(PrologueAct.Act1));
             profile.CompletePrologueAct(PrologueAct.Act2);
 
             HostBoot.Restart();

@@ -13,11 +13,6 @@ namespace Game.Tests
     /// <summary>The end of a prologue act: the act saved as complete and the next act unlocked.</summary>
     public class PrologueActTests
     {
-        private static PrologueAsset Act(PrologueAct act)
-        {
-            return MonoBehaviourSingleton<GameDatabaseManager>.Instance.GetPrologueAsset(act);
-        }
-
         [Fact]
         public void Act1PlayedToItsEndIsSavedAsCompleteAndUnlocksAct2()
         {
@@ -42,9 +37,8 @@ namespace Game.Tests
             run.Play(backToMenu.SkipWhile(line => line != "click PrologueButton"));
             messages.Clear();
             run.Stop();
-            Assert.True(Act(PrologueAct.Act2).IsUnlocked());
-            Assert.False(Act(PrologueAct.Act3).IsUnlocked());
             Assert.True(HostBoot.Find("Act2").GetComponent<Collider>().enabled);
+            Assert.False(HostBoot.Find("Act3").GetComponent<Collider>().enabled);
             Assert.True(HostBoot.Find("Act2/NextActMarker").activeSelf);
             Assert.Equal(PrologueAct.None, FrontendManager.PrologueActCompleted);
         }

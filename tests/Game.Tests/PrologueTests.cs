@@ -37,14 +37,6 @@ namespace Game.Tests
             Assert.True(HostBoot.Find("Act1").GetComponent<Collider>().enabled);
             Assert.False(HostBoot.Find("Act2").GetComponent<Collider>().enabled);
             Assert.True(HostBoot.Find("Act2/LockedIcon").activeSelf);
-
-            PlayerSaveData.Instance.CompletePrologueAct(PrologueAct.Act1);
-            FrontendManager.Instance.StateMachine.ChangeState<MainMenuState>();
-            FrontendManager.Instance.StateMachine.ChangeState<PrologueSelectState>();
-            StandIn.Frames(30);
-
-            Assert.True(HostBoot.Find("Act2").GetComponent<Collider>().enabled);
-            Assert.False(HostBoot.Find("Act3").GetComponent<Collider>().enabled);
         }
     }
 }

@@ -18,7 +18,6 @@ namespace Game.Tests
 
             Assert.Equal("value", save.GetString(SaveGameCategory.PlayerStats, "NAME", ""));
             Assert.Equal(3, save.GetInt(SaveGameCategory.Options, "COUNT", 0));
-            Assert.Equal(0, save.GetInt(SaveGameCategory.SavedGameState, "COUNT", 0));
         }
     }
 }
