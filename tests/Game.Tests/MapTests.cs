@@ -80,5 +80,21 @@ namespace Game.Tests
             var move = new ActionCostPos { actionCost = next.GetMovementCost(hero.CreatureStats), pos = next.MapPos };
             Assert.Equal(ValidationCode.NoActionPoints, new ActiveMoveValidator().Validate(move, ActiveMoveValidator.MakeContext(game.LocalPlayer)));
         }
+
+        [Fact]
+        public void AGraphicsPresetAppliedInAMatchSwapsTheTileModels()
+        {
+            Match.Play();
+            var options = OptionsController.Instance;
+            var preset = RaldeRa.UnityCommon.GameDatabaseManager.Instance.GetAssets<GraphicsOptions>()
+                .First(o => o.UseLowQualityTileModels != options.CurrentGraphicsOptions.UseLowQualityTileModels);
+            var models = UnityEngine.StandIn.AllObjects.Where(go => go.name == "TileModel(Clone)").ToList();
+
+            options.ApplyGraphicsOptions(preset.AssetId);
+            UnityEngine.StandIn.Frame();
+
+            Assert.NotEmpty(models);
+            Assert.All(models, model => Assert.True(model == null));
+        }
     }
 }
