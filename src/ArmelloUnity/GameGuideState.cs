@@ -68,6 +68,7 @@ namespace RaldeRa.ArmelloUnity
 				item.transform.localPosition = new Vector3(0, -yOffset, 0);
 				item.transform.localScale = new Vector3(1, 1, 1);
 				item.GuideIndex = i;
+				item.name = ListItemPrefab.name + i;
 
 				_listItems[i] = item;
 			}

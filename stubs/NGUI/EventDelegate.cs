@@ -1,5 +1,6 @@
 // Stand-in for NGUI's EventDelegate: a handler held in a widget's event list, either a callback or a
-// method (no parameters, any visibility) named on a target behaviour.
+// method (no parameters, any visibility) named on a target behaviour. Scene data sets the second kind as
+// {"target": <object reference>, "methodName": "..."}.
 using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
@@ -17,6 +18,7 @@ public class EventDelegate
         _callback = call;
     }
 
+    [Newtonsoft.Json.JsonConstructor]
     public EventDelegate(MonoBehaviour target, string methodName)
     {
         _target = target;
