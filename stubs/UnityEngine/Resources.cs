@@ -119,8 +119,17 @@ namespace UnityEngine
             string file = Path.Combine(Root, path + ".json");
             if (!File.Exists(file))
                 return null;
-            var json = JObject.Parse(File.ReadAllText(file));
-            string name = Path.GetFileName(path);
+            return Build(path, Path.GetFileName(path), JObject.Parse(File.ReadAllText(file)));
+        }
+
+        /// <summary>An asset in one of the forms above read from elsewhere (an asset bundle), not cached.</summary>
+        internal static Object Parse(string name, JObject json, Type type)
+        {
+            return Pick(Build(null, name, json), type);
+        }
+
+        private static Object Build(string path, string name, JObject json)
+        {
             return json["prefab"] != null ? BuildPrefab(path, json) : BuildAsset(path, name, json, null);
         }
 
@@ -185,7 +194,8 @@ namespace UnityEngine
         {
             var pending = new List<KeyValuePair<Object, JObject>>();
             var root = BuildObject(json, null, pending);
-            _cache[path] = root;
+            if (path != null)
+                _cache[path] = root;
             foreach (var p in pending)
                 SetFields(p.Key, p.Value, root);
             foreach (var p in pending)

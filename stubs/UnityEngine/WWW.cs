@@ -1,8 +1,13 @@
-// Stands in for Unity's engine API: UnityEngine.WWW (a real HTTP GET through HttpClient) and AssetBundle (bundles
-// cannot be read here: a downloaded bundle holds no assets).
+// Stands in for Unity's engine API: UnityEngine.WWW (a real HTTP GET through HttpClient; LoadFromCacheOrDownload keeps
+// each download per address and version under the program's data folder and serves it from there) and AssetBundle
+// (a bundle here is a JSON object of assets by name, each in the form Resources reads).
 using System;
+using System.IO;
 using System.Net.Http;
+using System.Text;
 using System.Threading.Tasks;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 
 namespace UnityEngine
 {
@@ -11,10 +16,14 @@ namespace UnityEngine
         private static readonly HttpClient Client = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
         private readonly Task<byte[]> _request;
 
-        public WWW(string url)
+        public WWW(string url) : this(url, Request(url))
+        {
+        }
+
+        private WWW(string url, Task<byte[]> request)
         {
             this.url = url;
-            _request = Request(url);
+            _request = request;
         }
 
         /// <summary>A malformed address fails the request (error set) instead of throwing, as the engine reports it.</summary>
@@ -61,12 +70,22 @@ namespace UnityEngine
 
         public AssetBundle assetBundle
         {
-            get { return bytes.Length > 0 ? new AssetBundle() : null; }
+            get { return bytes.Length > 0 ? new AssetBundle(bytes) : null; }
         }
 
         public static WWW LoadFromCacheOrDownload(string url, int version)
         {
-            return new WWW(url);
+            string file = Path.Combine(Application.persistentDataPath, "AssetBundles", Uri.EscapeDataString(url), version.ToString());
+            return new WWW(url, File.Exists(file) ? Task.FromResult(File.ReadAllBytes(file)) : Download(url, file));
+        }
+
+        /// <summary>Fetches the address and keeps what it answered in the file.</summary>
+        private static async Task<byte[]> Download(string url, string file)
+        {
+            byte[] bytes = await Request(url);
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllBytes(file, bytes);
+            return bytes;
         }
 
         public void Dispose()
@@ -76,9 +95,28 @@ namespace UnityEngine
 
     public class AssetBundle : Object
     {
+        private readonly byte[] _bytes;
+
+        internal AssetBundle(byte[] bytes)
+        {
+            _bytes = bytes;
+        }
+
+        /// <summary>The bundle's asset of that name; none when it holds no such asset or the bytes are no bundle.</summary>
         public AssetBundleRequest LoadAssetAsync(string name, Type type)
         {
-            return new AssetBundleRequest { isDone = true };
+            JObject assets;
+            try
+            {
+                assets = JObject.Parse(Encoding.UTF8.GetString(_bytes));
+            }
+            catch (JsonReaderException e)
+            {
+                Debug.LogError("AssetBundle: not a bundle: " + e.Message);
+                assets = new JObject();
+            }
+            var asset = assets[name] as JObject;
+            return new AssetBundleRequest { asset = asset != null ? Resources.Parse(Path.GetFileNameWithoutExtension(name), asset, type) : null, isDone = true };
         }
 
         public void Unload(bool unloadAllLoadedObjects)
