@@ -584,6 +584,12 @@ namespace RaldeRa.ArmelloEngine
             {
                 networkEventProcessedTransaction.InsertCompleteAction(() => NetworkGameEvents.PrepareToTakeAction.SendAsAuthority());
             }
+            // The turn was activated here while the leaver's client held the authority, and it never
+            // started it: the new authority does, for the AI.
+            else if (Game.Instance.IsAuthority && aiPlayer.TurnState == TurnState.PreparingTurn && Game.Instance.TurnManager.Current == aiPlayer)
+            {
+                networkEventProcessedTransaction.InsertCompleteAction(Game.Instance.TurnManager.StartActivatedTurnAsAuthority);
+            }
 
             networkEventProcessedTransaction.AcceptAndComplete();
         }

@@ -545,17 +545,7 @@ namespace RaldeRa.ArmelloEngine
 
             if (Game.Instance.IsAuthority)
             {
-                NetworkGameEvent<NetworkGameEvents.ActivateNewTurnTakerComplete, InstanceId>.SendAsAuthority(Current.Creature.InstanceId);
-
-                // Tell the network to move to the next turn taker at the end of this game event.
-                if (_turnIndex == 0 && !_interruptActive)
-                {
-                    NetworkGameEvent<NetworkGameEvents.ChangePhaseBegin>.SendAsAuthority();
-                }
-                else
-                {
-                    NetworkGameEvent<NetworkGameEvents.StartTurn>.SendAsAuthority();
-                }
+                StartActivatedTurnAsAuthority();
             }
             else if(_turnTakerActivatedTransaction != null)
             {
@@ -563,6 +553,25 @@ namespace RaldeRa.ArmelloEngine
                 SimpleTransaction trans = _turnTakerActivatedTransaction;
                 _turnTakerActivatedTransaction = null;
                 trans.Complete();
+            }
+        }
+
+        /// <summary>
+        /// The authority's part once the current turn taker is activated. PlayerManager calls it too
+        /// when a player whose client held the authority leaves before sending it.
+        /// </summary>
+        public void StartActivatedTurnAsAuthority()
+        {
+            NetworkGameEvent<NetworkGameEvents.ActivateNewTurnTakerComplete, InstanceId>.SendAsAuthority(Current.Creature.InstanceId);
+
+            // Tell the network to move to the next turn taker at the end of this game event.
+            if (_turnIndex == 0 && !_interruptActive)
+            {
+                NetworkGameEvent<NetworkGameEvents.ChangePhaseBegin>.SendAsAuthority();
+            }
+            else
+            {
+                NetworkGameEvent<NetworkGameEvents.StartTurn>.SendAsAuthority();
             }
         }
 

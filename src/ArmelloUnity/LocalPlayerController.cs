@@ -13,6 +13,24 @@ namespace RaldeRa.ArmelloUnity
         {
             base.Awake();
             _messageRegister.Add<Creature.Message.DeathBegin, Creature, SimpleTransaction>(OnDeathBegin);
+            _messageRegister.Add<Player.Message.StartTurn, Player, SimpleTransaction>(OnStartTurn);
+            _messageRegister.Add<Player.Message.EndTurn, Player>(OnEndTurn);
+        }
+
+        /// <summary>
+        /// The authority is with this client for the local player's turn, so it runs the turn timer
+        /// (TimerManager switches it off in single player); on time-up the timer completes the turn.
+        /// </summary>
+        private void OnStartTurn(Player player, SimpleTransaction startTurnTransaction)
+        {
+            if (player == Player)
+                MonoBehaviourSingleton<TimerManager>.Instance.StartTurnTimerAsAuthority();
+        }
+
+        private void OnEndTurn(Player player)
+        {
+            if (player == Player)
+                MonoBehaviourSingleton<TimerManager>.Instance.EndTurnTimerAsAuthority();
         }
 
         /// <summary>

@@ -314,7 +314,12 @@ namespace RaldeRa.ArmelloUnity
                 return;
             }
 
-            if (!SteamManager.Initialized) { return; }
+            // Steam is not running: no lobby answer would come, so the join fails at once.
+            if (!SteamManager.Initialized)
+            {
+                IMessage<Message.JoinRoomFailed>.Send(LogTag.PreGameNetwork);
+                return;
+            }
 
             // The id is set before the join completes so that IsInPlatformRoom and the id check in
             // HandleSteamLobbyEnterResult treat this lobby as the current one; a failed enter then

@@ -28,7 +28,8 @@ namespace RaldeRa.ArmelloUnity
         {
             StateMachine = GetComponent<StateMachine>();
 
-            PromptPanel.gameObject.SetActive(false);
+            // The prompt stays active until its first answer, so its Start (which disables its
+            // buttons) runs before the first Show and not after it.
             MessagePanel.gameObject.SetActive(false);
             MultiplayerReadyPanel.gameObject.SetActive(false);
         }

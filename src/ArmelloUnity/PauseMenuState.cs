@@ -121,19 +121,23 @@ namespace RaldeRa.ArmelloUnity
         }
 
         /// <summary>
-        /// A single-player match stays saved and can be continued, so only other games are ended
-        /// early for analytics.
+        /// The leave prompt asks first (a begun public match warns of the abandonment penalty and
+        /// sets it on OK); Cancel keeps the menu open. A single-player match stays saved and can be
+        /// continued, so only other games are ended early for analytics.
         /// </summary>
         private void OnQuitSelect(GameObject go)
         {
-            CloseMenu();
-
-            if (MonoBehaviourSingleton<AnalyticsController>.HasInstance && Game.Instance.GameMode != GameMode.SingleplayerMatch)
+            MonoBehaviourSingleton<MetaGame>.Instance.ShowPromptLeaveMultiplayer(() =>
             {
-                MonoBehaviourSingleton<AnalyticsController>.Instance.EndGameEarly();
-            }
+                CloseMenu();
 
-            MonoBehaviourSingleton<GameController>.Instance.QuitToMainMenu();
+                if (MonoBehaviourSingleton<AnalyticsController>.HasInstance && Game.Instance.GameMode != GameMode.SingleplayerMatch)
+                {
+                    MonoBehaviourSingleton<AnalyticsController>.Instance.EndGameEarly();
+                }
+
+                MonoBehaviourSingleton<GameController>.Instance.QuitToMainMenu();
+            });
         }
 
         private void SetVisible(bool visible)

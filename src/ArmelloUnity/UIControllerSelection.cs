@@ -40,6 +40,22 @@ namespace RaldeRa.ArmelloUnity
 		public UIControllerDirection LastDirection { get; private set; }
 		public bool Enabled => _enabled;
 
+		/// <summary>
+		/// The items already placed under this selection join it here, before any Start, so a state
+		/// entered from its state machine's Start finds them; items added later join on their own
+		/// Start or through AddItem.
+		/// </summary>
+		private void Awake()
+		{
+			foreach (var item in GetComponentsInChildren<UIControllerSelectionItem>())
+			{
+				if (item.Selection == null && item.GetComponentInParent<UIControllerSelection>() == this)
+				{
+					AddItem(item);
+				}
+			}
+		}
+
 		private void Update()
 		{
 			if (!InputController.Instance.IsController) return;

@@ -5,7 +5,8 @@ namespace RaldeRa.ArmelloUnity
     /// <summary>
     /// One item a controller selection can move to. In Advanced mode the selection follows the
     /// item's Top/Bottom/Left/Right neighbours; otherwise it walks the items in Order. An item that
-    /// nobody has added to a selection joins the UIControllerSelection above it on Start.
+    /// nobody has added to a selection joins the UIControllerSelection above it: on the selection's
+    /// Awake when it is already there, else on its own Start.
     /// </summary>
     public class UIControllerSelectionItem : MonoBehaviour
     {

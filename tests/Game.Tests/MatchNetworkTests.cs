@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using RaldeRa.ArmelloEngine;
 using RaldeRa.ArmelloUnity;
@@ -26,24 +27,47 @@ namespace Game.Tests
             PhotonStandIn.ReceiveRpc(player, NetworkConnection.MetaGamePhotonViewId, "SetPlayerGameState", player.ID, (int)state);
         }
 
-        /// <summary>A private party of this client, Bob and two AI; hero select times out and the match loads.</summary>
-        internal static PhotonPlayer PlayMatch()
+        /// <summary>
+        /// A private party of this client, Bob and two AI (or a public room of this client and three others); hero
+        /// select times out and the match loads. Returns the other humans.
+        /// </summary>
+        internal static PhotonPlayer[] PlayMatch(bool publicMatch = false)
         {
-            MultiplayerTests.OpenQueue();
-            var bob = MultiplayerTests.FillPrivateParty();
+            PhotonPlayer[] others;
+            if (publicMatch)
+            {
+                others = MultiplayerTests.FillPublicRoom();
+                HostBoot.Click("MultiplayerReadyPanel/LetsPlay");
+                foreach (var other in others)
+                    MultiplayerTests.SetReady(other, true);
+            }
+            else
+            {
+                MultiplayerTests.OpenQueue();
+                others = new[] { MultiplayerTests.FillPrivateParty() };
+            }
             StandIn.Frames((Matchmaking.TimeInPrivateCountdown + 1) * 60);
             StandIn.Frames((PlayerSetup.TimeInSelectionCountdown + 1) * 60);
-            Report(bob, PlayerGameState.PreGameLoading);
-            StandIn.Frames(10);
-            Report(bob, PlayerGameState.Setup);
-            StandIn.Frames(60);
-            return bob;
+            foreach (var state in new[] { PlayerGameState.PreGameLoading, PlayerGameState.Setup })
+            {
+                foreach (var other in others)
+                    Report(other, state);
+                StandIn.Frames(state == PlayerGameState.Setup ? 60 : 10);
+            }
+            return others;
         }
 
+        private static void FramesUntil(Func<bool> done, int seconds)
+        {
+            for (int frame = 0; frame < seconds * 60 && !done(); frame++)
+                StandIn.Frame();
+        }
+
+        /// <summary>Bob's seat, left as AI, plays on; this player's own turn, left idle, ends when its timer runs out.</summary>
         [Fact]
         public void TheMatchRunsOverTheRoomAndAPlayerWhoLeavesIsTakenOverByAI()
         {
-            var bob = PlayMatch();
+            var bob = PlayMatch()[0];
             Assert.Equal("Game", Application.loadedLevelName);
             Assert.Equal(EngineGameState.Play, EngineGame.Instance.State);
             Assert.True(PhotonNetwork.inRoom && !PhotonNetwork.offlineMode);
@@ -55,6 +79,54 @@ namespace Game.Tests
             Player bobsSeat = EngineGame.Instance.Players.Single(p => p.Info.PhotonPlayerId == bob.ID);
             Assert.IsType<AIPlayer>(bobsSeat);
             Assert.NotNull(bobsSeat.Hero);
+
+            LocalPlayer local = EngineGame.Instance.LocalPlayer;
+            FramesUntil(() => local.TurnState == TurnState.OnTurn, 120);
+            Assert.True(TimerManager.Instance.TurnTimerRunning);
+            StandIn.Frames((int)TimerManager.TURN_DURATION * 60 - 60);
+            Assert.Equal(TurnState.OnTurn, local.TurnState);
+            StandIn.Frames(120);
+            Assert.Equal(TurnState.OffTurn, local.TurnState);
+            Assert.NotSame(local, EngineGame.Instance.TurnManager.Current);
+            Assert.NotEqual(TurnState.OffTurn, EngineGame.Instance.TurnManager.Current.TurnState);
+        }
+
+        [Fact]
+        public void APlayerWhoLeavesAsHisTurnStartsHasTheAIPlayThatTurn()
+        {
+            var bob = PlayMatch()[0];
+            Player bobsSeat = EngineGame.Instance.Players.Single(p => p.Info.PhotonPlayerId == bob.ID);
+            // His turn is activated here and the authority passes to his client, which would now start it.
+            FramesUntil(() => EngineGame.Instance.TurnManager.Current == bobsSeat && bobsSeat.TurnState == TurnState.PreparingTurn, 200);
+            Assert.Equal(bobsSeat.Info.Id, EngineGame.Instance.AuthorityPlayerId);
+
+            PhotonStandIn.LeaveRemotePlayer(bob);
+            Player aiSeat = null;
+            FramesUntil(() => (aiSeat = EngineGame.Instance.GetPlayer(bobsSeat.Info.Id)) is AIPlayer && aiSeat.TurnState == TurnState.OffTurn, 60);
+
+            Assert.IsType<AIPlayer>(aiSeat);
+            Assert.Equal(TurnState.OffTurn, aiSeat.TurnState);
+            Assert.NotSame(aiSeat, EngineGame.Instance.TurnManager.Current);
+        }
+
+        [Fact]
+        public void QuittingABegunPublicMatchAsksAndOKSetsTheAbandonmentPenalty()
+        {
+            PlayMatch(publicMatch: true);
+            Assert.Equal("Game", Application.loadedLevelName);
+
+            StandIn.PressKey(KeyCode.Escape);
+            StandIn.Frames(2);
+            HostBoot.Click("QuitButton");
+            StandIn.Frames(2);
+            Assert.Equal(StringTable.Strings.UI_ASK_LEAVE_MULTIPLAYER_ABANDON, HostBoot.Text("PromptPanel/TextLabel"));
+            Assert.Equal("Game", Application.loadedLevelName);
+            Assert.False(Matchmaking.IsJerkPenalty);
+
+            HostBoot.Click("PromptPanel/OKButton");
+            StandIn.Frames(5);
+            Assert.True(Matchmaking.IsJerkPenalty);
+            Assert.Equal("Frontend", Application.loadedLevelName);
         }
 
         [Fact]

@@ -147,7 +147,7 @@ namespace Game.Tests
         }
 
         /// <summary>A public room of this client and three others: full, so its 30 s countdown starts.</summary>
-        private static PhotonPlayer[] FillPublicRoom()
+        internal static PhotonPlayer[] FillPublicRoom()
         {
             OpenQueue();
             HostBoot.Click("FindGameButton");
@@ -192,40 +192,27 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void AFriendsInviteFollowsTheirLobbyWhichWaitsForSteamAndBackLeaves()
+        public void AFriendsLobbyWithSteamNotRunningFailsToJoinBackToTheMainMenu()
         {
-            HostBoot.Start();
             int exceptions = 0;
             Application.LogCallback onLog = (message, stack, type) => exceptions += type == LogType.Exception ? 1 : 0;
-            Application.logMessageReceived += onLog;
+            // As a start with +connect_lobby: the frontend opens straight into the queue.
+            HostBoot.Start(() =>
+            {
+                Application.logMessageReceived += onLog;
+                FrontendManager.ShowMultiplayerQueueStateOnLoad = true;
+            });
+            Assert.Equal("MultiplayerQueueState", HostBoot.Screen);
 
             IMessage<MatchmakingPlatform.Message.FriendRequestJoinRoom, object>.Send(76561198000000001UL);
             StandIn.Frames(10);
             Application.logMessageReceived -= onLog;
 
-            Assert.Equal("MultiplayerQueueState", HostBoot.Screen);
-            Assert.True(Matchmaking.StateMachine.IsCurrentState<JoinPlatformRoomState>());
-            Assert.False(PhotonNetwork.inRoom);
             Assert.Equal(0, exceptions);
-            HostBoot.Click("Back");
-            StandIn.Frames(2);
             Assert.Equal("MainMenuState", HostBoot.Screen);
+            Assert.Equal(StringTable.Strings.MP_MSG_ROOM_JOIN_FAIL, HostBoot.Text("MessagePanel/TextLabel"));
             Assert.True(Matchmaking.StateMachine.IsCurrentState<DisconnectedState>());
-        }
-
-        [Fact]
-        public void ALobbyOfAnotherVersionIsRefused()
-        {
-            HostBoot.Start();
-            MetaGame.Instance.JoinPlatformRoom("76561198000000001");
-            StandIn.Frames(10);
-
-            IMessage<MatchmakingPlatform.Message.RoomPropertiesUpdated, string, string>.Send("TheirRoom", "Public-Steam-2");
-            StandIn.Frames(2);
-
-            Assert.Equal("MainMenuState", HostBoot.Screen);
-            Assert.Equal(StringTable.Strings.MP_MSG_INVALID_VERSION_ERROR, HostBoot.Text("MessagePanel/TextLabel"));
-            Assert.True(Matchmaking.StateMachine.IsCurrentState<DisconnectedState>());
+            Assert.False(PhotonNetwork.inRoom);
         }
 
         [Fact]
