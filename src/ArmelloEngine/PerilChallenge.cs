@@ -214,13 +214,13 @@ namespace RaldeRa.ArmelloEngine
 
         public bool RequirementsMet()
         {
-            // Pending slots count as failures, so an unrolled slot loses the peril.
+            // Every slot not yet fulfilled counts as a failure, so an unrolled slot loses the peril.
             return CalculateFailAmount() == 0;
         }
 
         /// <summary>
-        /// Counts every die slot that is Failed or Pending. For example, slots Passed, Failed,
-        /// Pending give 2.
+        /// Counts every die slot that is not Fulfilled. For example, slots Fulfilled, Failed,
+        /// Pending, Unfulfilled give 3.
         /// </summary>
         public int CalculateFailAmount()
         {
@@ -228,7 +228,7 @@ namespace RaldeRa.ArmelloEngine
 
             foreach (var dieSlot in Peril.DieSlots)
             {
-                if (dieSlot == Peril.PerilDieSlot.Failed || dieSlot == Peril.PerilDieSlot.Pending)
+                if (dieSlot != Peril.PerilDieSlot.Fulfilled)
                 {
                     ++failAmount;
                 }

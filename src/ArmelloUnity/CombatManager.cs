@@ -1134,7 +1134,7 @@
                     SimpleTransaction damageTransaction = SimpleTransaction.Create(() =>
                     {
                         victimStats.ChangeStatRelative(CreatureStatsType.Health, -damage,
-                        CreatureHealthChangeSource.Combat, CreatureResourceChangeSource.None, strikerStats, null);
+                        CreatureHealthChangeSource.Combat, CreatureResourceChangeSource.None, strikerStats, null, false);
                     });
 
                     // The loop below waits on both transactions. A receiver is therefore expected

@@ -244,6 +244,12 @@ namespace UnityEngine
             c.IsDestroyed = true;
         }
 
+        /// <summary>A behaviour destroyed before its first frame (as by a Destroy in Awake) is never started.</summary>
+        private static bool DestroyDue(MonoBehaviour mb)
+        {
+            return _pendingDestroy.Any(p => p.Value <= Time.time && (ReferenceEquals(p.Key, mb) || ReferenceEquals(p.Key, mb.gameObject)));
+        }
+
         private static void ProcessPendingDestroys()
         {
             var due = _pendingDestroy.Where(p => p.Value <= Time.time).ToList();
@@ -560,7 +566,7 @@ namespace UnityEngine
 
                 foreach (var mb in Behaviours())
                 {
-                    if (!mb.Started && mb.Awoken && Runs(mb))
+                    if (!mb.Started && mb.Awoken && Runs(mb) && !DestroyDue(mb))
                     {
                         mb.Started = true;
                         Call(mb, "Start");
