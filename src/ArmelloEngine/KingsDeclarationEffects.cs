@@ -661,7 +661,7 @@ namespace RaldeRa.ArmelloEngine
       {
         foreach (KingsGuard kingsGuard in Game.Instance.KingsGuards)
         {
-          if (kingsGuard.PatrolType == PatrolType.Palace)
+          if (kingsGuard.PatrolType == PatrolType.World)
             kingsGuard.BeginMartialLawAsAuthority();
         }
       }
