@@ -10,7 +10,8 @@ namespace Game.Tests
 {
     public class CombatTests
     {
-        private static bool IsOpen(Tile tile)
+        /// <summary>A world tile a hero may step on or be placed on: no settlement, creature or peril.</summary>
+        internal static bool IsOpen(Tile tile)
         {
             return tile != null && tile.Category == TileCategory.World && tile.Type != TileType.Settlement && !tile.IsOccupied() && !tile.HasPeril();
         }

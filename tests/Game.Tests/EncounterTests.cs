@@ -8,11 +8,6 @@ namespace Game.Tests
 {
     public class EncounterTests
     {
-        private static bool IsOpen(Tile tile)
-        {
-            return tile.Category == TileCategory.World && tile.Type != TileType.Settlement && !tile.IsOccupied() && !tile.HasPeril();
-        }
-
         private static bool Shown(string path)
         {
             return StandIn.AllObjects.Any(go => go.activeInHierarchy && go.transform.parent != null && go.transform.parent.name + "/" + go.name == path);
@@ -24,9 +19,9 @@ namespace Game.Tests
             var game = Match.Play();
             Player player = game.LocalPlayer;
             var deckCards = new[] { CardType.Item, CardType.Spell, CardType.Trickery }.SelectMany(type => game.DeckManager.GetDeck(type).Cards);
-            var (tile, card) = game.TileManager.AllPerilTiles.Where(t => t.Category == TileCategory.World && t.Peril.PerilSymbols.Count > 1 && t.AdjacentTiles.Any(IsOpen))
+            var (tile, card) = game.TileManager.AllPerilTiles.Where(t => t.Category == TileCategory.World && t.Peril.PerilSymbols.Count > 1 && t.AdjacentTiles.Any(CombatTests.IsOpen))
                 .SelectMany(t => deckCards.Where(c => t.Peril.PerilSymbols.Contains(c.CurrentSymbol)).Take(1), (t, c) => (t, c)).First();
-            player.Hero.SnapPosition(tile.AdjacentTiles.First(IsOpen).MapPos);
+            player.Hero.SnapPosition(tile.AdjacentTiles.First(CombatTests.IsOpen).MapPos);
             Peril peril = tile.Peril;
             int slot = peril.PerilSymbols.IndexOf(card.CurrentSymbol);
             player.DrawCardAsAuthority(card.InstanceId, CardSource.Draw, CardDisplayState.Idle);
@@ -54,8 +49,8 @@ namespace Game.Tests
         {
             var game = Match.Play();
             Hero hero = game.LocalPlayer.Hero;
-            Tile tile = game.TileManager.Tiles.First(t => IsOpen(t) && t.AdjacentTiles.Any(IsOpen));
-            hero.SnapPosition(tile.AdjacentTiles.First(IsOpen).MapPos);
+            Tile tile = game.TileManager.Tiles.First(t => CombatTests.IsOpen(t) && t.AdjacentTiles.Any(CombatTests.IsOpen));
+            hero.SnapPosition(tile.AdjacentTiles.First(CombatTests.IsOpen).MapPos);
             Bane bane = game.NPCManager.SpawnBane(game.GenerateInstanceId(), tile.MapPos);
             bane.BeginSpawn();
             bane.CreatureStats.ChangeStatRelative(CreatureStatsType.Health, 1 - bane.CreatureStats.Health);

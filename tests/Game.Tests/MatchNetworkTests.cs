@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using RaldeRa.ArmelloEngine;
 using RaldeRa.ArmelloUnity;
@@ -57,12 +56,6 @@ namespace Game.Tests
             return others;
         }
 
-        private static void FramesUntil(Func<bool> done, int seconds)
-        {
-            for (int frame = 0; frame < seconds * 60 && !done(); frame++)
-                StandIn.Frame();
-        }
-
         /// <summary>Bob's seat, left as AI, plays on; this player's own turn, left idle, ends when its timer runs out.</summary>
         [Fact]
         public void TheMatchRunsOverTheRoomAndAPlayerWhoLeavesIsTakenOverByAI()
@@ -81,7 +74,7 @@ namespace Game.Tests
             Assert.NotNull(bobsSeat.Hero);
 
             LocalPlayer local = EngineGame.Instance.LocalPlayer;
-            FramesUntil(() => local.TurnState == TurnState.OnTurn, 120);
+            Match.RunUntil(() => local.TurnState == TurnState.OnTurn, 120 * 60);
             Assert.True(TimerManager.Instance.TurnTimerRunning);
             StandIn.Frames((int)TimerManager.TURN_DURATION * 60 - 60);
             Assert.Equal(TurnState.OnTurn, local.TurnState);
@@ -97,12 +90,12 @@ namespace Game.Tests
             var bob = PlayMatch()[0];
             Player bobsSeat = EngineGame.Instance.Players.Single(p => p.Info.PhotonPlayerId == bob.ID);
             // His turn is activated here and the authority passes to his client, which would now start it.
-            FramesUntil(() => EngineGame.Instance.TurnManager.Current == bobsSeat && bobsSeat.TurnState == TurnState.PreparingTurn, 200);
+            Match.RunUntil(() => EngineGame.Instance.TurnManager.Current == bobsSeat && bobsSeat.TurnState == TurnState.PreparingTurn, 200 * 60);
             Assert.Equal(bobsSeat.Info.Id, EngineGame.Instance.AuthorityPlayerId);
 
             PhotonStandIn.LeaveRemotePlayer(bob);
             Player aiSeat = null;
-            FramesUntil(() => (aiSeat = EngineGame.Instance.GetPlayer(bobsSeat.Info.Id)) is AIPlayer && aiSeat.TurnState == TurnState.OffTurn, 60);
+            Match.RunUntil(() => (aiSeat = EngineGame.Instance.GetPlayer(bobsSeat.Info.Id)) is AIPlayer && aiSeat.TurnState == TurnState.OffTurn, 60 * 60);
 
             Assert.IsType<AIPlayer>(aiSeat);
             Assert.Equal(TurnState.OffTurn, aiSeat.TurnState);
