@@ -684,15 +684,16 @@ namespace RaldeRa.ArmelloEngine
 
     private void KingsMercy(KingsDeclarationInfo kingsDec, SimpleTransaction transaction)
     {
+      Player prestigeLeader = Game.Instance.PrestigeLeader;
       foreach (Player player in Game.Instance.GetPlayersInPrestigeOrder())
       {
         // The leader is skipped here so that the leader ends with a plain -3 change rather than +1
         // and then -3.
-        if (player != Game.Instance.PrestigeLeader)
+        if (player != prestigeLeader)
           ChangeStatFromKingsDec(player.Hero.CreatureStats, CreatureStatsType.Prestige, 1);
       }
 
-      ChangeStatFromKingsDec(Game.Instance.PrestigeLeader.Hero.CreatureStats, CreatureStatsType.Prestige, -3);
+      ChangeStatFromKingsDec(prestigeLeader.Hero.CreatureStats, CreatureStatsType.Prestige, -3);
     }
 
     private void CivilUnrest(KingsDeclarationInfo kingsDec, SimpleTransaction transaction)

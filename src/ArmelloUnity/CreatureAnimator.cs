@@ -132,6 +132,11 @@ namespace RaldeRa.ArmelloUnity
 
         void OnDestroy()
         {
+            // A level unloaded after its game was destroyed: the move's game is gone, so it is not completed.
+            if (!Game.HasInstance)
+            {
+                _moveTransaction = null;
+            }
             FinishMove();
         }
 

@@ -28,8 +28,7 @@ namespace RaldeRa.ArmelloUnity
         {
             StateMachine = GetComponent<StateMachine>();
 
-            // The prompt stays active until its first answer, so its Start (which disables its
-            // buttons) runs before the first Show and not after it.
+            PromptPanel.gameObject.SetActive(false);
             MessagePanel.gameObject.SetActive(false);
             MultiplayerReadyPanel.gameObject.SetActive(false);
         }

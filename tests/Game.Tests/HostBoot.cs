@@ -76,6 +76,23 @@ namespace Game.Tests
             UICamera.Notify(target, "OnClick", null);
         }
 
+        /// <summary>The exceptions logged while the action runs (the engine logs a handler's exception instead of throwing it).</summary>
+        public static int Exceptions(Action action)
+        {
+            int exceptions = 0;
+            Application.LogCallback onLog = (message, stack, type) => exceptions += type == LogType.Exception ? 1 : 0;
+            Application.logMessageReceived += onLog;
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Application.logMessageReceived -= onLog;
+            }
+            return exceptions;
+        }
+
         /// <summary>The frontend screen shown now.</summary>
         public static string Screen
         {

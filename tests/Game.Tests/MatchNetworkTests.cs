@@ -123,18 +123,25 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void LosingTheConnectionInAMatchShowsTheMessageAndGoesBackToTheMainMenu()
+        public void LosingTheConnectionWhileAHeroMovesShowsTheMessageAndGoesBackToTheMainMenu()
         {
-            PlayMatch();
+            PhotonStandIn.LeaveRemotePlayer(PlayMatch()[0]);
+            Hero mover = null;
+            Match.RunUntil(() => (mover = EngineGame.Instance.Players.Select(p => p.Hero).FirstOrDefault(h => h.CreatureState == CreatureState.Moving)) != null, 120 * 60);
 
             PhotonStandIn.DropConnection();
             StandIn.Frames(2);
             Assert.Equal(StringTable.Strings.MP_MSG_DISCONNECTED, HostBoot.Text("OverlayUI/MessagePanel/TextLabel"));
             Assert.True(PhotonNetwork.offlineMode);
             Assert.True(Matchmaking.StateMachine.IsCurrentState<DisconnectedState>());
+            Assert.Equal(CreatureState.Moving, mover.CreatureState);
 
-            HostBoot.Click("OverlayUI/MessagePanel/OKButton");
-            StandIn.Frames(5);
+            // The game is destroyed before its level unloads, with the hero's move under way.
+            Assert.Equal(0, HostBoot.Exceptions(() =>
+            {
+                HostBoot.Click("OverlayUI/MessagePanel/OKButton");
+                StandIn.Frames(5);
+            }));
             Assert.Equal("Frontend", Application.loadedLevelName);
             Assert.Equal("MainMenuState", HostBoot.Screen);
         }

@@ -43,12 +43,10 @@ namespace Game.Tests
             Assert.NotEmpty(quests.CurrentRumours);
         }
 
-        [Fact]
-        public void TheKingDeclaresTheDeclarationOfItsTierAndItsEffectIsApplied()
+        /// <summary>The King declares the declaration of that effect, the only one of its tier.</summary>
+        private static KingsDeclarationInfo Declare(RaldeRa.ArmelloEngine.Game game, KingsDeclarationEffects.Effect effect)
         {
-            var game = Match.New();
-            KingsDeclarationInfo decree = game.Config.KingsDeclarationList.First(d => d.Effect == KingsDeclarationEffects.Effect.Gain1Rot);
-            var rot = game.Players.Select(p => p.Hero.CreatureStats.Rot).ToList();
+            KingsDeclarationInfo decree = game.Config.KingsDeclarationList.First(d => d.Effect == effect);
             // No turn runs in this match, so the King's turn, which ends once the declaration is done, is held.
             var kingsTurn = new MessageRegister();
             kingsTurn.Add<King.Message.CompleteDeclaring, SimpleTransaction>(t => t.Accept());
@@ -56,9 +54,38 @@ namespace Game.Tests
             NetworkGameEvent<NetworkGameEvents.SetupKingsDecTier, int, GameDatabaseAssetId[]>.SendAsAuthority(0, new[] { decree.AssetId });
             NetworkGameEvent<NetworkGameEvents.StartKingsDeclaration>.SendAsAuthority();
             kingsTurn.Clear();
+            return decree;
+        }
+
+        [Fact]
+        public void TheKingDeclaresTheDeclarationOfItsTierAndItsEffectIsApplied()
+        {
+            var game = Match.New();
+            var rot = game.Players.Select(p => p.Hero.CreatureStats.Rot).ToList();
+
+            KingsDeclarationInfo decree = Declare(game, KingsDeclarationEffects.Effect.Gain1Rot);
 
             Assert.Same(decree, game.KingsDecManager.ChosenDeclaration);
             Assert.Equal(rot.Select(r => r + 1), game.Players.Select(p => p.Hero.CreatureStats.Rot));
+        }
+
+        [Fact]
+        public void KingsMercyTakesThreeFromTheLeaderEvenWhenAnotherHeroPassesHimWithHisPlusOne()
+        {
+            var game = Match.New();
+            // The players re-rank on each prestige change (registered as the game level does) from the race Game.Start begins.
+            game.InitGameplayMessageRegisters();
+            game.PlayerManager.SetupInitialPlayerPrestigePositions();
+            Player leader = game.Players[0], second = game.Players[1];
+            foreach (Player player in new[] { leader, second })
+                player.Hero.CreatureStats.ChangeStatRelative(CreatureStatsType.Prestige, 3, CreatureHealthChangeSource.None, CreatureResourceChangeSource.None);
+            Assert.Same(leader, game.PrestigeLeader);
+            var prestige = game.Players.ToDictionary(p => p, p => p.Hero.CreatureStats.Prestige);
+
+            Declare(game, KingsDeclarationEffects.Effect.KingsMercy);
+
+            Assert.Equal(game.Players.Select(p => prestige[p] + (p == leader ? -3 : 1)), game.Players.Select(p => p.Hero.CreatureStats.Prestige));
+            Assert.Same(second, game.PrestigeLeader);
         }
 
         [Fact]
