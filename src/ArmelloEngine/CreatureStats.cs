@@ -304,15 +304,15 @@ namespace RaldeRa.ArmelloEngine
 
 		/// <summary>
 		/// The message is sent with no transaction and nothing is given to the stealer here.
-		/// Because statsChange.Change is the victim's loss, it is zero or negative, so
-		/// cumulativeStolenStat goes down by the amount taken.
+		/// Because statsChange.Change is the victim's loss, it is zero or negative, so it is
+		/// negated before cumulativeStolenStat goes up by the amount taken.
 		/// </summary>
 		public void StealStatCumulative(int amount, CreatureStatsType stat, CreatureStats stealerStats, Card cardSource, ref int cumulativeStolenStat)
 		{
 			CreatureStatsChange statsChange = ChangeStatRelative(stat, -amount, CreatureHealthChangeSource.Card, CreatureResourceChangeSource.CardEffect, stealerStats, cardSource);
 			IMessage<Message.StealStatViaCard, Creature, CreatureStatsChange, Creature, Card, SimpleTransaction>.Send(
 				stealerStats.Creature, statsChange, Creature, cardSource, null, LogTag.Gameplay);
-			cumulativeStolenStat += statsChange.Change;
+			cumulativeStolenStat += -statsChange.Change;
 		}
 
 		public void StealStatViaCard(int amount, CreatureStatsType stat, CreatureStats stealerStats, Card cardSource, SimpleTransaction transaction = null)
