@@ -52,7 +52,7 @@ namespace RaldeRa.ArmelloEngine
 
         /// <summary>
         /// Cards drawn but not yet taken sit here, out of _cards. They are not saved, and
-        /// TakeDrawnCard does not remove them from this list.
+        /// TakeDrawnCard removes them from this list.
         /// </summary>
         private List<Card> _reservedCardsToDraw = new List<Card>();
 
@@ -106,7 +106,7 @@ namespace RaldeRa.ArmelloEngine
         }
 
         /// <summary>
-        /// Finds a reserved card but leaves it in the reserved list. A missing id returns null and
+        /// Finds a reserved card and removes it from the reserved list. A missing id returns null and
         /// logs a warning.
         /// </summary>
         public Card TakeDrawnCard(InstanceId instanceId)
@@ -114,6 +114,7 @@ namespace RaldeRa.ArmelloEngine
             var drawnCard = _reservedCardsToDraw.Find(c => c.InstanceId == instanceId);
             if(drawnCard != null)
             {
+                _reservedCardsToDraw.Remove(drawnCard);
                 Log.Trace(LogTag.Deck, "Drawing Card {0} from {1} Deck, {2} Cards left in Deck", drawnCard, CardType, Cards.Count);
                 return drawnCard;
             }
@@ -199,7 +200,7 @@ namespace RaldeRa.ArmelloEngine
         }
 
         /// <summary>
-        /// Copies a reserved card into the matching discard pile. It also stays in the reserved
+        /// Moves a reserved card into the matching discard pile. It is removed from the reserved
         /// list.
         /// </summary>
         public void DiscardDrawnCard(InstanceId instanceId)
@@ -208,6 +209,7 @@ namespace RaldeRa.ArmelloEngine
 
             if(reservedCardToDiscard != null)
             {
+                _reservedCardsToDraw.Remove(reservedCardToDiscard);
                 AddToDiscardPile(reservedCardToDiscard);
 
                 Log.Trace(LogTag.Deck, "Discarding reserved Card {0} from {1} Deck, {2} Cards left in Deck", reservedCardToDiscard, CardType, Cards.Count);

@@ -21,6 +21,8 @@ namespace Game.Tests
             player.DrawNextCardFromDeckAsAuthority(CardType.Follower);
             Assert.DoesNotContain(top, followers.Cards);
             Assert.Contains(top, player.Cards);
+            // Taken into the hand, the card is no longer held for the draw.
+            Assert.Null(followers.TakeDrawnCard(top.InstanceId));
 
             player.DiscardAllCards();
             Assert.Equal(new[] { top }, followers.DiscardPile);
