@@ -580,7 +580,7 @@ namespace RaldeRa.ArmelloEngine
             NPCManager.Setup();
             NPCManager.CalculateInfoFromTileManager();
 
-            if(GameMode == GameMode.Prologue)
+            if(GameMode == GameMode.Prologue && PrologueConfig != null)
             {
                 NPCManager.WorldKingsGuardCount = PrologueConfig.StartWorldKingsGuardCount;
                 NPCManager.PalaceKingsGuardCount = PrologueConfig.StartPalaceKingsGuardCount;
