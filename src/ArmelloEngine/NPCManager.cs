@@ -552,7 +552,7 @@ namespace RaldeRa.ArmelloEngine
                                                 }
 
                                                 // Keep track of the patrol path as well
-                                                kingsGuardNextPatrolIndex = (kingsGuardNextPatrolIndex + 1) % numSettlementTiles;
+                                                kingsGuardNextPatrolIndex = (kingsGuardNextPatrolIndex + 1) % KingsGuardWorldPatrolPath.Count;
                                             }
 
                                             // Get world pos from both tiles and keep track of the smallest distance outside the for loops below
