@@ -678,26 +678,26 @@ namespace RaldeRa.ArmelloEngine
 
         private void OnPlayCardOnCreature(ITurnTaker turnTaker, Card card, Creature creature, SimpleTransaction transaction)
         {
-            // Counts cards played by any player on a creature, not just this record's player.
+            // Counts only cards played on a creature by this record's player.
             // Cooperative cards count as diplomatic even when they are spells or trickery.
             if (turnTaker is Player turnTakerPlayer)
             {
-                if (card.IsCooperative)
+                if (_player.Equals(turnTakerPlayer) && card.IsCooperative)
                 {
                     ++NumberOfDiplomaticCardsPlayed;
                 }
-                else if (card.Type == CardType.Spell)
+                else if (_player.Equals(turnTakerPlayer) && card.Type == CardType.Spell)
                 {
                     ++NumberOfSpellCardsPlayed;
                 }
-                else if (card.Type == CardType.Trickery)
+                else if (_player.Equals(turnTakerPlayer) && card.Type == CardType.Trickery)
                 {
                     ++NumberOfTrickeryCardsPlayed;
                 }
 
                 if (creature is Hero otherHero)
                 {
-                    if (Game.Instance.TileManager.IsInPalace(creature.MapPos) && card.AssetId == new GameDatabaseAssetId("MAG04"))
+                    if (_player.Equals(turnTakerPlayer) && Game.Instance.TileManager.IsInPalace(creature.MapPos) && card.AssetId == new GameDatabaseAssetId("MAG04"))
                     {
                         ++NumberOfLightningStrikesPlayedToHeroesInPalace;
                         if (NumberOfLightningStrikesPlayedToHeroesInPalace >= 1)

@@ -48,6 +48,7 @@ namespace Game.Tests
         public void ASpellIsRefusedOutOfRangeAndOtherwiseTakesEffectIsPaidAndDiscarded()
         {
             var game = Match.New();
+            game.InitGameplayMessageRegisters();
             LocalPlayer player = game.LocalPlayer;
             Hero hero = player.Hero;
             hero.CreatureStats.ChangeStatRelative(CreatureStatsType.Magic, 3);
@@ -76,6 +77,8 @@ namespace Game.Tests
             Assert.Equal(magic - heal.MagicCost, hero.CreatureStats.Magic);
             Assert.Contains(heal, spells.DiscardPile);
             Assert.Equal(rivalHealth, rival.CreatureStats.Health);
+            // Only the player who played it counts the spell in his gameplay record.
+            Assert.Equal(new[] { 1, 0, 0, 0 }, game.Players.OrderBy(p => p != player).Select(p => p.GameplayRecord.NumberOfSpellCardsPlayed));
         }
 
         [Fact]
