@@ -396,8 +396,8 @@ namespace RaldeRa.ArmelloEngine
             //if the creature being removed is before the current turnList position move down _turnIndex to keep the array values
             //the same after removing the creature in another index slot.
             int index = _turnList.IndexOf(turnTaker.Id);
-            // Uses index > 0, so removing slot 0 while _turnIndex > 0 does not decrement it.
-            if (index > 0 && index <= _turnIndex)
+            // Removing slot 0 while _turnIndex is also 0 leaves it at 0.
+            if (index >= 0 && index <= _turnIndex && _turnIndex > 0)
             {
                 _turnIndex--;
             }
