@@ -29,6 +29,7 @@ namespace RaldeRa.ArmelloUnity
 		bool _savingFinishedGameDataComplete;
 		bool _sendingFinishedGameDataComplete;
 		bool _updatingFinishedGameDataBeingSentComplete;
+		bool _updatingFinishedGameDataBeingSent;
 		MemoryStream _finishedGameDataBeingSentMemoryStream;
 		MemoryStream _finishedGameDataBeingSavedMemoryStream;
 		Dictionary<int, int> _hashIdsToEventIndex;
@@ -197,6 +198,10 @@ namespace RaldeRa.ArmelloUnity
 				{
 					MemoryStream finishedGameMemoryStream = new MemoryStream(finishedGameBytes);
 					_finishedGameDataBeingSent = SaveGameReadData<AnalyticsController.FinishedGameAnalyticsData>(finishedGameMemoryStream);
+					if(_finishedGameDataBeingSent == null)
+					{
+						RemoveFinishedGameDataId(_finishedGameDataToSendKey);
+					}
 				}
 				else
 				{
@@ -322,13 +327,19 @@ namespace RaldeRa.ArmelloUnity
 
 				// A partly confirmed game is saved again with its per-event flags, so after a
 				// restart only the unconfirmed events are sent.
-				StartCoroutine(WaitForUpdateSavingDataThread());
+				if(!_updatingFinishedGameDataBeingSent)
+				{
+					StartCoroutine(WaitForUpdateSavingDataThread());
+				}
 			}
 		}
 
 		IEnumerator WaitForUpdateSavingDataThread()
 		{
+			_updatingFinishedGameDataBeingSent = true;
+			AnalyticsController.FinishedGameAnalyticsData dataBeingUpdated = _finishedGameDataBeingSent;
 			_updatingFinishedGameDataBeingSentComplete = false;
+			_finishedGameDataBeingSentMemoryStream = new MemoryStream();
 			Thread thread = new Thread(UpdateSendingAnalyticsData);
 			thread.Start();
 
@@ -347,8 +358,12 @@ namespace RaldeRa.ArmelloUnity
 
 			// The stream is written to the save only after the thread has finished, and the field
 			// is then cleared so the next update starts fresh.
-			SaveFinishedGameAnalytics(_finishedGameDataBeingSent.GameKey, _finishedGameDataBeingSentMemoryStream);
+			if(dataBeingUpdated != null && dataBeingUpdated.EventsConfirmed < dataBeingUpdated.EventNames.Count)
+			{
+				SaveFinishedGameAnalytics(dataBeingUpdated.GameKey, _finishedGameDataBeingSentMemoryStream);
+			}
 			_finishedGameDataBeingSentMemoryStream = null;
+			_updatingFinishedGameDataBeingSent = false;
 		}
 
 		void UpdateSendingAnalyticsData()
