@@ -14,7 +14,7 @@ namespace RaldeRa.ArmelloUnity {
 				// locked whenever its hero is.
 				this.ItemSprite.color = icon.Locked ? this.LockedTintColor : this.UnlockedTintColor;
 				this.LockSprite.gameObject.SetActive(icon.Locked);
-				this.NameLabel.text = MonoBehaviourSingleton<StringTable>.Instance.GetText(powerAsset.LocalizedName);
+				this.NameLabel.text = powerAsset.LocalizedName;
 				this.DescriptionLabel.text = MonoBehaviourSingleton<StringTable>.Instance.GetText(powerAsset.ToolTip.BodyText);
 			}
 		}
