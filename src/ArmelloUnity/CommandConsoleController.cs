@@ -180,6 +180,7 @@ namespace RaldeRa.ArmelloUnity
 		private void UpdateFontSize(int fontSize) {
 			_uiTextList.textLabel.fontSize = fontSize;
 			CurrentLineLabel.fontSize = fontSize;
+			UpdateShowLines(_showLines);
 		}
 
 		private List<string> _searchResults;
