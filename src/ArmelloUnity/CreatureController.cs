@@ -110,7 +110,7 @@ namespace RaldeRa.ArmelloUnity
 			_messageRegister.Add<PlayerInput.Message.DragCardEnd, Card>(c =>
 			{
 				// allow interaction with units again
-				gameObject.GetComponent<Collider>().enabled = true;
+				gameObject.GetComponent<Collider>().enabled = _visible;
 			});
 			_messageRegister.Add<Creature.Message.MoveStart, Creature, CreatureMoveType, SimpleTransaction>(OnCreatureMove);
 			_messageRegister.Add<Creature.Message.SnapPosition, Creature, SimpleTransaction>(SnapModel);
@@ -518,7 +518,7 @@ namespace RaldeRa.ArmelloUnity
 		void CheckSwapShader(Material material, float alpha)
 		{
 			Shader shader;
-			if (alpha > 0 || alpha < 1.0f)
+			if (alpha < 1.0f)
 			{
 				if (_opaqueToTransparentShaderMap.TryGetValue(material.shader, out shader))
 				{
