@@ -73,6 +73,7 @@ namespace RaldeRa.ArmelloUnity
 		
 		IEnumerator EndExploreCoroutine() {
 			yield return new WaitForSeconds(ExploreEndDelay);
+			if(_exploreEndTransaction == null) yield break;
 			FinishState();
 			_exploreEndTransaction.Complete();
 			_exploreEndTransaction = null;
