@@ -339,9 +339,8 @@ namespace RaldeRa.ArmelloUnity
 
             foreach (Player player in humanPlayers)
             {
-                // This waits only one frame per player still outside Play; it does not loop until
-                // that player reaches Play.
-                if (player.PlayerGameState != PlayerGameState.Play)
+                // This waits frame by frame until each player still outside Play reaches Play.
+                while (player.PlayerGameState != PlayerGameState.Play)
                 {
                     yield return null;
                 }

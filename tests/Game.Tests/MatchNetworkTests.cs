@@ -47,11 +47,14 @@ namespace Game.Tests
             }
             StandIn.Frames((Matchmaking.TimeInPrivateCountdown + 1) * 60);
             StandIn.Frames((PlayerSetup.TimeInSelectionCountdown + 1) * 60);
-            foreach (var state in new[] { PlayerGameState.PreGameLoading, PlayerGameState.Setup })
+            foreach (var state in new[] { PlayerGameState.PreGameLoading, PlayerGameState.Setup, PlayerGameState.Play })
             {
+                // The match starts only once every human has reached Play.
+                if (state == PlayerGameState.Play)
+                    Assert.Equal(EngineGameState.SetupComplete, EngineGame.Instance.State);
                 foreach (var other in others)
                     Report(other, state);
-                StandIn.Frames(state == PlayerGameState.Setup ? 60 : 10);
+                StandIn.Frames(state == PlayerGameState.Play ? 60 : 10);
             }
             return others;
         }
