@@ -19,6 +19,7 @@ namespace RaldeRa.ArmelloUnity
 
         private Vector3 _openPosition;
         private Vector3 _disabledPosition;
+        private SimpleTransaction _pendingOpenTransaction;
 
 	    public bool Opened { get; private set; }
 
@@ -39,20 +40,33 @@ namespace RaldeRa.ArmelloUnity
         public void Open(HeroShelfOpenDistance od, SimpleTransaction openFinishTransaction)
         {
             // The transaction is accepted before the tween starts and completed in its callback,
-            // so a killed tween never completes it.
+            // or when the tween is killed before it finishes.
             openFinishTransaction.Accept();
+            CompletePendingOpen();
             // Killing running tweens first stops an unfinished close from fighting this open.
             Go.killAllTweensWithTarget(transform);
+            _pendingOpenTransaction = openFinishTransaction;
             var config = OpenTweenConfig.MakeGoTweenConfig();
             config.localPosition (_openPosition);
-            config.onComplete(t => openFinishTransaction.Complete());
+            config.onComplete(t => CompletePendingOpen());
             Go.to(transform, OpenTweenConfig.Duration, config);
 
             Opened = true;
         }
 
+        private void CompletePendingOpen()
+        {
+            var pending = _pendingOpenTransaction;
+            _pendingOpenTransaction = null;
+            if (pending != null)
+            {
+                pending.Complete();
+            }
+        }
+
         public void Close(Action onComplete = null)
         {
+            CompletePendingOpen();
             Go.killAllTweensWithTarget(transform);
             // Opened flips immediately, before the slide finishes.
             Opened = false;
