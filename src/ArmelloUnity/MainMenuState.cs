@@ -1020,12 +1020,19 @@ namespace RaldeRa.ArmelloUnity
 
         private void CloseCurrentSubMenuAndMoveSelection()
         {
+            // The section list is filled only when the open tween ends, so Back does nothing
+            // before then.
+            if (_itemsInCurrentSection.Count == 0)
+            {
+                return;
+            }
+
             BackPressed.PlayOneShot();
 
             UIControllerSelectionItem firstControllerItem = _itemsInCurrentSection[0];
-            // The section list is never empty here: Update only calls this while it holds items,
-            // and the Back icon exists only while a sub menu is open.
+            // The section list is not empty here, because of the check above.
             UIControllerSelectionItem lastControllerItem = _itemsInCurrentSection[_itemsInCurrentSection.Count - 1];
+            bool selectionInSection = _itemsInCurrentSection.Contains(_currentSelectionItem);
 
             Vector3 tweenPos = Vector3.zero;
 
@@ -1039,6 +1046,11 @@ namespace RaldeRa.ArmelloUnity
             // the main menu items and selects the parent button, which would override it.
             CloseCurrentSubMenu(() =>
             {
+                // A sub item is hidden after closing, so keep the parent button the exit selected.
+                if (selectionInSection)
+                {
+                    _currentSelectionItem = _mainMenuSelection.CurrentItem;
+                }
                 // Vector3.zero marks "no position chosen yet". The item's position is read only
                 // after the close tweens end, so it holds its settled place.
                 if (tweenPos.Equals(Vector3.zero))
