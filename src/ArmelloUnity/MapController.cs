@@ -716,9 +716,9 @@ namespace RaldeRa.ArmelloUnity
             if (index != -1)
             {
                 // This turns a flat index into a position using the grid size.
-                int y = index % _mapManager.HexGrid.Size.y;
-                int x = index / _mapManager.HexGrid.Size.x;
-                return new Pos(y, x);
+                int y = index / _mapManager.HexGrid.Size.x;
+                int x = index % _mapManager.HexGrid.Size.x;
+                return new Pos(x, y);
             }
             else
             {
