@@ -67,9 +67,9 @@ namespace RaldeRa.ArmelloUnity
 		{
 			var players = PreGameQueue.Instance.SortedPlayers;
 
-			// Only indexes past Count are caught here; an index equal to Count still reaches the
+			// Indexes at or past Count are caught here, so only filled slots reach the
 			// indexer below.
-			if (PlayerIndex > players.Count)
+			if (PlayerIndex >= players.Count)
 			{
 				SetNull();
 				return;
