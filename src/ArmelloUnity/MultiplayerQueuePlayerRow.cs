@@ -29,8 +29,8 @@ namespace RaldeRa.ArmelloUnity
         {
             var players = PreGameQueue.Instance.SortedPlayers;
 
-            // Same bounds check as the icon; an index equal to Count is not caught here.
-            if (PlayerIndex > players.Count)
+            // Same bounds check as the icon; an index equal to Count is treated as an empty slot.
+            if (PlayerIndex >= players.Count)
             {
                 SetNull();
                 return;
