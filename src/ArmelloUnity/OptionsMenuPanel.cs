@@ -33,8 +33,8 @@ namespace RaldeRa.ArmelloUnity {
 
 		// Update is called once per frame
 		void Update () {
-			// The controller Back action closes the panel only after fly-in has finished, as
-			// _isVisible is set in OnFlyInEnd.
+			// The controller Back action closes the panel only once it is shown: after fly-in has
+			// finished in the Frontend, as _isVisible is set in OnFlyInEnd, or on present elsewhere.
 			if (_isVisible && InputController.Instance.IsController && InputController.Instance.CurrentActions.Back.WasReleased) {
 				CloseOptionsPanel(null);
 			}
@@ -54,6 +54,9 @@ namespace RaldeRa.ArmelloUnity {
 
 			if (_isFrontend) {
 				FrontendManager.Instance.FlyIn(this.transform);
+			} else {
+				this.gameObject.SetActive(true);
+				_isVisible = true;
 			}
 		}
 
@@ -69,6 +72,9 @@ namespace RaldeRa.ArmelloUnity {
 
 			if (_isFrontend) {
 				FrontendManager.Instance.FlyOut(this.transform, FrontendManager.Instance.FlyLeftPos);
+			} else {
+				this.gameObject.SetActive(false);
+				OnFlyOutEnd();
 			}
 		}
 		
@@ -77,8 +83,8 @@ namespace RaldeRa.ArmelloUnity {
 		}
 		
 		/// <summary>
-		/// OnClosePanelComplete runs only when the fly-out ends; outside the Frontend scene nothing
-		/// here triggers it.
+		/// OnClosePanelComplete runs when the fly-out ends; outside the Frontend scene it runs
+		/// directly on close.
 		/// </summary>
 		public void OnFlyOutEnd() {
 			if (OnClosePanelComplete != null) {
