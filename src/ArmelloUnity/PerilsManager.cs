@@ -465,6 +465,7 @@ namespace RaldeRa.ArmelloUnity
 				// Other stats add no base dice; the world-context status effects are still applied
 				// afterwards.
 				default:
+					statDiceTransaction.AcceptAndComplete();
 					break;
 			};
 			yield return StartCoroutine(ApplyStatuses(diceConfig, perilStat, perilStatStatuses));
