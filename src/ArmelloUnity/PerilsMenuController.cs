@@ -241,9 +241,8 @@ namespace RaldeRa.ArmelloUnity
 		
 		private void ShowCard(Peril peril)
 		{
-			// Reads peril.Owner.Creature directly, even though StartPerilChallengeMenu allows
-			// Owner to be null.
-			_cardObject = UICardController.Create(peril.Card, peril.Owner.Creature, true);
+			// Owner may be null for unowned perils, in which case no creature is passed.
+			_cardObject = UICardController.Create(peril.Card, peril.Owner != null ? peril.Owner.Creature : null, true);
 			// If the local player is in the peril, the card goes on the World layer. Otherwise it
 			// goes on the Nametag layer.
 			_cardObject.SetLayer(Game.Instance.ActivePerilChallenge.LocalPlayerInPeril ? CardLayer.World : CardLayer.Nametag);
