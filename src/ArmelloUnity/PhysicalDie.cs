@@ -223,7 +223,7 @@ namespace RaldeRa.ArmelloUnity
             // Complete the transaction only if it has not been completed elsewhere
             if(_rollTransaction != null)
             {
-                _rollTransaction = null;
+                if(_rollTransaction == rollTransaction) _rollTransaction = null;
                 rollTransaction.Complete(this);
             }
         }
@@ -437,8 +437,8 @@ namespace RaldeRa.ArmelloUnity
         }
 
 		/// <summary>
-		/// Resolution must have an entry in _removeTweenConfigs; Stolen has none and would throw
-		/// when the dictionary is read.
+		/// Resolutions without an entry in _removeTweenConfigs, such as Stolen, use the Miss
+		/// config.
 		/// </summary>
 		public void Remove(SymbolResolver.Resolution resolution = SymbolResolver.Resolution.Miss)
 		{
@@ -518,7 +518,8 @@ namespace RaldeRa.ArmelloUnity
 
 		private TweenConfig GetRemoveTweenConfig(SymbolResolver.Resolution resolution)
 		{
-			return _removeTweenConfigs[resolution];
+			TweenConfig tweenConfig;
+			return _removeTweenConfigs.TryGetValue(resolution, out tweenConfig) ? tweenConfig : _removeTweenConfigs[SymbolResolver.Resolution.Miss];
 		}
 
 	    /// <summary>
