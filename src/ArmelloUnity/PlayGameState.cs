@@ -455,10 +455,11 @@ namespace RaldeRa.ArmelloUnity
         TileController tileController = MonoBehaviourSingleton<MapController>.Instance.GetTileController(tile.MapPos);
         // The stone object is taken from the tile whoever collected it; for other creatures it is
         // destroyed straight away.
-        _spiritStoneObject = tileController.TakeSpiritStoneObject();
+        GameObject spiritStoneObject = tileController.TakeSpiritStoneObject();
 
         if (creature == Game.Instance.LocalPlayer.Hero)
         {
+          _spiritStoneObject = spiritStoneObject;
           // Move and card input stay off until SpiritStoneHeroMomentComplete turns them back on.
           MonoBehaviourSingleton<PlayerInput>.Instance.SetMoveActionInputStateEnabled(false);
           MonoBehaviourSingleton<PlayerInput>.Instance.CardInputState = CardInputState.Inactive;
@@ -502,8 +503,7 @@ namespace RaldeRa.ArmelloUnity
         else
         {
           //Somebody else got the spirit Stone, delete it.
-          Destroy(_spiritStoneObject);
-          _spiritStoneObject = null;
+          Destroy(spiritStoneObject);
         }
     }
 
