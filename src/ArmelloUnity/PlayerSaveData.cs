@@ -404,8 +404,8 @@ namespace RaldeRa.ArmelloUnity
                 MonoBehaviourSingleton<GameController>.Instance.SaveGameToMemoryStream(_gameMemoryStream);
                 RaldeRa.ArmelloEngine.Game.SaveGameToMemoryStream(_metaGameMemoryStream, BinarySaveGame);
             }
-            // Analytics are saved only when there is active game data, whatever the game mode.
-            if (MonoBehaviourSingleton<AnalyticsController>.HasInstance && MonoBehaviourSingleton<AnalyticsController>.Instance.HasActiveGameData)
+            // Analytics are saved only when their stream was created and there is active game data.
+            if (_analyticsMemoryStream != null && MonoBehaviourSingleton<AnalyticsController>.HasInstance && MonoBehaviourSingleton<AnalyticsController>.Instance.HasActiveGameData)
             {
                 MonoBehaviourSingleton<AnalyticsController>.Instance.SaveActiveGameAnalyticsToMemoryStream(_analyticsMemoryStream);
             }
