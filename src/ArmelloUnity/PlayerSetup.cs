@@ -234,8 +234,9 @@ namespace RaldeRa.ArmelloUnity
 			{
 				Log.Trace( LogTag.Network, "The old masterclient left, we have a new masterclient: {0}", newMaster );
 
-				// Assumes the new master client is a human player in the current game.
+				// The new master client is not found when there is no game or it is not a human player.
 				Player player = FindHumanPlayerById( newMaster.ID );
+				if ( player == null ) return;
 
 				IMessage< Message.MasterClientSwitched, string, PlayerId>.Send( player.Info.Name, player.Info.Id, LogTag.Network );
 
