@@ -121,8 +121,8 @@ namespace RaldeRa.ArmelloUnity
             if (FrontendManager.PrologueActCompleted != PrologueAct.None)
             {
                 // If no button exists for the next act, nothing is animated and the completed act
-                // marker is still cleared. In that case EnableButtonsAndDisplayHeroes is never
-                // called.
+                // marker is still cleared. In that case EnableButtonsAndDisplayHeroes is called
+                // directly.
                 var prologueButton = Array.Find(PrologueActButtons, (button) => { return (button.Act == FrontendManager.PrologueActCompleted + 1); });
                 if (prologueButton != null)
                 {
@@ -136,6 +136,10 @@ namespace RaldeRa.ArmelloUnity
                     {
                         trans.AcceptAndComplete();
                     }
+                }
+                else
+                {
+                    EnableButtonsAndDisplayHeroes();
                 }
                 // Cleared so the unlock animation plays only once.
                 FrontendManager.PrologueActCompleted = PrologueAct.None;

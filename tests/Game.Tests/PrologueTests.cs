@@ -38,5 +38,17 @@ namespace Game.Tests
             Assert.False(HostBoot.Find("Act2").GetComponent<Collider>().enabled);
             Assert.True(HostBoot.Find("Act2/LockedIcon").activeSelf);
         }
+
+        [Fact]
+        public void AfterTheLastActTheChapterSelectStillTakesClicks()
+        {
+            HostBoot.Start();
+            foreach (var act in new[] { PrologueAct.Act1, PrologueAct.Act2, PrologueAct.Act3, PrologueAct.Act4 })
+                PlayerSaveData.Instance.CompletePrologueAct(act);
+            FrontendManager.PrologueActCompleted = PrologueAct.Act4;
+            FrontendManager.Instance.StateMachine.ChangeState<PrologueSelectState>();
+            StandIn.Frames(30);
+            Assert.True(HostBoot.Find("Act4").GetComponent<Collider>().enabled);
+        }
     }
 }
