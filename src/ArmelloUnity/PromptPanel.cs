@@ -123,11 +123,12 @@ namespace RaldeRa.ArmelloUnity
                 PlayerInput.Instance.SetAllInputEnabled(true);
             }
 
-			if (_onOK != null)
-			{
-				_onOK();
-			}
+			Action onOK = _onOK;
 			Hide();
+			if (onOK != null)
+			{
+				onOK();
+			}
 		}
 
         /// <summary>
@@ -139,7 +140,7 @@ namespace RaldeRa.ArmelloUnity
         }
 
         /// <summary>
-        /// Same order as OK: input first, then the cancel callback, then Hide.
+        /// Same order as OK: input first, then Hide, then the cancel callback.
         /// </summary>
         private void OnCancelButtonClicked(GameObject go)
         {
@@ -151,11 +152,12 @@ namespace RaldeRa.ArmelloUnity
                 PlayerInput.Instance.SetAllInputEnabled(true);
             }
 
-            if (_onCancel != null)
-            {
-                _onCancel();
-            }
+            Action onCancel = _onCancel;
             Hide();
+            if (onCancel != null)
+            {
+                onCancel();
+            }
         }
 
 		/// <summary>
