@@ -237,6 +237,7 @@ namespace RaldeRa.ArmelloUnity
 			--_activeHighlightCount;
 
 			if (MapController.UseGraphicsDrawMesh) {
+				Go.killAllTweensWithTarget(tileController);
 				tileController.TileHighlightColor = Color.clear;
 			} else {
 				Renderer[] renderers = tileController.GetComponentsInChildren<Renderer>();
