@@ -7,7 +7,7 @@ namespace RaldeRa.ArmelloUnity {
 /// </summary>
 public struct TileMeasurements {
 
-   public TileMeasurements(Vector2 tileSize) {
+   public TileMeasurements(Vector2 tileSize) : this() {
       Size = tileSize;
       CornerOffset = new Vector3(Width / 2f, 0, 0);
       CornerOffsets = new Vector3[6];
