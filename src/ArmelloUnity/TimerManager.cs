@@ -240,6 +240,7 @@ namespace RaldeRa.ArmelloUnity
 					if (turnTimerTimeUpAction != null) {
 						turnTimerTimeUpAction();
 					}
+					yield break;
 				}
 				else {
 					yield return null;
