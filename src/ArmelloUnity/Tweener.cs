@@ -76,6 +76,7 @@ namespace RaldeRa.ArmelloUnity
             {
                 Log.Trace(LogTag.Dice, "PlayBackwards");
                 Go.killAllTweensWithTarget(transform);
+                _tween = null;
                 // Runs as a separate tween to the offset position, not by reversing _tween, which
                 // is also killed by killAllTweensWithTarget.
                 GoTweenConfig config = new GoTweenConfig().position(StartPosition + _endPosition).setEaseType(EaseType).onComplete(t => { if (onComplete != null) onComplete(); });
