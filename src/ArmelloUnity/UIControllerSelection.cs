@@ -67,7 +67,7 @@ namespace RaldeRa.ArmelloUnity
 				var selected = InputController.Instance.SelectedGameObject;
 				// Only the item this component last moved to is clicked; if something else holds
 				// the selection the press is left alone.
-				if (selected != null && selected == _currItem.gameObject &&
+				if (selected != null && _currItem != null && selected == _currItem.gameObject &&
 						InputController.Instance.CurrentActions.Select.UpdateTick > _tickWasEnabled)
 				{
 					if (InputController.Instance.CurrentActions.Select.WasPressed)
@@ -305,12 +305,14 @@ namespace RaldeRa.ArmelloUnity
 		}
 
 		/// <summary>
-		/// The indices are left as they are; AddItem or ResetSelection sets them again.
+		/// The indices return to their initial values; AddItem or ResetSelection sets them again.
 		/// </summary>
 		public void ClearItems()
 		{
 			_startItem = null;
 			_currItem = null;
+			_startItemIndex = 0;
+			_currItemIndex = 0;
 			_items.Clear();
 		}
 
