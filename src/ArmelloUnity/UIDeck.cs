@@ -73,6 +73,8 @@ namespace RaldeRa.ArmelloUnity
 
         DeckState _deckState = DeckState.None;
 
+        Action<UIDeck> _slideInCallback;
+
         UIControllerIcon _controllerIcon;
 
         public enum DeckState
@@ -186,6 +188,7 @@ namespace RaldeRa.ArmelloUnity
             }
 
             _deckState = DeckState.Appear;
+            _slideInCallback = a;
 
             GoTweenChain tweenChain = new GoTweenChain();
 
@@ -204,6 +207,7 @@ namespace RaldeRa.ArmelloUnity
 
             tweenChain.setOnCompleteHandler((t) =>
             {
+                _slideInCallback = null;
                 a(this);
                 // StartFloat clears _tween, so the finished chain is destroyed here as well.
                 StartFloat();
@@ -240,12 +244,20 @@ namespace RaldeRa.ArmelloUnity
                 return;
             }
 
+            Action<UIDeck> pendingSlideIn = _deckState == DeckState.Appear ? _slideInCallback : null;
+            _slideInCallback = null;
+
             _deckState = DeckState.Disappear;
             _controllerIcon.enabled = false;
 
             // This stops the infinite float loops before the slide-out. Otherwise they would keep
             // moving the deck's children while it leaves.
             CheckAndClearTweens();
+
+            if(pendingSlideIn != null)
+            {
+                pendingSlideIn(this);
+            }
 
             GoTweenChain tweenChain = new GoTweenChain();
 
