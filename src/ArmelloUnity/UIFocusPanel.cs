@@ -135,7 +135,7 @@ namespace RaldeRa.ArmelloUnity
 					UIPanel panel = go.GetComponent< UIPanel >();
 					// Restores the depth by the difference between stored and current depth, so
 					// any other depth shifts made meanwhile are kept.
-					if ( _highlightedPanels.TryGetValue( panel, out oldDepth ) ) {
+					if ( panel != null && _highlightedPanels.TryGetValue( panel, out oldDepth ) ) {
 						int newDepth = panel.depth;
 						NGUITools.AdjustDepth( panel.gameObject, ( oldDepth - newDepth ) );
 						_highlightedPanels.Remove( panel );
@@ -160,9 +160,13 @@ namespace RaldeRa.ArmelloUnity
 
 		public void SetDarkeningEnabled( bool darkeningEnabled, FocusDarkeningType darkeningType = FocusDarkeningType.Full ) {
 			if ( darkeningEnabled ) {
-				// Only one darkening is current; disabling hides the current one only, so
-				// switching type while enabled leaves the previous one showing.
-				_currentDarkening = ( darkeningType == FocusDarkeningType.Full ) ? _fullDarkening : _cutoutDarkening;
+				// Only one darkening is current; switching type while enabled hides the previous
+				// one.
+				GameObject nextDarkening = ( darkeningType == FocusDarkeningType.Full ) ? _fullDarkening : _cutoutDarkening;
+				if ( _currentDarkening != null && _currentDarkening != nextDarkening && _currentDarkening.GetComponent<UIShowHideTween>().IsVisible ) {
+					_currentDarkening.GetComponent<UIShowHideTween>().Hide( false );
+				}
+				_currentDarkening = nextDarkening;
 				if ( _currentDarkening != null && !_currentDarkening.GetComponent<UIShowHideTween>().IsVisible ) {
 					_currentDarkening.GetComponent<UIShowHideTween>().Show( false );
 				}
@@ -263,8 +267,8 @@ namespace RaldeRa.ArmelloUnity
 
 		public bool IsHighlighted( GameObject go ) {
 			foreach ( UIPanel panel in _highlightedPanels.Keys ) {
-				// Assumes no stored panel has been destroyed; a destroyed key would throw here.
-				if ( panel.gameObject == go ) {
+				// Stored panels that have since been destroyed are skipped.
+				if ( panel != null && panel.gameObject == go ) {
 					return true;
 				}
 			}
