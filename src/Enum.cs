@@ -274,7 +274,7 @@ public static class Enum
 
         // Only values defined in the enum pass; for a flags enum, combined bits that are not a
         // single member fail.
-        if (System.Enum.IsDefined(enumType, intEnumValue))
+        if (System.Enum.IsDefined(enumType, System.Enum.ToObject(enumType, intEnumValue)))
         {
             enumValue = System.Enum.ToObject(enumType, intEnumValue);
             return true;
@@ -301,7 +301,7 @@ public static class Enum
     {
         Log.Assert(typeof(TEnum).IsEnum);
 
-        if (System.Enum.IsDefined(typeof(TEnum), intEnumValue))
+        if (System.Enum.IsDefined(typeof(TEnum), System.Enum.ToObject(typeof(TEnum), intEnumValue)))
         {
             enumValue = (TEnum)System.Enum.ToObject(typeof(TEnum), intEnumValue);
             return true;
@@ -324,7 +324,7 @@ public static class Enum
         // Skips the first field returned by GetFields and keeps the rest. Which member gets
         // dropped depends on the order GetFields returns, not on any member's name or value.
         Log.Assert(enumType.IsEnum);
-        System.Reflection.FieldInfo[] fieldInfoList = enumType.GetFields();
+        System.Reflection.FieldInfo[] fieldInfoList = enumType.GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static);
         // For an enum with members None, A and B this yields two entries.
         int originalLength = fieldInfoList.Length - 1;
         string[] result = new string[originalLength];
@@ -345,7 +345,7 @@ public static class Enum
     public static Array GetOriginalValues(Type enumType)
     {
         Log.Assert(enumType.IsEnum);
-        System.Reflection.FieldInfo[] fieldInfoList = enumType.GetFields();
+        System.Reflection.FieldInfo[] fieldInfoList = enumType.GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static);
         int originalLength = fieldInfoList.Length - 1;
         object[] result = new object[originalLength];
         for (int fieldIndex = 0; fieldIndex < originalLength; fieldIndex++)
@@ -375,7 +375,7 @@ public static class Enum
 
         // The line below can be commented out, if performance is critical,
         // but it is advisable to keep it to preserve consistency with the Enum.HasFlag method (it also does the type-check and throws the same exception).
-        if (!System.Enum.IsDefined(variable.GetType(), value))
+        if (variable.GetType() != value.GetType())
         {
             throw new ArgumentException(string.Format(
                 "Enumeration type mismatch.  The flag is of type '{0}', was expecting '{1}'.", value.GetType(),
