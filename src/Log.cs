@@ -332,7 +332,7 @@ public class Log : MonoBehaviourSingleton<Log>
         if ((Thread.CurrentThread.ManagedThreadId != Instance._mainThreadId)) return;
         if (logTag == LogTag.None) return;
 
-        if (Log.Instance._logTagConsoleEnabled[(int)logTag] && UnityEngine.Debug.isDebugBuild) UnityEngine.Debug.Log(string.Format("{0:H:mm:ss}: {1}", logTag, message), context);
+        if (Log.Instance._logTagConsoleEnabled[(int)logTag] && UnityEngine.Debug.isDebugBuild) UnityEngine.Debug.Log(string.Format("{0}: {1}", logTag, message), context);
         if (Log.Instance._logTagFileEnabled[(int)logTag]) 
             Log.Instance.FileAppendLine("{0:H:mm:ss} {1}: {2} context: {3}", DateTime.Now, logTag, message, context);
     }
