@@ -16,16 +16,16 @@ namespace RaldeRa.ArmelloEngine
         #region Game Setup
 
         /// <summary>
-        /// Carries the tile layout and the final quest id so every machine builds the same board
+        /// Carries the tile layout and the map random seed so every machine builds the same board
         /// from the same data.
         /// </summary>
-        public class SetupGame : NetworkGameEvent<SetupGame, TileInfo[], int /* Final Quest Id */> { }
+        public class SetupGame : NetworkGameEvent<SetupGame, TileInfo[], int /* Map Random Seed */> { }
         /// <summary>
         /// Sends both the available and the excluded cards for one card type, so receivers rebuild
         /// the deck instead of each machine deriving it locally.
         /// </summary>
         public class SetupDeck : NetworkGameEvent<SetupDeck, CardType, CardNetworkInfo[] /* Avail Cards */, CardNetworkInfo[] /* Excluded Cards */> { }
-        public class SetupKingsDecTier : NetworkGameEvent<SetupKingsDecTier, int /* Max Tier */, GameDatabaseAssetId[] /* Disabled Declarations */> { }
+        public class SetupKingsDecTier : NetworkGameEvent<SetupKingsDecTier, int /* Tier Index */, GameDatabaseAssetId[] /* Tier Declaration Ids */> { }
         /// <summary>
         /// Sent once per player. Receivers take the turn order from the priority value, not from
         /// the order in which these events arrive.
@@ -39,17 +39,18 @@ namespace RaldeRa.ArmelloEngine
         /// The instance id is chosen by the sender and sent along, so every machine refers to the
         /// same guard with the same id.
         /// </summary>
-        public class SpawnKingsGuard : NetworkGameEvent<SpawnKingsGuard, InstanceId /* Unique Id */, Pos /* Pos */, PatrolType /* Side */, int /* Level */, bool /* is Feindguerilla */> { }
+        public class SpawnKingsGuard : NetworkGameEvent<SpawnKingsGuard, InstanceId /* Unique Id */, Pos /* Pos */, PatrolType /* Patrol Type */, int /* Next Patrol Tile Index */, bool /* Low Body */> { }
         public class SetPlayerPrestigePosition : NetworkGameEvent<SetPlayerPrestigePosition, PlayerId, int /* Prestige */> { }
         #endregion Game Setup
 
         #region Game Flow
 
         /// <summary>
-        /// The second instance id is sent even when no weakened challenge applies, so receivers
-        /// need to handle whatever value stands for none.
+        /// When spawn off turn is set, the authority starts a spawn encounter for the new Bane that
+        /// the controlling tile encounter waits for. Senders with no such encounter pass
+        /// InstanceId.Invalid.
         /// </summary>
-        public class SpawnBane : NetworkGameEvent<SpawnBane, InstanceId /* Id */, Pos /* Pos */, bool /* Continued Bane */ , InstanceId /* WeakenedBaneChallenge */> { }
+        public class SpawnBane : NetworkGameEvent<SpawnBane, InstanceId /* Id */, Pos /* Pos */, bool /* Spawn Off Turn */ , InstanceId /* Controlling Tile Encounter Id */> { }
         public class SpawnKing : NetworkGameEvent<SpawnKing, InstanceId /* Id */, Pos /* Pos */> { }
         public class ChangePhaseBegin : NetworkGameEvent<ChangePhaseBegin> { }
         /// <summary>
@@ -77,20 +78,20 @@ namespace RaldeRa.ArmelloEngine
 
         #region Tile Encounters
 
-        public class StartTileEncounterStartTurn : NetworkGameEvent<StartTileEncounterStartTurn, InstanceId /* HeroId */> { }
-        public class StartTileEncounterAction : NetworkGameEvent<StartTileEncounterAction, InstanceId /* HeroId */, Pos /* NewHeroPos */> { }
-        public class StartTileEncounterAttackOffTurn : NetworkGameEvent<StartTileEncounterAttackOffTurn, InstanceId /* HeroId */, InstanceId /* CreatureId */, Pos /* EncounterPos */, InstanceId /* AttackerId */> { }
-        public class StartTileEncounterPushback : NetworkGameEvent<StartTileEncounterPushback, InstanceId /* HeroId */, InstanceId /* CreatureId */, Pos /* EncounterPos */, CreatureMoveType /* MoveType */, InstanceId /* AttackerId */> { }
-        public class StartTileEncounterTeleport : NetworkGameEvent<StartTileEncounterTeleport, InstanceId /* HeroId */, InstanceId /* CreatureId */, Pos /* EncounterPos */> { }
-        public class StartTileEncounterSpawn : NetworkGameEvent<StartTileEncounterSpawn, InstanceId /* KingId */, InstanceId /* CreatureId */> { }
-        public class StartTileEncounterSpawnOffTurn : NetworkGameEvent<StartTileEncounterSpawnOffTurn, InstanceId /* HeroId */, InstanceId /* CreatureId */, InstanceId /* ChallengerId */> { }
+        public class StartTileEncounterStartTurn : NetworkGameEvent<StartTileEncounterStartTurn, InstanceId /* EncounterId */> { }
+        public class StartTileEncounterAction : NetworkGameEvent<StartTileEncounterAction, InstanceId /* EncounterId */, Pos /* NewHeroPos */> { }
+        public class StartTileEncounterAttackOffTurn : NetworkGameEvent<StartTileEncounterAttackOffTurn, InstanceId /* EncounterId */, InstanceId /* CreatureId */, Pos /* EncounterPos */, InstanceId /* AttackerId */> { }
+        public class StartTileEncounterPushback : NetworkGameEvent<StartTileEncounterPushback, InstanceId /* EncounterId */, InstanceId /* CreatureId */, Pos /* EncounterPos */, CreatureMoveType /* MoveType */, InstanceId /* AttackerId */> { }
+        public class StartTileEncounterTeleport : NetworkGameEvent<StartTileEncounterTeleport, InstanceId /* EncounterId */, InstanceId /* CreatureId */, Pos /* EncounterPos */> { }
+        public class StartTileEncounterSpawn : NetworkGameEvent<StartTileEncounterSpawn, InstanceId /* EncounterId */, InstanceId /* CreatureId */> { }
+        public class StartTileEncounterSpawnOffTurn : NetworkGameEvent<StartTileEncounterSpawnOffTurn, InstanceId /* EncounterId */, InstanceId /* CreatureId */, InstanceId /* ControllingEncounterId */> { }
         /// <summary>
         /// Resumes an encounter at a given state with its start position and move type, so every
         /// machine continues it from the same point.
         /// </summary>
-        public class ContinueTileEncounter : NetworkGameEvent<ContinueTileEncounter, InstanceId /* CreatureId */, TileEncounterState /* NextState */, Pos /* Start Pos */, CreatureMoveType /* Move Type */> { }
-        public class AbortTileEncounter : NetworkGameEvent<AbortTileEncounter, InstanceId /* Initiator Id */> { }
-        public class EndTileEncounter : NetworkGameEvent<EndTileEncounter, InstanceId /* Initiator Id */, TileEncounterResult /* Encounter Result */> { }
+        public class ContinueTileEncounter : NetworkGameEvent<ContinueTileEncounter, InstanceId /* EncounterId */, TileEncounterState /* NextState */, Pos /* Start Pos */, CreatureMoveType /* Move Type */> { }
+        public class AbortTileEncounter : NetworkGameEvent<AbortTileEncounter, InstanceId /* Encounter Id */> { }
+        public class EndTileEncounter : NetworkGameEvent<EndTileEncounter, InstanceId /* Encounter Id */, TileEncounterResult /* Encounter Result */> { }
 
         #endregion Tile Encounters
 
@@ -139,10 +140,10 @@ namespace RaldeRa.ArmelloEngine
         public class PlayerPlayCardOnTileFail : NetworkGameEvent<PlayerPlayCardOnTileFail, PlayerId, InstanceId /* Card Id */, Pos /* Target Position */, bool /* Illegal Play */> { }
         public class PlayerBurnCard : NetworkGameEvent<PlayerBurnCard, PlayerId, InstanceId /* Card Id */> { }
         /// <summary>
-        /// The leaving level is sent as a value, not read on arrival, so every machine uses the
-        /// level as it was when the effect was taken.
+        /// The fail amount (the number of peril slots not fulfilled) is sent as a value, not
+        /// worked out on arrival, so every machine applies the amount the authority counted.
         /// </summary>
-        public class PlayerTakePerilEffect : NetworkGameEvent<PlayerTakePerilEffect, PlayerId, InstanceId /* Hero Id */, InstanceId /* Effect Id */, InstanceId /* Creature Id */, int /* Level on Leaving */, PrecalculatedEffectResult /* Action Result */> { }
+        public class PlayerTakePerilEffect : NetworkGameEvent<PlayerTakePerilEffect, PlayerId, InstanceId /* Peril Card Id */, InstanceId /* Peril Owner Creature Id */, InstanceId /* Tile Encounter Id */, int /* Fail Amount */, PrecalculatedEffectResult /* Effect Result */> { }
         public class AIPlayerRollDiceEarly : NetworkGameEvent<AIPlayerRollDiceEarly, PlayerId /* Player Id */> { }
         public class KingPlayPeril : NetworkGameEvent<KingPlayPeril, InstanceId /* Card Id */, Pos /* Target Position */, InstanceId /* Peril Id */> { }
         public class KingPlayCardOnCreature : NetworkGameEvent<KingPlayCardOnCreature, InstanceId /* Card Id */, InstanceId /* Target Creature */, PrecalculatedEffectResult /* Play Result */> { }
@@ -154,13 +155,10 @@ namespace RaldeRa.ArmelloEngine
 
         #region Battle Actions
 
-        public class BeginExplore : NetworkGameEvent<BeginExplore, InstanceId /* Player Id */, Pos /* Position */, InstanceId /* Battle Id */, PhaseType, ExploreOutcome> { }
-        public class ResolveExplore : NetworkGameEvent<ResolveExplore, InstanceId /* Player Id */, Pos /* Position */, InstanceId /* Battle Id */, ExploreResolution> { }
+        public class BeginExplore : NetworkGameEvent<BeginExplore, InstanceId /* Hero Id */, Pos /* Tile Position */, InstanceId /* Tile Encounter Id */, PhaseType, ExploreOutcome> { }
+        public class ResolveExplore : NetworkGameEvent<ResolveExplore, InstanceId /* Hero Id */, Pos /* Tile Position */, InstanceId /* Tile Encounter Id */, ExploreResolution> { }
         public class ResolveQuest : NetworkGameEvent<ResolveQuest, QuestResolution> { }
-        /// <summary>
-        /// The int argument has no label, so its meaning comes from the sender and handler alone.
-        /// </summary>
-        public class CompleteActiveQuest : NetworkGameEvent<CompleteActiveQuest, int, QuestOutcomeTestResult> { }
+        public class CompleteActiveQuest : NetworkGameEvent<CompleteActiveQuest, int /* Action Index */, QuestOutcomeTestResult> { }
 
         public class ChooseKingsDeclaration : NetworkGameEvent<ChooseKingsDeclaration, GameDatabaseAssetId /* Declaration Id */, PrecalculatedEffectResult> { }
         public class ApplyKingsDeclaration : NetworkGameEvent<ApplyKingsDeclaration> { }
@@ -178,7 +176,7 @@ namespace RaldeRa.ArmelloEngine
         /// Sends the full card order after a shuffle, so no machine has to shuffle locally and get
         /// a different order.
         /// </summary>
-        public class ShuffleDeck : NetworkGameEvent<ShuffleDeck, CardType /* Find/Rumour/Focus */, CardNetworkInfo[] /* Cards */> { }
+        public class ShuffleDeck : NetworkGameEvent<ShuffleDeck, CardType /* Deck Card Type */, CardNetworkInfo[] /* Cards */> { }
         #endregion Battle Actions
 
         #region Combat Visualization
@@ -217,12 +215,12 @@ namespace RaldeRa.ArmelloEngine
         /// <summary>
         /// Sends the launch data for every die, so all machines show the same roll.
         /// </summary>
-        public class LaunchDice : NetworkGameEvent<LaunchDice, InstanceId /* Battle Id */, Side /* Combatant Side */, NetworkDiceLaunchInfo[] /* Launch Info */> { }
+        public class LaunchDice : NetworkGameEvent<LaunchDice, InstanceId /* Creature Id */, Side /* Combatant Side */, NetworkDiceLaunchInfo[] /* Launch Info */> { }
         /// <summary>
         /// Sends whether the die matched and which side it matched, so receivers never read the
         /// result from their own physics.
         /// </summary>
-        public class ResolveDie : NetworkGameEvent<ResolveDie, InstanceId /* Battle Id */, InstanceId /* Die to Resolve */, bool /* Is Matched */, DiceSymbol /* Matched Side */> { }
+        public class ResolveDie : NetworkGameEvent<ResolveDie, InstanceId /* Creature Id */, InstanceId /* Die to Resolve */, bool /* Is Matched */, DiceSymbol /* Matched Side */> { }
 
         public class ConvertPlayerToAI : NetworkGameEvent<ConvertPlayerToAI, PlayerId> { }
 
@@ -249,7 +247,7 @@ namespace RaldeRa.ArmelloEngine
         #endregion Turn Timing
 
         #region Kings Declarations
-        public class BeginMartialLaw : NetworkGameEvent<BeginMartialLaw, InstanceId /* Card Id */, int /* Level */> { }
+        public class BeginMartialLaw : NetworkGameEvent<BeginMartialLaw, InstanceId /* King's Guard Id */, int /* Settlement Index in Patrol Path */> { }
 
         #endregion
 
@@ -264,10 +262,11 @@ namespace RaldeRa.ArmelloEngine
 
         #region King Stuff
         /// <summary>
-        /// Two parallel arrays of player ids, one for the hand and one for the draw deck. Receivers
-        /// assume the two line up entry for entry.
+        /// Two parallel arrays of player ids: the original player order and the shuffled order.
+        /// The player at each entry of the shuffled order receives the hand of the player at the
+        /// same entry of the original order.
         /// </summary>
-        public class KingShufflePlayerHands : NetworkGameEvent<KingShufflePlayerHands, PlayerId[] /* Hand */, PlayerId[] /* Draw Deck */> { }
+        public class KingShufflePlayerHands : NetworkGameEvent<KingShufflePlayerHands, PlayerId[] /* Original Order */, PlayerId[] /* Shuffled Order */> { }
         #endregion King Stuff
 
         #region Player Stuff
