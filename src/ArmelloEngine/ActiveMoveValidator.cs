@@ -71,7 +71,6 @@ namespace RaldeRa.ArmelloEngine
 		/// </summary>
 		public static void FillContext(Dictionary<string, object> pb, Creature creature, CreatureStats creatureStats, ITurnTaker turnTaker)
 		{
-			// Only turnTaker is asserted; creature is dereferenced without a check.
 			Log.Assert(turnTaker != null);
 			pb["Placeable"] = creature;
 			pb["Creature"] = creature;

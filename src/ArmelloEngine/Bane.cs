@@ -18,13 +18,13 @@ namespace RaldeRa.ArmelloEngine
 		{
 		}
 
-		public Bane(CreatureConfig creatureConfig, InstanceId instanceId, StatsConfig statsConfig, Pos pos, int number, int sr)
+		public Bane(CreatureConfig creatureConfig, InstanceId instanceId, StatsConfig statsConfig, Pos pos, int number, int sightRange)
 			: base(creatureConfig, instanceId, statsConfig, pos, true, new PhaseType[1])
 		{
 			Number = number;
 			// Fixed turn priority of -5; the property is sealed so subclasses cannot change it.
 			TurnPriority = -5;
-			_sightRange = sr;
+			_sightRange = sightRange;
 		}
 
 		[JsonProperty]
@@ -126,7 +126,7 @@ namespace RaldeRa.ArmelloEngine
 
 			// The path search tests tiles beyond the neighbours, so adjacency must not fail them.
 			var ignoredCodes = new List<ValidationCode>() { ValidationCode.NotAdjacent };
-			Func<Tile, bool> hasEnoughActionPointsPredicate = tile =>
+			Func<Tile, bool> isPassable = tile =>
 			{
 				// The focus tile always counts as passable so a path to it can be found; stone
 				// circles never do.
@@ -156,7 +156,7 @@ namespace RaldeRa.ArmelloEngine
 			}
 			else
 			{
-				var pathToTarget = Game.Instance.NPCManager.CalculateNPCPath(this, GetTile(), target.GetTile(), hasEnoughActionPointsPredicate);
+				var pathToTarget = Game.Instance.NPCManager.CalculateNPCPath(this, GetTile(), target.GetTile(), isPassable);
 				if (pathToTarget.Count > 0)
 				{
 					nextPos = pathToTarget[0].MapPos;
@@ -247,8 +247,7 @@ namespace RaldeRa.ArmelloEngine
 			// With a focus tile only its occupant is considered, which may be null.
 			if (FocusTile != null)
 			{
-				Creature creature = FocusTile.GetCreature();
-				return creature;
+				return FocusTile.GetCreature();
 			}
 
 			Creature nearestCreature = null;

@@ -283,8 +283,8 @@ namespace RaldeRa.ArmelloEngine {
 		}
 
 		static int CalcBodyDamage(int attackHits, int attackPierces, int defendShields) {
-			int normalDamage = Mathf.Max(0, defendShields - attackPierces);
-			int leftoverDamage = Mathf.Max(0, attackHits - normalDamage);
+			int absorbingShields = Mathf.Max(0, defendShields - attackPierces);
+			int leftoverDamage = Mathf.Max(0, attackHits - absorbingShields);
 			int attackDamage = attackPierces + leftoverDamage;
 			return Math.Max(attackDamage, 0);
 		}		

@@ -389,9 +389,9 @@ namespace RaldeRa.ArmelloEngine
 			// The stat actually wants to change by this amount
 			int statChangeWithoutCondition = value - TryGetStatValue(_modifiedStats, statType);
 
-			// The change of the base stat after adding the condition
-			int baseStatsChange = TryGetStatValue(_baseStats, statType) + statChangeWithoutCondition;
-			_baseStats[(int)statType] = ClampStat(statType, baseStatsChange);
+			// The new base value after adding the change
+			int newBaseValue = TryGetStatValue(_baseStats, statType) + statChangeWithoutCondition;
+			_baseStats[(int)statType] = ClampStat(statType, newBaseValue);
 
 			return UpdateModifiedStat(statType, statChangeWithoutCondition, healthChangeSource, resourceChangeSource, effecterStats, card, triggerDeath);
 		}
@@ -501,18 +501,16 @@ namespace RaldeRa.ArmelloEngine
 				_modifiedStats[(int)change.Type] = newModifiedValue;
 				IMessage<Message.ChangeWits, CreatureStatsChange>.Send(change, LogTag.Gameplay);
 			} else if (statType == CreatureStatsType.RefillActionPoints) {
-				// This equals statChange, because the stored value has not been written yet.
-				int changeAmount = newModifiedValue - TryGetStatValue(_modifiedStats, change.Type);
 				_modifiedStats[(int)change.Type] = newModifiedValue;
 				// Losing refill capacity always removes the same number of current action points.
 				// Gaining it adds points only when there is no turn taker or the turn taker is
 				// inactive. During an active turn the gain waits for the next ResetActionPoints.
-				if (changeAmount < 0) {
-					ChangeStatRelative(CreatureStatsType.ActionPoints, changeAmount, CreatureHealthChangeSource.None, CreatureResourceChangeSource.ActionPointRefill);
-				} else if(changeAmount > 0) {
+				if (statChange < 0) {
+					ChangeStatRelative(CreatureStatsType.ActionPoints, statChange, CreatureHealthChangeSource.None, CreatureResourceChangeSource.ActionPointRefill);
+				} else if(statChange > 0) {
 					ITurnTaker turnTaker = Creature.GetTurnTaker();
 					if(turnTaker == null || turnTaker.TurnState == TurnState.Waiting)
-						ChangeStatRelative(CreatureStatsType.ActionPoints, changeAmount, CreatureHealthChangeSource.None, CreatureResourceChangeSource.ActionPointRefill);
+						ChangeStatRelative(CreatureStatsType.ActionPoints, statChange, CreatureHealthChangeSource.None, CreatureResourceChangeSource.ActionPointRefill);
 				}
 			} else if (statType == CreatureStatsType.ActionPoints) {
 				_modifiedStats[(int)change.Type] = newModifiedValue;

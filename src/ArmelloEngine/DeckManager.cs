@@ -249,15 +249,15 @@ namespace RaldeRa.ArmelloEngine
             Log.Assert(cardCapacity > 0, "Dealing 0 cards");
 
             //based on the start roll for whether they start with item or spell, a cycle starts
-            var deckType = Game.Instance.GameplayRandom.Next(0, _coreDeckTypes.Length);
+            var deckTypeIndex = Game.Instance.GameplayRandom.Next(0, _coreDeckTypes.Length);
 
             for(int i = 0; i < cardCapacity; i++)
             {
-                player.DrawNextCardFromDeckAsAuthority(_coreDeckTypes[deckType],
+                player.DrawNextCardFromDeckAsAuthority(_coreDeckTypes[deckTypeIndex],
                     CardSource.Draw,
                     CardDisplayState.Idle);
                 // The modulo wraps the index back to Item after Trickery.
-                deckType = (deckType + 1) % _coreDeckTypes.Length;
+                deckTypeIndex = (deckTypeIndex + 1) % _coreDeckTypes.Length;
             }
         }
 

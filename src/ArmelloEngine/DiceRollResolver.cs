@@ -14,7 +14,7 @@ namespace RaldeRa.ArmelloEngine
 		private ResolveSymbolDelegate _resolveSymbolDelegate;
 		private BonusExplodeDelegate _bonusExplodeDelegate;
 		private PhaseType _phase;
-		private List<SymbolResolver.Resolution> _resultSymbols = new List<SymbolResolver.Resolution>();
+		private List<SymbolResolver.Resolution> _results = new List<SymbolResolver.Resolution>();
 
 		public DiceRollResolver(
 			ResolveSymbolDelegate resolveSymbolDelegate, 
@@ -44,7 +44,7 @@ namespace RaldeRa.ArmelloEngine
 
 		public IEnumerable<SymbolResolver.Resolution> Results 
 		{ 
-			get { return _resultSymbols; } 
+			get { return _results; } 
 		}
 
 		// Explosions can be suppressed by Peril
@@ -142,7 +142,7 @@ namespace RaldeRa.ArmelloEngine
 			}
 			else
 			{
-				_resultSymbols.Add(symbolResolutionData.Resolution);
+				_results.Add(symbolResolutionData.Resolution);
 			}
 		}
 
@@ -167,8 +167,7 @@ namespace RaldeRa.ArmelloEngine
 
 			// Draws from the shared gameplay random stream, so every call advances its state.
 			var allSymbols = Enum.GetValues<DiceSymbol>();
-			var dice = allSymbols.Random(Game.Instance.GameplayRandom);
-			return dice;
+			return allSymbols.Random(Game.Instance.GameplayRandom);
 		}
 	}
 }

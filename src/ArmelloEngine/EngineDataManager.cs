@@ -268,8 +268,7 @@ namespace RaldeRa.ArmelloEngine
 			}
 
 			var clanConfig = edm.GetData<ClanConfig>(heroConfig.ClanAssetId);
-			var loadoutItem = edm.GetData<LoadoutItem>(clanConfig.BonusLoadoutItemAssetId);
-			return loadoutItem;
+			return edm.GetData<LoadoutItem>(clanConfig.BonusLoadoutItemAssetId);
 		}
 
 		public static QuestInfo GetQuestInfo(this EngineDataManager edm, GameDatabaseAssetId questInfoAssetId)

@@ -69,11 +69,11 @@ namespace RaldeRa.ArmelloEngine
 			Log.Trace(LogTag.Explore, "Generating explore table for tileType:{0} phase: {1} hero:{2}", tileType, phase, hero);
 
 			ExploreTable exploreTable = null;
-			foreach (var tempExploreTable in _exploreTableList)
+			foreach (var table in _exploreTableList)
 			{
-				if (!tempExploreTable.Adjustment && tempExploreTable.TileType == tileType)
+				if (!table.Adjustment && table.TileType == tileType)
 				{
-					exploreTable = tempExploreTable;
+					exploreTable = table;
 					break;
 				}
 			}
@@ -83,11 +83,11 @@ namespace RaldeRa.ArmelloEngine
 				var newExploreTable = new ExploreTable(exploreTable);
 
 				//  Get adjustment tables
-				foreach (var tempExploreTable in _exploreTableList)
+				foreach (var table in _exploreTableList)
 				{
-					if (tempExploreTable.Adjustment && tempExploreTable.IsValid(tileType, phase, hero))
+					if (table.Adjustment && table.IsValid(tileType, phase, hero))
 					{
-						newExploreTable.ApplyAdjustmentTable(tempExploreTable);
+						newExploreTable.ApplyAdjustmentTable(table);
 					}
 				}
 				return newExploreTable;
@@ -355,9 +355,9 @@ namespace RaldeRa.ArmelloEngine
 			{
 				if (_exploreTransaction != null)
 				{
-					var td = _exploreTransaction;
+					var transaction = _exploreTransaction;
 					_exploreTransaction = null;
-					td.Complete();
+					transaction.Complete();
 				}
 			});
 
@@ -375,9 +375,9 @@ namespace RaldeRa.ArmelloEngine
 		/// </summary>
 		public bool TileIsValidForExplore(Tile tile, PhaseType phase, Hero hero)
 		{
-			foreach (var et in _exploreTableList)
+			foreach (var table in _exploreTableList)
 			{
-				if (et.IsValid(tile.Type, phase, hero))
+				if (table.IsValid(tile.Type, phase, hero))
 				{
 					return true;
 				}

@@ -100,17 +100,17 @@ namespace RaldeRa.ArmelloEngine
 
             // Returned only when the subtractions never reach zero, for example through float
             // rounding.
-            var randomWeight = ExploreOutcome.Nothing;
+            var outcome = ExploreOutcome.Nothing;
             for (int i = 0; i < ExploreOutcomeChanceMap.Length; i++)
             {
                 sumOfWeight -= ExploreOutcomeChanceMap[i].Chance;
                 if (sumOfWeight <= 0)
                 {
-                    randomWeight = ExploreOutcomeChanceMap[i].Outcome;
+                    outcome = ExploreOutcomeChanceMap[i].Outcome;
                     break;
                 }
             }
-            return randomWeight;
+            return outcome;
         }
     }
 }

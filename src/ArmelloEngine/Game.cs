@@ -119,7 +119,7 @@ namespace RaldeRa.ArmelloEngine
         public bool LocalPlayerInPeril { get { return (Instance.ActivePerilChallenge != null && Instance.ActivePerilChallenge.LocalPlayerInPeril); } }
         public bool LocalPlayerInEncounter { get { return (Combat.LocalPlayerInCombat || LocalPlayerInPeril); } }
 
-        public int RoundIndex { get { return UnityEngine.Mathf.Min(TurnManager.TurnIndex / 2); } }
+        public int RoundIndex { get { return TurnManager.TurnIndex / 2; } }
         public int TurnIndex { get { return TurnManager.TurnIndex; } }
         public int NightIndex { get { return RoundIndex; } }
         public int DayIndex { get { return RoundIndex; } }
@@ -496,15 +496,15 @@ namespace RaldeRa.ArmelloEngine
             for(int playerIndex = 0; playerIndex < playerList.Count; ++playerIndex)
             {
                 Player player = playerList[playerIndex];
-                var combatPriority = playerIndex;
+                var turnPriority = playerIndex;
 
                 if(GameMode == GameMode.Prologue && PrologueConfig != null)
                 {
                     spawnPlayerQuadrant = PrologueConfig.GetPlayerSetup(player.PreGameConfig.ChosenHeroAssetId).StartingQuadrant;
-                    combatPriority = PrologueConfig.GetPlayerSetup(player.PreGameConfig.ChosenHeroAssetId).TurnPriority;
+                    turnPriority = PrologueConfig.GetPlayerSetup(player.PreGameConfig.ChosenHeroAssetId).TurnPriority;
                 }
 
-                NetworkGameEvent<NetworkGameEvents.SetPlayerTurnPriority, PlayerId, int>.SendAsAuthority(player.Info.Id, combatPriority); 
+                NetworkGameEvent<NetworkGameEvents.SetPlayerTurnPriority, PlayerId, int>.SendAsAuthority(player.Info.Id, turnPriority); 
                 NetworkGameEvent<NetworkGameEvents.SetupPlayerHero, PlayerId, InstanceId, MapManager.Quadrant>.SendAsAuthority(
                     player.Info.Id, GenerateInstanceId(), spawnPlayerQuadrant);
 
@@ -756,7 +756,7 @@ namespace RaldeRa.ArmelloEngine
             if (turnTaker is King && TurnManager.CurrentPhase == PhaseType.Night && TurnManager.CurrentPhase == PhaseType.Night)
             {
                 List<Tile> stoneCircleTileList = TileManager.TilesByType[TileType.StoneCircle];
-                List<Tile> largeStoneCircleTileList = new List<Tile>();
+                List<Tile> chargedStoneCircles = new List<Tile>();
 
                 //Check to see if a player already has a spirit stone
                 foreach (Tile stoneCircleTile in stoneCircleTileList)
@@ -766,13 +766,13 @@ namespace RaldeRa.ArmelloEngine
 
                     if (stoneCircleTile.StoneCircleHasCharge() && QuestManager.CheckTileForSecretQuest(stoneCircleTile) == null)
                     {
-                        largeStoneCircleTileList.Add(stoneCircleTile);
+                        chargedStoneCircles.Add(stoneCircleTile);
                     }
                 }
 
-                if (largeStoneCircleTileList.Count > 0)
+                if (chargedStoneCircles.Count > 0)
                 {
-                    Tile stoneCircleTileToSpawnOn = largeStoneCircleTileList.Random(GameplayRandom);
+                    Tile stoneCircleTileToSpawnOn = chargedStoneCircles.Random(GameplayRandom);
 
                     if (IsAuthority)
                     {

@@ -377,10 +377,10 @@ namespace RaldeRa.ArmelloEngine
 			_shufflingPlayerHands = new Dictionary<PlayerId, List<Card>>();
 
 			// Take all the players' hand cards
-			List<Player> otherPlayers = new List<Player>(Game.Instance.Players);
+			List<Player> players = new List<Player>(Game.Instance.Players);
 			// Every peer removes all hands, including the authority. The hands are kept until the
 			// remapping event arrives.
-			foreach (Player player in otherPlayers)
+			foreach (Player player in players)
 			{
 				List<Card> cards = player.TakeAllCards();
 
@@ -390,17 +390,17 @@ namespace RaldeRa.ArmelloEngine
 			if (Game.Instance.IsAuthority)
 			{
 				// Shuffle the players (by shuffling the players and setting up a 1-1 remapping)
-				List<Player> shufflingPlayers = new List<Player>(otherPlayers);
+				List<Player> shufflingPlayers = new List<Player>(players);
 				// The shuffle uses the seeded gameplay random. Only the authority picks the
 				// mapping and then broadcasts it.
 				shufflingPlayers.ShuffleNoRepeat(Game.Instance.GameplayRandom);
 
 				// Send the network event to shuffle the hands
-				PlayerId[] originalOrder = new PlayerId[otherPlayers.Count];
-				PlayerId[] remappedOrder = new PlayerId[otherPlayers.Count];
-				for (int i = 0; i < otherPlayers.Count; ++i)
+				PlayerId[] originalOrder = new PlayerId[players.Count];
+				PlayerId[] remappedOrder = new PlayerId[players.Count];
+				for (int i = 0; i < players.Count; ++i)
 				{
-					originalOrder[i] = otherPlayers[i].Info.Id;
+					originalOrder[i] = players[i].Info.Id;
 					remappedOrder[i] = shufflingPlayers[i].Info.Id;
 				}
 
@@ -490,18 +490,18 @@ namespace RaldeRa.ArmelloEngine
 			MapManager.Quadrant quadrant = (MapManager.Quadrant)Game.Instance.GameplayRandom.Next(0, 4);
 			
 			// Get the distribution of cards per type
-			int dividend = count / typeCount;
+			int cardsPerType = count / typeCount;
 
 			int evenTypeCounter = 0;
 			for (int i = 0; i < count; i ++)
 			{
 				GameDatabaseAssetId cardId;
 
-				// Even phase: the ids are cycled in order until each has been used dividend times.
-				// With count 7 and 3 ids, dividend is 2, so i=0..5 gives a,b,c,a,b,c and i=6 takes
+				// Even phase: the ids are cycled in order until each has been used cardsPerType times.
+				// With count 7 and 3 ids, cardsPerType is 2, so i=0..5 gives a,b,c,a,b,c and i=6 takes
 				// a random id. If cardIds is empty, count / typeCount throws
 				// DivideByZeroException.
-				if (evenTypeCounter < dividend)
+				if (evenTypeCounter < cardsPerType)
 				{
 					int indexOfTypeToDrawFrom = i % typeCount;
 					cardId = cardIds[indexOfTypeToDrawFrom];
@@ -586,10 +586,10 @@ namespace RaldeRa.ArmelloEngine
 			// Get the palace tiles and push them onto a list and evenly distribute the cards by 
 			// dividing the number of tiles by the number of card ids and go through each.  
 			List<Tile> palaceTiles = new List<Tile>(Game.Instance.TileManager.GetPalaceTiles(includePalaceEntrance: false));
-			// With more ids than palace tiles, dividend is 0, so every tile gets a random id. The
+			// With more ids than palace tiles, cardsPerType is 0, so every tile gets a random id. The
 			// same even-then-random split as in PlaySpecificCards applies here, and an empty
 			// cardIds divides by zero.
-			int dividend = palaceTiles.Count / typeCount;
+			int cardsPerType = palaceTiles.Count / typeCount;
 			
 			int evenTypeCounter = 0;
 			for (int i = 0; i < palaceTiles.Count; i ++)
@@ -598,7 +598,7 @@ namespace RaldeRa.ArmelloEngine
 				
 				// Evenly distribute the cards by dividing the number of cards by the number of tiles and
 				// choose randomly after we evenly distribute them.
-				if (evenTypeCounter < dividend)
+				if (evenTypeCounter < cardsPerType)
 				{
 					int indexOfTypeToDrawFrom = i % typeCount;
 					cardId = cardIds[indexOfTypeToDrawFrom];
@@ -686,14 +686,14 @@ namespace RaldeRa.ArmelloEngine
 				MapManager.Quadrant quadrant = (MapManager.Quadrant)Game.Instance.GameplayRandom.Next(0, 4);
 
 				// Get the distribution of cards per type
-				int dividend = count / typeCount;
+				int cardsPerType = count / typeCount;
 
 				int evenTypeCounter = 0;
 				for (int i = 0; i < count; i++)
 				{
 					CardType cardType;
 
-					if (evenTypeCounter < dividend)
+					if (evenTypeCounter < cardsPerType)
 					{
 						int indexOfTypeToDrawFrom = i % typeCount;
 						cardType = cardTypes[indexOfTypeToDrawFrom];

@@ -22,14 +22,14 @@ namespace RaldeRa.ArmelloEngine
 
         private KingsGuard() {}
 
-        public KingsGuard(CreatureConfig creatureConfig, InstanceId instanceId, StatsConfig statsConfig, Pos pos, int number, int sr, PatrolType patrolType, int nextPatrolTileIndex, PhaseType[] activePhases) : base(creatureConfig, instanceId, statsConfig, pos, false, activePhases)
+        public KingsGuard(CreatureConfig creatureConfig, InstanceId instanceId, StatsConfig statsConfig, Pos pos, int number, int sightRange, PatrolType patrolType, int nextPatrolTileIndex, PhaseType[] activePhases) : base(creatureConfig, instanceId, statsConfig, pos, false, activePhases)
         {
             Number = number;
             // A priority of -1 is set here and is part of the saved state; ModifyTurnPriority can
             // change it later.
             TurnPriority = -1;
 
-            _sightRange = sr;
+            _sightRange = sightRange;
 
             PatrolType = patrolType;
             NextPatrolTileIndex = nextPatrolTileIndex;
@@ -298,8 +298,8 @@ namespace RaldeRa.ArmelloEngine
             if (patrolTilePath.Count == 0)
                 return;
 
-            Pos nextPath = patrolTilePath[NextPatrolTileIndex].MapPos;
-            if (nextPath == MapPos)
+            Pos nextWaypointPos = patrolTilePath[NextPatrolTileIndex].MapPos;
+            if (nextWaypointPos == MapPos)
             {
                 // The index moves on once the guard reaches the current waypoint and wraps to 0
                 // after the last, e.g. with 4 tiles 3 becomes 0.
@@ -396,28 +396,28 @@ namespace RaldeRa.ArmelloEngine
             {
                 System.Func<Tile, bool> predicate = tile =>
                 {
-                    bool permitSurroundedTiles;
+                    bool isPassable;
                     if (PatrolType == PatrolType.PrologueAct1KillPlayer)
                     {
-                        permitSurroundedTiles = true;
+                        isPassable = true;
                     }
                     else
                     {
                         // Move validation here ignores adjacency and the prologue-disabled rule,
                         // since it only judges whether a path tile is passable.
-                        var validationFlags = new List<ValidationCode>() { ValidationCode.NotAdjacent, ValidationCode.DisabledForPrologue };
-                        permitSurroundedTiles = _activeMoveValidator.IsValid(
+                        var ignoredCodes = new List<ValidationCode>() { ValidationCode.NotAdjacent, ValidationCode.DisabledForPrologue };
+                        isPassable = _activeMoveValidator.IsValid(
                             new ActionCostPos() { actionCost = tile.GetMovementCost(CreatureStats), pos = tile.MapPos },
                             ValidationContext,
-                            validationFlags
+                            ignoredCodes
                         );
                     }
                     
                     // A palace guard already on the palace only paths through palace tiles, so it
                     // stays inside.
                     if (PatrolType == PatrolType.Palace && GetTile().Category == TileCategory.Palace)
-                        return permitSurroundedTiles && tile.Category == TileCategory.Palace;
-                    return permitSurroundedTiles;
+                        return isPassable && tile.Category == TileCategory.Palace;
+                    return isPassable;
                 };
 
                 Pos nextPos = Pos.InvalidPos;
@@ -476,19 +476,19 @@ namespace RaldeRa.ArmelloEngine
             base.TakeCardEffect(card, cardPlayer, statPaidInfo, precalculatedResult, onCompleteTransaction);
 
             // Some cards grant the hero who plays them on a guard a bounty.
-            if (cardPlayer.Creature is Hero player && card.GrantsBountyOnKingsGuard)
+            if (cardPlayer.Creature is Hero hero && card.GrantsBountyOnKingsGuard)
             {
-                Game.Instance.King.RequestApplyBounty(player, false);
+                Game.Instance.King.RequestApplyBounty(hero, false);
             }
         }
 
         public override void BeginDeath(System.Action onComplete = null)
         {
             // A hero that kills a guard loses one Prestige before the death runs.
-            Hero player = CreatureStats.Killer as Hero;
-            if (player != null)
+            Hero hero = CreatureStats.Killer as Hero;
+            if (hero != null)
             {
-                player.CreatureStats.ChangeStatRelative(CreatureStatsType.Prestige, -1, CreatureHealthChangeSource.None, CreatureResourceChangeSource.KillingKingsGuard, null, null, true);
+                hero.CreatureStats.ChangeStatRelative(CreatureStatsType.Prestige, -1, CreatureHealthChangeSource.None, CreatureResourceChangeSource.KillingKingsGuard, null, null, true);
             }
 
             base.BeginDeath(onComplete);
@@ -500,7 +500,7 @@ namespace RaldeRa.ArmelloEngine
 
             // Only a hero that starts the fight gets a bounty; a guard attacking a hero grants
             // none.
-            if (Game.Instance.Combat.GetOpponent(this) is Hero && Game.Instance.Combat.IsAttacker((Hero) Game.Instance.Combat.GetOpponent(this)))
+            if (Game.Instance.Combat.GetOpponent(this) is Hero && Game.Instance.Combat.IsAttacker(Game.Instance.Combat.GetOpponent(this)))
             {
                 Game.Instance.King.RequestApplyBounty((Hero) Game.Instance.Combat.GetOpponent(this), false);
             }

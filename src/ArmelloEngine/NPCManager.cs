@@ -297,13 +297,12 @@ namespace RaldeRa.ArmelloEngine
                 int startSettlementIndex = Game.Instance.GameplayRandom.Next(0, settlementCount);
                 for (int i = 0; i < WorldKingsGuardCount; ++i)
                 {
-                    // Despite its name this is the settlement the guard starts from. The next
-                    // settlement clockwise marks the end of its segment.
-                    int endSettlementIndex = (startSettlementIndex + i * tilesPerKingsGuard) % settlementCount;
-                    int nextPatrolTileIndex = (endSettlementIndex + 1) % settlementCount;
+                    // The next settlement clockwise marks the end of the guard's segment.
+                    int guardStartSettlementIndex = (startSettlementIndex + i * tilesPerKingsGuard) % settlementCount;
+                    int guardEndSettlementIndex = (guardStartSettlementIndex + 1) % settlementCount;
 
-                    Tile startTile = _settlements[endSettlementIndex];
-                    Tile endTile = _settlements[nextPatrolTileIndex];
+                    Tile startTile = _settlements[guardStartSettlementIndex];
+                    Tile endTile = _settlements[guardEndSettlementIndex];
 
                     // The asserts need every settlement to be on the world path.
                     // CalculateKingsGuardWorldPath builds the path from settlement-to-settlement
@@ -556,10 +555,10 @@ namespace RaldeRa.ArmelloEngine
                                             }
 
                                             // Get world pos from both tiles and keep track of the smallest distance outside the for loops below
-                                            Vector3 pTileWorldPos = mapController.GetWorldPos(walkTile.MapPos);
+                                            Vector3 walkTileWorldPos = mapController.GetWorldPos(walkTile.MapPos);
                                             Vector3 settlementWorldPos = mapController.GetWorldPos(settlement.MapPos);
                                             // Get the dist (don't need it exact, sqr will do)
-                                            float distance = (settlementWorldPos - pTileWorldPos).sqrMagnitude;
+                                            float distance = (settlementWorldPos - walkTileWorldPos).sqrMagnitude;
 
                                             if (distance < smallestDistance)
                                             {
@@ -587,10 +586,10 @@ namespace RaldeRa.ArmelloEngine
                                 NetworkGameEvent<NetworkGameEvents.SpawnKingsGuard, InstanceId, Pos, PatrolType, int, bool>
                                     .SendAsAuthority(Game.Instance.GenerateInstanceId(), largestGapTile.MapPos, PatrolType.World, largestGapIndex, false);
 
-                                // There is no longer a path to this tile that we can use, remove this tile from the pathPerInitalPalaceTile values for all the other tiles
+                                // There is no longer a path to this tile that we can use, remove this tile from pathPerPalaceTileLength
                                 pathPerPalaceTileLength.Remove(largestGapTile);
 
-                                // Remove the settlement from the settlementsAlreadyRemoved list
+                                // Remove the settlement from every remaining tile's settlement path-length dictionary
                                 Tile largestGapSettlement = _settlements[largestGapIndex];
                                 foreach (var keyValue in pathPerPalaceTileLength)
                                 {

@@ -57,13 +57,13 @@ namespace RaldeRa.ArmelloEngine
         #endregion
 
         #region State Management
-        public void Start(Player player, PhaseType currentPhase, Tile t, TileEncounter tileEncounter, GameFlowTransaction<PerilChallengeResult> gameFlowTransaction, SimpleTransaction perilStartTransaction)
+        public void Start(Player player, PhaseType currentPhase, Tile tile, TileEncounter tileEncounter, GameFlowTransaction<PerilChallengeResult> gameFlowTransaction, SimpleTransaction perilStartTransaction)
         {
             // Set before the asserts, and before isShowTimers reads it back through Game.Instance.
             Game.Instance.ActivePerilChallenge = this;
 
             Log.Assert(player != null);
-            Log.Assert(t != null);
+            Log.Assert(tile != null);
             // InProgress is false only in the None state, which the constructor sets and no code
             // shown here restores. A reused instance therefore trips this assert.
             Log.Assert(!InProgress, "Peril already in progress");
@@ -79,7 +79,7 @@ namespace RaldeRa.ArmelloEngine
             
             Player = player;
             Phase = currentPhase;
-            Tile = t;
+            Tile = tile;
             TileEncounter = tileEncounter;
             Peril = Tile.Peril;
             Log.Assert(Peril != null);

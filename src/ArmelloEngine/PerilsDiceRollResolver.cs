@@ -14,11 +14,11 @@ namespace RaldeRa.ArmelloEngine
 		/// The resolve delegate and combat config are null, and the overridden ResolveSymbol does
 		/// not use them. Slots are reset so an earlier attempt does not carry over.
 		/// </summary>
-		public PerilsDiceRollResolver(BonusExplodeDelegate bonusExplodeDelegate, PhaseType phase, List<DiceSymbol> explodingSymbols, List<DiceSymbol> limitedExplodes, Peril p)
+		public PerilsDiceRollResolver(BonusExplodeDelegate bonusExplodeDelegate, PhaseType phase, List<DiceSymbol> explodingSymbols, List<DiceSymbol> limitedExplodes, Peril peril)
 			: base(null, bonusExplodeDelegate, null, phase, explodingSymbols, limitedExplodes, null)
 		{
-			_peril = p;
-			p.ResetSlots();
+			_peril = peril;
+			peril.ResetSlots();
 		}
 
 		/// <summary>

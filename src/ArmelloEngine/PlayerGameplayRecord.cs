@@ -401,29 +401,29 @@ namespace RaldeRa.ArmelloEngine
         }
 
         /// <summary>
-        /// Combats this player's creature is not part of leave localPlayerResult as None and change
+        /// Combats this player's creature is not part of leave playerResult as None and change
         /// nothing.
         /// </summary>
         private void OnCombatEnd(CombatResult result)
         {
-            CombatResult.Result localPlayerResult = CombatResult.Result.None;
+            CombatResult.Result playerResult = CombatResult.Result.None;
             Creature opponent = null;
 
             if (result.Attacker.Equals(_player.Creature))
             {
                 opponent = result.Defender;
-                localPlayerResult = result.AttackingPlayerResult;
+                playerResult = result.AttackingPlayerResult;
             }
             else if (result.Defender.Equals(_player.Creature))
             {
                 opponent = result.Attacker;
-                localPlayerResult = result.DefendingPlayerResult;
+                playerResult = result.DefendingPlayerResult;
             }
 
-            if (localPlayerResult != CombatResult.Result.None)
+            if (playerResult != CombatResult.Result.None)
             {
                 // A mutual kill also counts as a kill.
-                if (opponent != null && (localPlayerResult == CombatResult.Result.BothDead || localPlayerResult == CombatResult.Result.Victory))
+                if (opponent != null && (playerResult == CombatResult.Result.BothDead || playerResult == CombatResult.Result.Victory))
                 {
                     if (opponent is Hero)
                     {
@@ -477,7 +477,7 @@ namespace RaldeRa.ArmelloEngine
                 }
 
                 // Defeating the King as attacker without taking any damage.
-                if (result.Attacker == _player.Creature && result.Defender is King && result.DamageToAttacker == 0 && localPlayerResult == CombatResult.Result.Victory)
+                if (result.Attacker == _player.Creature && result.Defender is King && result.DamageToAttacker == 0 && playerResult == CombatResult.Result.Victory)
                 {
                     Message.AchievementSet.Send(_player, new GameDatabaseAssetId("ACH_100_014"));
                 }

@@ -25,7 +25,7 @@ namespace RaldeRa.ArmelloEngine
 			public class SignetChanged : IMessage< Message.SignetChanged, Player, GameDatabaseAssetId >{}
 			public class AmuletChanged : IMessage< Message.AmuletChanged, Player, GameDatabaseAssetId >{}
 			public class DieChanged : IMessage< Message.DieChanged, Player, GameDatabaseAssetId >{}
-			public class BageChanged : IMessage< Message.BageChanged, Player, GameDatabaseAssetId >{}
+			public class BadgeChanged : IMessage< Message.BadgeChanged, Player, GameDatabaseAssetId >{}
 		}
 		#endregion
 
@@ -132,7 +132,7 @@ namespace RaldeRa.ArmelloEngine
 
 					if ( _player != null )
 					{
-						Message.BageChanged.Send( _player, _badgeAssetId, LogTag.Player );
+						Message.BadgeChanged.Send( _player, _badgeAssetId, LogTag.Player );
 					}
 				}
 			}

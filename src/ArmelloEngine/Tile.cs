@@ -317,8 +317,7 @@ namespace RaldeRa.ArmelloEngine
                 if (damage > 0 && Type == TileType.StoneCircle && creature.Corrupted.IsActive)
                     IMessage<Message.StoneCircleCorruptedKill, Creature>.Send(creature, LogTag.None);
 
-                CreatureStats stats = creature.CreatureStats;
-                stats.ChangeStatRelative(CreatureStatsType.Health, health - damage, CreatureHealthChangeSource.EnvironmentEffect);
+                creature.CreatureStats.ChangeStatRelative(CreatureStatsType.Health, health - damage, CreatureHealthChangeSource.EnvironmentEffect);
             }
 
             // Step 3: Apply poison

@@ -240,11 +240,11 @@ namespace RaldeRa.ArmelloEngine
             }
 
             int index = (int)id;
-            int i = 1; //IDs start at 1
-            if (index < i + 4)
+            int firstPlayerId = (int)PlayerId.Player1;
+            if (index < firstPlayerId + Game.MaxPlayers)
             {
                 // Throws if fewer than four players were added or if the slot holds a non-Player.
-                return (Player)TurnTakers[index - i];
+                return (Player)TurnTakers[index - firstPlayerId];
             }
 
             int foundIndex = BinarySearchTurnTaker(id);
@@ -629,8 +629,7 @@ namespace RaldeRa.ArmelloEngine
             //Remake the list based on the new phase
             _turnList = new List<TurnTakerId>();
 
-            List<ITurnTaker> turnTakers = TurnTakers;
-            foreach (var turnTaker in turnTakers)
+            foreach (var turnTaker in TurnTakers)
             {
                 if (turnTaker.ActivePhases.Contains(CurrentPhase))
                 {
