@@ -72,7 +72,7 @@ namespace RaldeRa.ArmelloUnity
         public override void InitSingletonInstance()
         {
 
-            // start get ip (for observer error fix)
+            // Starts the external IP lookup, which decides whether the analytics keys are set.
 
             StartCoroutine(GetIpAddressCoroutine());
 			// Quitting must not wait on a submit, because unsent data is kept in local saves and
@@ -176,7 +176,7 @@ namespace RaldeRa.ArmelloUnity
                     for (int i = 0; i < previousSessionData.EventNames.Count; ++i)
                     {
                         var eventName = previousSessionData.EventNames[i];
-                        var eventValue = (float)previousSessionData.EventValues[i];
+                        var eventValue = previousSessionData.EventValues[i];
                         CreateNewEvent("Session", eventName, eventValue);
                     }
 
@@ -207,8 +207,7 @@ namespace RaldeRa.ArmelloUnity
 				{
 					// A key whose data cannot be loaded is dropped from the list; without this the
 					// loop would keep retrying the same first key.
-					string firstFinishedGameDataKey = _finishedGameDataKeys[0];
-					RemoveFinishedGameDataId(firstFinishedGameDataKey);
+					RemoveFinishedGameDataId(_finishedGameDataToSendKey);
 				}
 
 				int addedEventCount = 0;

@@ -67,14 +67,14 @@ namespace RaldeRa.ArmelloUnity
     public void HidePanel(Action onComplete = null)
     {
       Go.killAllTweensWithTarget(Panel);
-      GoTween fadeInTween2 = new GoTween(Panel, FadeOutConfig.Duration, _fadeOutConfig,
+      GoTween fadeOutTween = new GoTween(Panel, FadeOutConfig.Duration, _fadeOutConfig,
                                          tween =>
                                          {
                                            if (onComplete != null)
                                              onComplete();
                                          });
 
-      Go.addTween(fadeInTween2);
+      Go.addTween(fadeOutTween);
     }
 
     /// <summary>

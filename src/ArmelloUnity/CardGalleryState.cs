@@ -421,13 +421,13 @@ namespace RaldeRa.ArmelloUnity
 		private void LoadNextCardTypePage()
 		{
 			int newPageIndex = _pageIndex;
-			int lowestDistance = Int32.MaxValue;
+			int closestDistance = Int32.MaxValue;
 			foreach (int pageIndex in _cardTypePageIndexDictionary.Values)
 			{
 				int dist = pageIndex - _pageIndex;
-				if (dist > 0 && dist < lowestDistance)
+				if (dist > 0 && dist < closestDistance)
 				{
-					lowestDistance = dist;
+					closestDistance = dist;
 					newPageIndex = pageIndex;
 				}
 			}
@@ -449,13 +449,13 @@ namespace RaldeRa.ArmelloUnity
 		private void LoadPreviousCardTypePage()
 		{
 			int newPageIndex = _pageIndex;
-			int lowestDistance = Int32.MinValue;
+			int closestDistance = Int32.MinValue;
 			foreach (int pageIndex in _cardTypePageIndexDictionary.Values)
 			{
 				int dist = pageIndex - _pageIndex;
-				if (dist < 0 && dist > lowestDistance)
+				if (dist < 0 && dist > closestDistance)
 				{
-					lowestDistance = dist;
+					closestDistance = dist;
 					newPageIndex = pageIndex;
 				}
 			}

@@ -968,8 +968,8 @@ namespace RaldeRa.ArmelloUnity
             // Setting up the icons is such a mess since the ordering needs to help
             // col1 = 0, col2 = 1, col1 = 2, col2 = 3 etc, and alternatively need to put them
             // in order if anyone pokes at them elsewhere.
-            var icons0 = new List<ChooseHeroIcon>();
-            var icons1 = new List<ChooseHeroIcon>();
+            var row0Icons = new List<ChooseHeroIcon>();
+            var row1Icons = new List<ChooseHeroIcon>();
 
             var heroAssets = MonoBehaviourSingleton<GameDatabaseManager>.Instance.GetAssets<HeroAsset>();
             var heroAssetMenuOrderComparer = new HeroAssetMenuOrderComparer();
@@ -1015,7 +1015,7 @@ namespace RaldeRa.ArmelloUnity
             EventDelegate.Add(chooseHeroIcon.EventTrigger
                 .onHoverOut, OnHoverOutHeroIcon);
 
-            icons0.Add(chooseHeroIcon);
+            row0Icons.Add(chooseHeroIcon);
             _heroControllerSelection.AddItem(chooseHeroIcon.ControllerSelectionItem);
 
             _heroSelectIcons = new List<ChooseHeroIcon>();
@@ -1042,65 +1042,65 @@ namespace RaldeRa.ArmelloUnity
                 _heroControllerSelection.AddItem(chooseHeroIcon.ControllerSelectionItem);
 
 	            // The count already includes the icon just added, and the random icon sits at
-	            // index 0 in icons0. The first hero makes the count 2 and goes to icons0, the
-	            // second makes it 3 and goes to icons1, and so on. Heroes therefore alternate
+	            // index 0 in row0Icons. The first hero makes the count 2 and goes to row0Icons, the
+	            // second makes it 3 and goes to row1Icons, and so on. Heroes therefore alternate
 	            // between the rows starting with row 0.
 	            if (_heroSelectIcons.Count % 2 == 0)
                 {
-                    icons0.Add(chooseHeroIcon);
+                    row0Icons.Add(chooseHeroIcon);
                 }
                 else
                 {
-                    icons1.Add(chooseHeroIcon);	
+                    row1Icons.Add(chooseHeroIcon);	
                 }
             }
             
-            // iconRow is the width, in icon slots, that row 0 is centred against.
-            int iconRow = icons0.Count;
+            // rowWidth is the width, in icon slots, that row 0 is centred against.
+            int rowWidth = row0Icons.Count;
 
             // If row 1 is at least as long as row 0, the width grows past row 1's length. With 2
             // and 2 the width becomes 2 + 1 + 0 = 3.
-            if (iconRow <= icons1.Count)
+            if (rowWidth <= row1Icons.Count)
             {
-                iconRow += 1 + (icons1.Count - icons0.Count);
+                rowWidth += 1 + (row1Icons.Count - row0Icons.Count);
             }
 
             // An even width is bumped to odd, so 4 becomes 5. This offsets row 0 by half a slot
             // against row 1 and staggers the two rows.
-            if (iconRow % 2 == 0)
-                ++iconRow;
+            if (rowWidth % 2 == 0)
+                ++rowWidth;
 
             Vector3 position = Vector3.zero;
 
             //Setup positions for row 1
-            var count = icons0.Count;
+            var count = row0Icons.Count;
 	        for (int i = 0; i < count; ++i)
 	        {
 		        position = Vector3.zero;
-		        // Left-aligns row 0 inside a span of iconRow slots centred on zero. With 3 icons,
-		        // iconRow 3 and spacing 100, the x values are -100, 0 and 100.
-		        position.x = i * IconSpacing.x - iconRow * IconSpacing.x * 0.5f + IconSpacing.x * 0.5f;
+		        // Left-aligns row 0 inside a span of rowWidth slots centred on zero. With 3 icons,
+		        // rowWidth 3 and spacing 100, the x values are -100, 0 and 100.
+		        position.x = i * IconSpacing.x - rowWidth * IconSpacing.x * 0.5f + IconSpacing.x * 0.5f;
 		
-		        icons0[i].transform.localPosition = position;
+		        row0Icons[i].transform.localPosition = position;
 
                 // Left and right wrap around, so moving left from the first icon goes to the last
                 // one.
-                int left = i - 1 >= 0 ? i - 1 : icons0.Count - 1;
-                int right = i + 1 <= icons0.Count - 1 ? i + 1 : 0;
+                int left = i - 1 >= 0 ? i - 1 : row0Icons.Count - 1;
+                int right = i + 1 <= row0Icons.Count - 1 ? i + 1 : 0;
 
-                icons0[i].ControllerSelectionItem.Left = icons0[left].ControllerSelectionItem;
-                icons0[i].ControllerSelectionItem.Right = icons0[right].ControllerSelectionItem;
+                row0Icons[i].ControllerSelectionItem.Left = row0Icons[left].ControllerSelectionItem;
+                row0Icons[i].ControllerSelectionItem.Right = row0Icons[right].ControllerSelectionItem;
                 //Mirrored on the top and bottom until there are three columns in total
-                int bottom = i < icons1.Count - 1 ? i : icons1.Count - 1;
+                int bottom = i < row1Icons.Count - 1 ? i : row1Icons.Count - 1;
 
                 // Top and bottom point at the same icon because there are only two rows, so up and
                 // down both switch rows.
-                icons0[i].ControllerSelectionItem.Top = icons1[bottom].ControllerSelectionItem;
-                icons0[i].ControllerSelectionItem.Bottom = icons1[bottom].ControllerSelectionItem;
+                row0Icons[i].ControllerSelectionItem.Top = row1Icons[bottom].ControllerSelectionItem;
+                row0Icons[i].ControllerSelectionItem.Bottom = row1Icons[bottom].ControllerSelectionItem;
 	        }
 	
 	        //Setup positions for row 2
-            count = icons1.Count;
+            count = row1Icons.Count;
 	        for (int i = 0; i < count; ++i)
 	        {
 		        position = Vector3.zero;
@@ -1108,19 +1108,19 @@ namespace RaldeRa.ArmelloUnity
 		        position.y = RowOffset.y;
 		        // Row 1 is centred on its own length. With 2 icons and spacing 100 the x values
 		        // are -50 and 50.
-		        position.x = i * IconSpacing.x - (icons1.Count - 1) * IconSpacing.x * 0.5f;
-		        icons1[i].transform.localPosition = position;
+		        position.x = i * IconSpacing.x - (row1Icons.Count - 1) * IconSpacing.x * 0.5f;
+		        row1Icons[i].transform.localPosition = position;
 
-                int left = i - 1 >= 0 ? i - 1 : icons1.Count - 1;
-                int right = i + 1 <= icons1.Count - 1 ? i + 1 : 0;
+                int left = i - 1 >= 0 ? i - 1 : row1Icons.Count - 1;
+                int right = i + 1 <= row1Icons.Count - 1 ? i + 1 : 0;
 
-                icons1[i].ControllerSelectionItem.Left = icons1[left].ControllerSelectionItem;
-                icons1[i].ControllerSelectionItem.Right = icons1[right].ControllerSelectionItem;
+                row1Icons[i].ControllerSelectionItem.Left = row1Icons[left].ControllerSelectionItem;
+                row1Icons[i].ControllerSelectionItem.Right = row1Icons[right].ControllerSelectionItem;
 
                 // Assumes row 1 is never longer than row 0, which holds while heroes alternate
                 // starting with row 0 after the random icon.
-                icons1[i].ControllerSelectionItem.Top = icons0[i].ControllerSelectionItem;
-                icons1[i].ControllerSelectionItem.Bottom = icons0[i].ControllerSelectionItem;
+                row1Icons[i].ControllerSelectionItem.Top = row0Icons[i].ControllerSelectionItem;
+                row1Icons[i].ControllerSelectionItem.Bottom = row0Icons[i].ControllerSelectionItem;
 	        }
         }
 
@@ -1607,13 +1607,13 @@ namespace RaldeRa.ArmelloUnity
             }
         }
 
-        /// <param name="itemIcons">icon 0 is always the empty icon for the selection type.</param>
+        /// <param name="iconsList">icon 0 is always the empty icon for the selection type.</param>
         private void BuildLoadoutItemIcons(GameObject parent, string randomIconName, List<LoadoutItemAsset> loadoutItems, List<ChooseHeroLoadoutItemIcon> iconsList)
         {
             UIControllerSelection controllerSelection = parent.GetComponent<UIControllerSelection>();
             
-            List<ChooseHeroLoadoutItemIcon> iconsCol0 = new List<ChooseHeroLoadoutItemIcon>();
-            List<ChooseHeroLoadoutItemIcon> iconsCol1 = new List<ChooseHeroLoadoutItemIcon>();
+            List<ChooseHeroLoadoutItemIcon> row0Icons = new List<ChooseHeroLoadoutItemIcon>();
+            List<ChooseHeroLoadoutItemIcon> row1Icons = new List<ChooseHeroLoadoutItemIcon>();
 
             for (int i = 0; i < iconsList.Count; i++)
             {
@@ -1645,50 +1645,50 @@ namespace RaldeRa.ArmelloUnity
 
                 if (index % 2 == 0)
                 {
-                    iconsCol0.Add(icon);
+                    row0Icons.Add(icon);
                 }
                 else
                 {
-                    iconsCol1.Add(icon);
+                    row1Icons.Add(icon);
                 }
             }
             
             // Same width rule as the hero grid, but with no odd adjustment. With 3 and 3 icons the
             // width is 3 + 1 + 0 = 4.
-            int numColumns = iconsCol0.Count;
-            if (numColumns <= iconsCol1.Count)
+            int numColumns = row0Icons.Count;
+            if (numColumns <= row1Icons.Count)
             {
-                numColumns += 1 + (iconsCol1.Count - iconsCol0.Count);
+                numColumns += 1 + (row1Icons.Count - row0Icons.Count);
             }
             
             Vector3 position = Vector3.zero;
 
             //Icon positions for column 0
-            var count = iconsCol0.Count;
+            var count = row0Icons.Count;
             for (int i = 0; i < count; ++i)
             {
                 position = Vector3.zero;
 
                 // With 3 icons, width 4 and spacing 100, the x values are -150, -50 and 50.
                 position.x = i * IconSpacing.x - numColumns * IconSpacing.x * 0.5f + 0.5f * IconSpacing.x;
-                iconsCol0[i].transform.localPosition = position;
+                row0Icons[i].transform.localPosition = position;
 
-                int left = i - 1 >= 0 ? i - 1 : iconsCol0.Count - 1;
-                int right = i + 1 <= iconsCol0.Count - 1 ? i + 1 : 0;
+                int left = i - 1 >= 0 ? i - 1 : row0Icons.Count - 1;
+                int right = i + 1 <= row0Icons.Count - 1 ? i + 1 : 0;
 
-                iconsCol0[i].ControllerSelectionItem.Left = iconsCol0[left].ControllerSelectionItem;
-                iconsCol0[i].ControllerSelectionItem.Right = iconsCol0[right].ControllerSelectionItem;
+                row0Icons[i].ControllerSelectionItem.Left = row0Icons[left].ControllerSelectionItem;
+                row0Icons[i].ControllerSelectionItem.Right = row0Icons[right].ControllerSelectionItem;
 
                 // Clamps to the last icon of row 1. Row 1 needs at least one icon, so the asset
                 // list must not be empty.
-                int bottom = i <= iconsCol1.Count - 1 ? i : iconsCol1.Count - 1;
+                int bottom = i <= row1Icons.Count - 1 ? i : row1Icons.Count - 1;
 
-                iconsCol0[i].ControllerSelectionItem.Bottom = iconsCol1[bottom].ControllerSelectionItem;
-                iconsCol0[i].ControllerSelectionItem.Top = iconsCol1[bottom].ControllerSelectionItem;
+                row0Icons[i].ControllerSelectionItem.Bottom = row1Icons[bottom].ControllerSelectionItem;
+                row0Icons[i].ControllerSelectionItem.Top = row1Icons[bottom].ControllerSelectionItem;
             }
 
             //Positions for column1
-            count = iconsCol1.Count;
+            count = row1Icons.Count;
             for (int i = 0; i < count; ++i)
             {
                 position = Vector3.zero;
@@ -1696,18 +1696,18 @@ namespace RaldeRa.ArmelloUnity
                 position.y = RowOffset.y;
                 // Row 1 is centred on its own count. With 2 icons and spacing 100 the x values are
                 // -50 and 50.
-                position.x = i * IconSpacing.x - iconsCol1.Count * IconSpacing.x * 0.5f + IconSpacing.x * 0.5f;
-                iconsCol1[i].transform.localPosition = position;
+                position.x = i * IconSpacing.x - row1Icons.Count * IconSpacing.x * 0.5f + IconSpacing.x * 0.5f;
+                row1Icons[i].transform.localPosition = position;
 
-                int left = i - 1 >= 0 ? i - 1 : iconsCol1.Count - 1;
-                int right = i + 1 <= iconsCol1.Count - 1 ? i + 1 : 0;
+                int left = i - 1 >= 0 ? i - 1 : row1Icons.Count - 1;
+                int right = i + 1 <= row1Icons.Count - 1 ? i + 1 : 0;
 
-                iconsCol1[i].ControllerSelectionItem.Left = iconsCol1[left].ControllerSelectionItem;
-                iconsCol1[i].ControllerSelectionItem.Right = iconsCol1[right].ControllerSelectionItem;
+                row1Icons[i].ControllerSelectionItem.Left = row1Icons[left].ControllerSelectionItem;
+                row1Icons[i].ControllerSelectionItem.Right = row1Icons[right].ControllerSelectionItem;
 
                 // Only Top is set for row 1. Row 0 is at least as long, so index i always exists
-                // in iconsCol0.
-                iconsCol1[i].ControllerSelectionItem.Top = iconsCol0[i].ControllerSelectionItem;
+                // in row0Icons.
+                row1Icons[i].ControllerSelectionItem.Top = row0Icons[i].ControllerSelectionItem;
             }
 
             controllerSelection.SetEnabled(true);

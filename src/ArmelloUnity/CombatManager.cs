@@ -248,7 +248,7 @@
                                 // toward the attacker. The prefab's own position is added on as an
                                 // offset through the +=.
                                 Vector3 vectorToSpawn = defenderWorldPos + attackerToDefenderVector * .125f;
-                                _peekCombatGameObject = Instantiate(PeekCombatPrefab) as GameObject;
+                                _peekCombatGameObject = Instantiate(PeekCombatPrefab);
                                 _peekCombatGameObject.transform.position += vectorToSpawn;
 
                                 _peekCombatControllerIcon = _peekCombatGameObject.GetComponentInChildren<UIControllerIcon>();
@@ -1088,8 +1088,7 @@
 
                     // A routed defender loses all of its remaining health at once. For example,
                     // health 4 becomes -4 relative, leaving 0, and then the death is played out.
-                    CreatureStats characterStats = defender.CreatureStats;
-                    characterStats.ChangeStatRelative(CreatureStatsType.Health, -characterStats.Health,
+                    defenderStats.ChangeStatRelative(CreatureStatsType.Health, -defenderStats.Health,
                     CreatureHealthChangeSource.Routed, CreatureResourceChangeSource.None, null, null);
 
                     bool deathFinished = false;

@@ -104,7 +104,7 @@ namespace RaldeRa.ArmelloUnity
             if (localPlayerInCombat)
             {
                 UILocalPlayerHandController.CardLayer = CardLayer.All;
-                NGUITools.SetLayer(UiLocalPlayerCreatureStats.gameObject, (int)Layer.GameUI);
+                NGUITools.SetLayer(UiLocalPlayerCreatureStats.gameObject, Layer.GameUI);
             }
 
             onStartCompleteTransaction.Accept();

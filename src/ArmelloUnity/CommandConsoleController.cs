@@ -321,7 +321,7 @@ namespace RaldeRa.ArmelloUnity
 					// ASCII characters
 					else if( c<=127)
 					{
-						_line.Append((char)c);
+						_line.Append(c);
 					}
 				}
 			}

@@ -44,7 +44,7 @@ namespace RaldeRa.ArmelloUnity
             // The room is created closed so no one can join before setup is done; Done opens it.
             options.isOpen = false;
             // Rooms hold at most four players.
-            options.maxPlayers = 4;
+            options.maxPlayers = RaldeRa.ArmelloEngine.Game.MaxPlayers;
 
             // False only means the request could not be sent; the actual join shows up later in
             // WaitForRoomCoroutine.

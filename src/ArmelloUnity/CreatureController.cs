@@ -444,7 +444,7 @@ namespace RaldeRa.ArmelloUnity
 					var tweenConfig = new GoTweenConfig();
 					tweenConfig.setEaseType(easeType);
 					tweenConfig.floatProp("Intensity", alpha);
-					var tween = Go.to(intensityController, duration, tweenConfig);
+					Go.to(intensityController, duration, tweenConfig);
 				}
 				else
 				{
@@ -539,7 +539,7 @@ namespace RaldeRa.ArmelloUnity
 		public const string DefaultMoveParameter = "Walk";
 		public const string EvadeMoveParameter = "Evade";
 
-		public virtual void MoveModel(Pos mapPos, CreatureAnimator.LookAtTarget lookAt = CreatureAnimator.LookAtTarget.CardinalDirection, SimpleTransaction onComplete = null, string moveParameter = "Walk")
+		public virtual void MoveModel(Pos mapPos, CreatureAnimator.LookAtTarget lookAt = CreatureAnimator.LookAtTarget.CardinalDirection, SimpleTransaction onComplete = null, string moveParameter = DefaultMoveParameter)
 		{
 			var endPosition = MonoBehaviourSingleton<MapController>.Instance.GetWorldPos(mapPos);
 
@@ -802,9 +802,9 @@ namespace RaldeRa.ArmelloUnity
 			// is half a tile from the target and lasts the remaining 0.5. Distances of half a tile
 			// or less give no delay.
 			var delay = Mathf.Max((distance - tileWidth * .5f) / distance, 0f) * duration;
-			var otherDuration = duration - delay;
+			var fadeDuration = duration - delay;
 
-			ProcessVisibility(creature, delay, otherDuration, true);
+			ProcessVisibility(creature, delay, fadeDuration, true);
 		}
 	}
 }

@@ -23,7 +23,7 @@ namespace RaldeRa.ArmelloUnity
 
         public CreatureController CreateCreatureController(CreatureAsset asset, Creature creature)
         {
-            CreatureController controller = (CreatureController)Instantiate(GetControllerPrefab(creature));
+            CreatureController controller = Instantiate(GetControllerPrefab(creature));
             controller.name = creature.AssetIdString;
             controller.transform.parent = transform;
 
@@ -31,7 +31,7 @@ namespace RaldeRa.ArmelloUnity
             GameObject model;
             if (modelPrefab != null)
             {
-                model = (GameObject)Instantiate(modelPrefab);
+                model = Instantiate(modelPrefab);
             }
             else
             {

@@ -167,7 +167,7 @@ namespace RaldeRa.ArmelloUnity
 
         private PhysicalDie CreateDie(Creature creature, InstanceId dieInstanceId)
         {
-            PhysicalDie die = (PhysicalDie)Instantiate(DiePrefab);
+            PhysicalDie die = Instantiate(DiePrefab);
             die.transform.parent = transform;
             die.Init(GetDieAsset(creature), creature);
             die.DieInstanceId = dieInstanceId;

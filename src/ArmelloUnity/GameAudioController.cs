@@ -257,7 +257,7 @@ namespace RaldeRa.ArmelloUnity
         delayedAudioEvent.PlayOneShot();
     }
 
-        void OnPhaseChange(PhaseType phase, SimpleTransaction param1)
+        void OnPhaseChange(PhaseType phase, SimpleTransaction transaction)
         {
             PlayMusic(phase);
         }

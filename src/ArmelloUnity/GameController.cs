@@ -199,7 +199,7 @@ namespace RaldeRa.ArmelloUnity
             T prefab = Resources.Load<T>("GameStates/" + typeof(T).Name);
             if (prefab != null)
             {
-                return (T)Instantiate(prefab);
+                return Instantiate(prefab);
             }
             return null;
         }

@@ -62,7 +62,7 @@ namespace RaldeRa.ArmelloUnity
 
 				var asset = _pageAssets[i];
 
-				var item = (GameGuideListItem)Instantiate(ListItemPrefab);
+				var item = Instantiate(ListItemPrefab);
 				item.transform.parent = List.transform;
 				item.GetComponentInChildren<UILabel>().text = asset.TitleText;
 				item.transform.localPosition = new Vector3(0, -yOffset, 0);
@@ -336,10 +336,10 @@ namespace RaldeRa.ArmelloUnity
 					//Sprites
 					match = Regex.Match(part, @"sprite[0-9]{1,}");
 					if (match.Success) {
-						var index = SpriteNameForSpriteCode(match.Value);
+						var mappedSpriteName = SpriteNameForSpriteCode(match.Value);
 	
-						if (index != null && index.Length > 0) {
-							position = AddSpriteToGuidePage(index, position);
+						if (mappedSpriteName != null && mappedSpriteName.Length > 0) {
+							position = AddSpriteToGuidePage(mappedSpriteName, position);
 						} else {
 							// image not found, skip the following part
 							i++;
@@ -369,7 +369,7 @@ namespace RaldeRa.ArmelloUnity
 		{
 			// Copies the hidden template label. The label's printed height moves the next position
 			// down.
-			var label = (UILabel)Instantiate(FirstBodyLabel);
+			var label = Instantiate(FirstBodyLabel);
 			label.text = entryText.Trim ();
 			label.transform.parent = PageContainer.transform;
 			label.transform.localPosition = position;
@@ -393,7 +393,7 @@ namespace RaldeRa.ArmelloUnity
 				return position;
 			}
 
-			var sprite = (UISprite)Instantiate(FirstBodySprite);
+			var sprite = Instantiate(FirstBodySprite);
 			sprite.spriteName = spriteName;
 			sprite.MakePixelPerfect ();
 			sprite.transform.parent = PageContainer.transform;

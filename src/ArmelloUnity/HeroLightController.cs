@@ -42,9 +42,7 @@ namespace RaldeRa.ArmelloUnity
 
         public void Init(HeroController heroController, HeroLightConfig config)
         {
-            Hero hero = heroController.Hero;
-
-            _hero = hero;
+            _hero = heroController.Hero;
 
             _messageRegister = new MessageRegister();
             

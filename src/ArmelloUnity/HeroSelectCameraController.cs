@@ -67,7 +67,7 @@ namespace RaldeRa.ArmelloUnity
                     return;
                 }
 
-                GameObject model = (GameObject)Instantiate(heroAsset.HeroSelectModelPrefab);
+                GameObject model = Instantiate(heroAsset.HeroSelectModelPrefab);
                 model.transform.parent = anchor;
                 model.transform.localPosition = Vector3.zero;
                 model.transform.localRotation = Quaternion.identity;

@@ -37,7 +37,7 @@ namespace RaldeRa.ArmelloUnity
             _openPosition.x -= ShelfOpenWidth;
         }
 
-        public void Open(HeroShelfOpenDistance od, SimpleTransaction openFinishTransaction)
+        public void Open(HeroShelfOpenDistance openDistance, SimpleTransaction openFinishTransaction)
         {
             // The transaction is accepted before the tween starts and completed in its callback,
             // or when the tween is killed before it finishes.

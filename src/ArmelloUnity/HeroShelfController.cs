@@ -188,10 +188,10 @@ namespace RaldeRa.ArmelloUnity
 
 		void RegisterPlayers( System.Collections.Generic.List< Player > playerList )
 		{
-			// Four is the number of player slots. The count comes from Game.Instance.Players while
-			// the loop below walks playerList, so both lists must have the same length for the
-			// tabs to line up.
-			int numTabsToDisable = 4 - Game.Instance.Players.Count;
+			// Game.MaxPlayers is the number of player slots. The count comes from
+			// Game.Instance.Players while the loop below walks playerList, so both lists must have
+			// the same length for the tabs to line up.
+			int numTabsToDisable = Game.MaxPlayers - Game.Instance.Players.Count;
 			for(int j = 0; j < numTabsToDisable; j++)
 			{
 				TurnTakerTabs[j].gameObject.SetActive(false);
@@ -230,7 +230,7 @@ namespace RaldeRa.ArmelloUnity
 			Close();
 		}
 
-		public void Open( HeroShelfOpenType ot = HeroShelfOpenType.Manual, HeroShelfInfoPanel infoPanelToOpen = HeroShelfInfoPanel.None, HeroShelfOpenDistance od = HeroShelfOpenDistance.Full )
+		public void Open( HeroShelfOpenType openType = HeroShelfOpenType.Manual, HeroShelfInfoPanel infoPanelToOpen = HeroShelfInfoPanel.None, HeroShelfOpenDistance openDistance = HeroShelfOpenDistance.Full )
 		{
 			if( !ShelfEnabled || Opened )
 			{
@@ -243,8 +243,8 @@ namespace RaldeRa.ArmelloUnity
 				ControllerJournalShelfTab.gameObject.SetActive( true );
 			}
 
-			_openType = ot;
-			if( ot == HeroShelfOpenType.Auto )
+			_openType = openType;
+			if( openType == HeroShelfOpenType.Auto )
 			{
 				// The count is reset to 1, not incremented. This counts the drag or equip that
 				// triggered the auto-open, and the matching End message brings it back to 0.
@@ -306,11 +306,11 @@ namespace RaldeRa.ArmelloUnity
 					IMessage< Message.OpenEnd, HeroShelfController>.Send( this, LogTag.UI );
 				});
 
-				ScrollingShelf.Open( od, transaction );
+				ScrollingShelf.Open( openDistance, transaction );
 			}
 
 			Opened = true;
-			IMessage< Message.OpenBegin, HeroShelfController, HeroShelfOpenType >.Send( this, ot, LogTag.UI );
+			IMessage< Message.OpenBegin, HeroShelfController, HeroShelfOpenType >.Send( this, openType, LogTag.UI );
 		}
 
 		public void Close( System.Action onCompleteAction = null )

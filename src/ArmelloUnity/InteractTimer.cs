@@ -90,7 +90,7 @@ namespace RaldeRa.ArmelloUnity
 			}
 		}
 		
-		public void PlayInteractTimingRingTween(UIPanel uiPanel, Action<InteractTimer> a)
+		public void PlayInteractTimingRingTween(UIPanel uiPanel, Action<InteractTimer> onComplete)
 		{
 			transform.localRotation = Quaternion.identity;
 
@@ -102,7 +102,7 @@ namespace RaldeRa.ArmelloUnity
 				_particles.Play();
 			}
 
-			_tweenChain = CreateTweenChain(a);
+			_tweenChain = CreateTweenChain(onComplete);
 			_tweenChain.play();
 
 			_interactAudioSource.Play();
@@ -110,9 +110,9 @@ namespace RaldeRa.ArmelloUnity
 			IsCancellable = true;
 		}
 
-		public void PlayInteractTimingRingTween(UICardController uiCardController, Action<InteractTimer> a)
+		public void PlayInteractTimingRingTween(UICardController uiCardController, Action<InteractTimer> onComplete)
 		{
-			PlayInteractTimingRingTween(uiCardController.CardPanel, a);
+			PlayInteractTimingRingTween(uiCardController.CardPanel, onComplete);
 		}
 		
 		public void CancelTween()

@@ -63,13 +63,13 @@ namespace RaldeRa.ArmelloUnity {
             if (targetPlayer == Game.Instance.LocalPlayer) {
                 // The prefab field has to be assigned. The child is pushed before
                 // PrepareToApplyPerilEffect so that it already has its finish hook when it starts.
-                GameObject gameStateGo = GameObject.Instantiate(CardAffectingPlayerStatePrefab.gameObject) as GameObject;
+                GameObject gameStateGo = GameObject.Instantiate(CardAffectingPlayerStatePrefab.gameObject);
                 if (gameStateGo != null) {
-                    CardAffectingPlayerState peril = gameStateGo.GetComponent<CardAffectingPlayerState>();
+                    CardAffectingPlayerState cardAffectingState = gameStateGo.GetComponent<CardAffectingPlayerState>();
                     // Only one child may be pushed at a time, so a second failed effect arriving
                     // before the first child finishes trips the push assert.
-                    PushGameState(peril);
-                    peril.PrepareToApplyPerilEffect(card, targetPlayer);
+                    PushGameState(cardAffectingState);
+                    cardAffectingState.PrepareToApplyPerilEffect(card, targetPlayer);
                 }
             }
         }

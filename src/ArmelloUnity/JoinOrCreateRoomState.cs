@@ -41,7 +41,7 @@ namespace RaldeRa.ArmelloUnity
             // No isOpen is set here, unlike CreateRoomState, so a room made by this path keeps the
             // Photon default.
             options.isVisible = Matchmaking.IsPublic;
-            options.maxPlayers = 4;
+            options.maxPlayers = RaldeRa.ArmelloEngine.Game.MaxPlayers;
 
             // False only means the request could not be sent; the actual join shows up later in
             // WaitForRoomCoroutine.

@@ -300,7 +300,7 @@ namespace RaldeRa.ArmelloUnity
                 UpdateHeroInPalace();
             }
         }
-        void MoveEnded(Creature m, SimpleTransaction transaction)
+        void MoveEnded(Creature creature, SimpleTransaction transaction)
         {
             UpdateHeroInPalace();
         }
@@ -409,7 +409,7 @@ namespace RaldeRa.ArmelloUnity
                 UpdateIdleAnim();
                 // The "Dawn" trigger plays whenever the ruler's decay changes, after the idle
                 // blend value has been updated.
-                CreatureAnimator.SetTrigger("Dawn");
+                CreatureAnimator.SetTrigger(CreatureAnimationController.DawnTrigger);
             }
         }
 

@@ -133,19 +133,19 @@ namespace RaldeRa.ArmelloUnity {
             // announcement is shown and the portrait is left unchanged.
             if (instance.KingsDecChooser != null) {
                 Hero prestigeLeader = instance.KingsDecChooser.Hero;
-                ClanAsset claneAsset = MonoBehaviourSingleton<GameDatabaseManager>.Instance.GetClanAsset(prestigeLeader.ClanAssetId);
+                ClanAsset clanAsset = MonoBehaviourSingleton<GameDatabaseManager>.Instance.GetClanAsset(prestigeLeader.ClanAssetId);
                 HeroAsset heroAsset = MonoBehaviourSingleton<GameDatabaseManager>.Instance.GetHeroAsset(prestigeLeader.AssetId);
 
                 string title = _localPlayerIsLeader ? StringTable.Strings.PRESTIGELEADER_TITLE_LEADER : StringTable.Strings.PRESTIGELEADER_TITLE;
                 title = title.Replace("<hero>", heroAsset.LocalizedName);
-                title = title.Replace("<clan>", claneAsset.LocalizedName);
+                title = title.Replace("<clan>", clanAsset.LocalizedName);
 
                 MonoBehaviourSingleton<UIKingsDecPrestigeLeaderPanel>.Instance.TitleLabel.text = title;
                 MonoBehaviourSingleton<UIKingsDecPrestigeLeaderPanel>.Instance.DescriptionLabel.text = _localPlayerIsLeader ? StringTable.Strings.PRESTIGELEADER_DESC_LEADER : StringTable.Strings.PRESTIGELEADER_DESC;
 
                 string announce = StringTable.Strings.PRESTIGELEADER_ANNOUNCE;
                 announce = announce.Replace("<hero>", heroAsset.LocalizedName);
-                announce = announce.Replace("<clan>", claneAsset.LocalizedName);
+                announce = announce.Replace("<clan>", clanAsset.LocalizedName);
                 MonoBehaviourSingleton<UIKingsDecPrestigeLeaderPanel>.Instance.announceText.text = announce;
             }
             else {
@@ -271,7 +271,7 @@ namespace RaldeRa.ArmelloUnity {
             // never completed.
             if (gameStatePrefab != null)
             {
-                GameObject gameStateGo = GameObject.Instantiate(gameStatePrefab) as GameObject;
+                GameObject gameStateGo = GameObject.Instantiate(gameStatePrefab);
                 if (gameStateGo != null) {
                     VisualizeKingsDecEffectState effect = gameStateGo.GetComponent<VisualizeKingsDecEffectState>();
                     PushGameState(effect);

@@ -113,7 +113,7 @@ namespace RaldeRa.ArmelloUnity
             {
                 AnimationController.Taunt(completeStartTurnTransaction);
             }
-            // ARM_2841 - add in the super special 'taunt animation thing' to the prologue tutorial
+            // In the first round of the prologue act the guard taunts even without a bounty target.
             else if (Game.Instance.GameMode == GameMode.Prologue && Game.Instance.PrologueConfig.PrologueAct == PrologueAct.Prologue && Game.Instance.RoundIndex == 0)
             {
                 AnimationController.Taunt(completeStartTurnTransaction);
@@ -147,7 +147,7 @@ namespace RaldeRa.ArmelloUnity
             }
         }
 
-        public override void MoveModel(Pos mapPos, CreatureAnimator.LookAtTarget lookAt = CreatureAnimator.LookAtTarget.Movement, SimpleTransaction onComplete = null, string moveParameter = "Walk")
+        public override void MoveModel(Pos mapPos, CreatureAnimator.LookAtTarget lookAt = CreatureAnimator.LookAtTarget.Movement, SimpleTransaction onComplete = null, string moveParameter = DefaultMoveParameter)
         {
             // Any creature target overrides the caller's move parameter with the hostile walk.
             if (KingsGuard.TargetPlaceable is Creature)
