@@ -97,7 +97,7 @@ namespace RaldeRa.ArmelloUnity
             _panel = GetComponent<UIPanel>();
             _mainMenuSelection = GetComponent<UIControllerSelection>();
             _itemsInCurrentSection = new List<UIControllerSelectionItem>();
-            // Must match the number of prologue acts counted in StateEnter (loop bound 4).
+            // Also the loop bound for the prologue acts counted in StateEnter.
             _totalPrologueCount = 4;
         }
 
@@ -200,9 +200,9 @@ namespace RaldeRa.ArmelloUnity
             else
             {
                 _prologueProgress = 0;
-                // Counts completed acts 0..3. It must match _totalPrologueCount (4) for the "n/4"
+                // Counts completed acts 0..3. _totalPrologueCount is also the total for the "n/4"
                 // label and for the "all done" check.
-                for (int i = 0; i < 4; ++i)
+                for (int i = 0; i < _totalPrologueCount; ++i)
                 {
                     RaldeRa.ArmelloEngine.PrologueAct act = (RaldeRa.ArmelloEngine.PrologueAct)i;
                     if (PlayerSaveData.Instance.CheckPrologueActCompleted(act))

@@ -158,9 +158,9 @@ namespace RaldeRa.ArmelloUnity
             _messageRegister.Add<TurnManager.Message.NightPhaseStart>(NightBlend);
             _messageRegister.Add<OptionsController.Message.GraphicsOptionsChanged, GraphicsOptions>(OnGraphicsOptionsChanged);
 
-            _palace = (GameObject)Instantiate(PalaceModel);
-            GameObject palaceWalls = (GameObject)Instantiate(PalaceWallsModel);
-            var outerBoundary = (GameObject)Instantiate(OuterBoundaryModel);
+            _palace = Instantiate(PalaceModel);
+            GameObject palaceWalls = Instantiate(PalaceWallsModel);
+            var outerBoundary = Instantiate(OuterBoundaryModel);
 
             // The palace renderers are cached for HidePalace, ShowPalace and the low quality swap.
             // The walls and the outer boundary only get texture swaps once.
@@ -382,8 +382,7 @@ namespace RaldeRa.ArmelloUnity
             {
                 Tile tile = tiles[tileIndex];
 
-                TileController cont = MakeTileController(tile, _tileModels[tileIndex]);
-                TileControllers[tileIndex] = cont;
+                TileControllers[tileIndex] = MakeTileController(tile, _tileModels[tileIndex]);
             }
         }
 
@@ -519,7 +518,7 @@ namespace RaldeRa.ArmelloUnity
             // model and a transform.
             if (tileModelPrefab != null)
             {
-                tileModel = (GameObject)Instantiate(tileModelPrefab);
+                tileModel = Instantiate(tileModelPrefab);
             }
             else if (tile.Type == TileType.ClanCastle)
             {
@@ -697,8 +696,7 @@ namespace RaldeRa.ArmelloUnity
             TileMeasurements tileSize = GetTileSize(CollisionMesh);
             CalcTileOffsets(tileSize);
             MapBounds = MakeBounds(numXTiles, numYTiles);
-            var bounds = MapBounds;
-            var min = bounds.min;
+            var min = MapBounds.min;
 
             Pos zigZag = HexGrid.SlantToZigZag(mapPos);
             int x = zigZag.x;
@@ -706,8 +704,7 @@ namespace RaldeRa.ArmelloUnity
             float adjustedOffset = (y % 2) == 0 ? _altRowOffset : 0;
             // Column x sits at (x + 1) spacings from the left edge, plus the even-row shift. Row y
             // sits half a width up from the bottom edge, plus y row spacings.
-            Vector3 pos = new Vector3(min.x + adjustedOffset + ((x + 1) * _xSpacing), 0, min.z + (_xSpacing / 2.0f) + (y * _ySpacing));
-            return pos;
+            return new Vector3(min.x + adjustedOffset + ((x + 1) * _xSpacing), 0, min.z + (_xSpacing / 2.0f) + (y * _ySpacing));
         }
 
         public Pos GetPos(TileController tileController)
@@ -1105,7 +1102,7 @@ namespace RaldeRa.ArmelloUnity
             if (_cloudsEnabled)
             {
                 foreach (var prefab in MapAsset.CloudPrefabs)
-                    _clouds.Add((GameObject)Instantiate(prefab));
+                    _clouds.Add(Instantiate(prefab));
             }
         }
 
@@ -1140,7 +1137,7 @@ namespace RaldeRa.ArmelloUnity
                     continue;
                 }
 
-                GameObject tileModel = (GameObject)Instantiate(modelPrefab);
+                GameObject tileModel = Instantiate(modelPrefab);
 
                 // The prefab array is updated as well, so draw mesh mode walks the new hierarchy.
                 _tileModelPrefabs[tileIndex] = modelPrefab;

@@ -54,18 +54,18 @@ namespace RaldeRa.ArmelloUnity
 
     private void Update()
     {
-      var seedIndexDelta = _seedIndex;
+      var newSeedIndex = _seedIndex;
       if (Input.GetKeyDown(KeyCode.LeftArrow))
       {
         // Left stops at index 0; right past the end appends a fresh seed, so earlier maps replay
         // exactly.
-        seedIndexDelta = Mathf.Max(_seedIndex - 1, 0);
+        newSeedIndex = Mathf.Max(_seedIndex - 1, 0);
       }
       else if (Input.GetKeyDown(KeyCode.RightArrow))
       {
-        seedIndexDelta++;
+        newSeedIndex++;
 
-        if (seedIndexDelta >= _seedHistory.Count)
+        if (newSeedIndex >= _seedHistory.Count)
         {
           var rand = Random.Range(0, int.MaxValue);
           _seedHistory.Add(rand);
@@ -73,11 +73,11 @@ namespace RaldeRa.ArmelloUnity
       }
 
       // The map is rebuilt only when the index actually changes.
-      if (seedIndexDelta != _seedIndex)
+      if (newSeedIndex != _seedIndex)
       {
-        _seedIndex = seedIndexDelta;
+        _seedIndex = newSeedIndex;
 
-        var seed = _seedHistory[seedIndexDelta];
+        var seed = _seedHistory[newSeedIndex];
         MonoBehaviourSingleton<MapController>.Instance.Clear();
         GenerateTiles(seed);
       }

@@ -473,8 +473,7 @@ namespace RaldeRa.ArmelloUnity {
                 if(IsPublic) {
                     SendMatchmakingCountdown(TimeInPublicQueueBeforeKickingPlayer);
                 } else {
-                    bool isAllPlayersReady = Players.IsAllPlayersReady();
-                    if(isAllPlayersReady) {
+                    if(Players.IsAllPlayersReady()) {
                         SendMatchmakingCountdown(TimeInPrivateCountdown);
                     }
                 }

@@ -34,7 +34,7 @@ namespace RaldeRa.ArmelloUnity
                 _lobbyJoinRequested = Callback<GameLobbyJoinRequested_t>.Create(HandleSteamReceiveFriendInvite);
                 _lobbyDataUpdate = Callback<LobbyDataUpdate_t>.Create(HandleSteamLobbyDataUpdated);
                 _lobbyKicked = Callback<LobbyKicked_t>.Create(HandleSteamLobbyKicked);
-                _richPresenceJoinRequested = Callback<GameRichPresenceJoinRequested_t>.Create(HandleSteamGameRichPresenceJoinRequsted);
+                _richPresenceJoinRequested = Callback<GameRichPresenceJoinRequested_t>.Create(HandleSteamGameRichPresenceJoinRequested);
             }
         }
 
@@ -273,7 +273,7 @@ namespace RaldeRa.ArmelloUnity
             }
         }
 
-        void HandleSteamGameRichPresenceJoinRequsted(GameRichPresenceJoinRequested_t callback)
+        void HandleSteamGameRichPresenceJoinRequested(GameRichPresenceJoinRequested_t callback)
         {
             Trace("HandleSteamGameRichPresenceJoinRequsted: Join request received");
             // The connect string has the form "-join_lobby_rich <id>", as built in UpdatePresence;
@@ -395,11 +395,11 @@ namespace RaldeRa.ArmelloUnity
             {
                 // Reports "Steam" only when the Steam API initialized, and "DRMFree" otherwise, so
                 // a Steam build launched without Steam reports the same as a DRM-free one.
-                return string.Format("Steam");
+                return "Steam";
             }
             else
             {
-                return string.Format("DRMFree");
+                return "DRMFree";
             }
         }
 

@@ -353,11 +353,11 @@ namespace RaldeRa.ArmelloUnity
 
             List<int> aiPlayerIds = new List<int>();
 
-            int AIPlayerCount = 4 - humanPlayerCount;
-            for (int i = 0; i < AIPlayerCount; i++)
+            int aiPlayerCount = Game.MaxPlayers - humanPlayerCount;
+            for (int i = 0; i < aiPlayerCount; i++)
             {
                 // AI ids are counted down from 4, so with 2 humans the array is {4, 3}.
-                int aiId = 4 - i;
+                int aiId = Game.MaxPlayers - i;
                 aiPlayerIds.Add(aiId);
             }
 
@@ -377,7 +377,7 @@ namespace RaldeRa.ArmelloUnity
             }
 
             // Restores the four-seat room so humans can fill the seats the AI held.
-            PhotonNetwork.room.maxPlayers = 4;
+            PhotonNetwork.room.maxPlayers = Game.MaxPlayers;
 
             PreGameQueue.Instance.ClearAIPlayers();
 

@@ -41,7 +41,7 @@ namespace RaldeRa.ArmelloUnity {
 
          NetworkView = gameObject.AddComponent<PhotonView>();
          // Fixed view id so every client addresses this same PhotonView.
-         NetworkView.viewID = 3;
+         NetworkView.viewID = NetworkConnection.MetaGamePhotonViewId;
          PlayerChat = gameObject.AddComponent<PlayerChat>();
          PlayerSetup = gameObject.AddComponent<PlayerSetup>();
          PlayerSelection = gameObject.AddComponent<PlayerSelection>();
@@ -81,7 +81,7 @@ namespace RaldeRa.ArmelloUnity {
 
       void ShowPromptLeaveMultiplayerPenalty(System.Action onOK, System.Action onCancel = null) {
          // The penalty timer is set only when the player confirms; cancelling leaves it untouched.
-         System.Action inOnOK = ()=>{
+         System.Action onOKWithPenalty = ()=>{
             Matchmaking.SetJerkTimer();
 
             if(onOK != null) {
@@ -89,7 +89,7 @@ namespace RaldeRa.ArmelloUnity {
             }
          };
 
-         ShowPrompt(StringTable.Strings.UI_ASK_LEAVE_MULTIPLAYER_ABANDON, inOnOK, onCancel,
+         ShowPrompt(StringTable.Strings.UI_ASK_LEAVE_MULTIPLAYER_ABANDON, onOKWithPenalty, onCancel,
             StringTable.Strings.UI_ASK_LEAVE_MULTIPLAYER_OK,
             StringTable.Strings.UI_ASK_LEAVE_MULTIPLAYER_CANCEL);
       }
@@ -144,16 +144,14 @@ namespace RaldeRa.ArmelloUnity {
       public void ShowMessageLeftMultiplayerPenalty() {
          Matchmaking.SetJerkTimer();
 
-         // The 60 fills the message's format argument; it is not read from the timer that
-         // SetJerkTimer sets.
-         string text = string.Format(StringTable.Strings.MP_MSG_JERK_ABANDON, 60);
+         string text = string.Format(StringTable.Strings.MP_MSG_JERK_ABANDON, Matchmaking.TimePenaltyForQuittingGame);
          ShowMessage(text);
       }
 
       public void ShowMessageKickedMultiplayerPenalty() {
          Matchmaking.SetJerkTimer();
 
-         string text = string.Format(StringTable.Strings.MP_MSG_JERK_KICKED, 60);
+         string text = string.Format(StringTable.Strings.MP_MSG_JERK_KICKED, Matchmaking.TimePenaltyForQuittingGame);
          ShowMessage(text);
       }
 
@@ -227,8 +225,8 @@ namespace RaldeRa.ArmelloUnity {
             // save.
             Game.Instance.LocalPlayer.Info.Name = playerName;
 
-            BadgeAsset selectedBadge0 = PlayerSaveData.Instance.GetBadgeAsset();
-            Game.Instance.LocalPlayer.PreGameConfig.BadgeAssetId = selectedBadge0 != null ? selectedBadge0.AssetId : RaldeRa.Serialization.GameDatabaseAssetId.Invalid;
+            BadgeAsset selectedBadge = PlayerSaveData.Instance.GetBadgeAsset();
+            Game.Instance.LocalPlayer.PreGameConfig.BadgeAssetId = selectedBadge != null ? selectedBadge.AssetId : RaldeRa.Serialization.GameDatabaseAssetId.Invalid;
          } else {
             Savegame.CreateGame(gameMode, prologueAct);
             var config = new PlayerConfig {

@@ -35,26 +35,24 @@ namespace RaldeRa.ArmelloUnity
 
 			SystemRequirementsAsset.Spec currentSpec = optionsController.CurrentSpec;
 			SystemRequirementsAsset.Spec minSpec = optionsController.MinSpec;
-			// Each result colours its own current-spec label: 0 is OS, 1 processor, 2 system
-			// memory, 3 graphics memory.
-			SystemRequirementsAsset.Spec.CompareResult cpu0Result = currentSpec.CompareOS(minSpec);
-			SystemRequirementsAsset.Spec.CompareResult cpu1Result = currentSpec.CompareProcessor(minSpec);
-			SystemRequirementsAsset.Spec.CompareResult cpu2Result = currentSpec.CompareSystemMemory(minSpec);
-			SystemRequirementsAsset.Spec.CompareResult cpu3Result = currentSpec.CompareGraphicsMemory(minSpec);
+			SystemRequirementsAsset.Spec.CompareResult osResult = currentSpec.CompareOS(minSpec);
+			SystemRequirementsAsset.Spec.CompareResult processorResult = currentSpec.CompareProcessor(minSpec);
+			SystemRequirementsAsset.Spec.CompareResult systemMemoryResult = currentSpec.CompareSystemMemory(minSpec);
+			SystemRequirementsAsset.Spec.CompareResult graphicsMemoryResult = currentSpec.CompareGraphicsMemory(minSpec);
 
 			// Any single result below spec shows the screen; undetected results count as passing.
-			if (!MeetsSpec(cpu0Result) || !MeetsSpec(cpu1Result) || !MeetsSpec(cpu2Result) || !MeetsSpec(cpu3Result))
+			if (!MeetsSpec(osResult) || !MeetsSpec(processorResult) || !MeetsSpec(systemMemoryResult) || !MeetsSpec(graphicsMemoryResult))
 			{
 				SystemRequirementsAsset.Spec recommendedSpec = optionsController.RecommendedSpec;
 				CurrentSpecOSLabel.text = currentSpec.OSVersionString;
-				CurrentSpecOSLabel.color = GetTextColor(cpu0Result);
+				CurrentSpecOSLabel.color = GetTextColor(osResult);
 				CurrentSpecProcessorLabel.text = currentSpec.ProcessorString;
-				CurrentSpecProcessorLabel.color = GetTextColor(cpu1Result);
+				CurrentSpecProcessorLabel.color = GetTextColor(processorResult);
 				// Values print with their units, for example 4 and GB give "4 GB".
 				CurrentSpecSystemMemoryLabel.text = string.Format("{0} {1}", currentSpec.SystemMemory, currentSpec.SystemMemoryUnits);
-				CurrentSpecSystemMemoryLabel.color = GetTextColor(cpu2Result);
+				CurrentSpecSystemMemoryLabel.color = GetTextColor(systemMemoryResult);
 				CurrentSpecGraphicsMemoryLabel.text = string.Format("{0} {1}", currentSpec.GraphicsMemory, currentSpec.GraphicsMemoryUnits);
-				CurrentSpecGraphicsMemoryLabel.color = GetTextColor(cpu3Result);
+				CurrentSpecGraphicsMemoryLabel.color = GetTextColor(graphicsMemoryResult);
 				MinSpecOSLabel.text = minSpec.OSVersionString;
 				MinSpecProcessorLabel.text = minSpec.ProcessorString;
 				MinSpecSystemMemoryLabel.text = string.Format("{0} {1}", minSpec.SystemMemory, minSpec.SystemMemoryUnits);

@@ -27,7 +27,7 @@ namespace RaldeRa.ArmelloUnity
                 return;
             }
 
-            GameObject attachment = (GameObject)Object.Instantiate(Prefab);
+            GameObject attachment = Object.Instantiate(Prefab);
             attachment.transform.parent = attachNode;
             attachment.transform.localPosition = Vector3.zero;
             attachment.transform.localRotation = Quaternion.identity;

@@ -170,7 +170,7 @@ namespace RaldeRa.ArmelloUnity
             var hoveredObject = UICamera.hoveredObject;
             if (hoveredObject != null)
             {
-                var clickedOnHighlightableTile = false;
+                var hoveringHighlightableTile = false;
                 // Tile cursors are considered only while a TileHighlighter exists.
                 if (MonoBehaviourSingleton<TileHighlighter>.HasInstance)
                 {
@@ -178,10 +178,10 @@ namespace RaldeRa.ArmelloUnity
                     var creatureController = hoveredObject.GetComponent<CreatureController>();
                     
                     // A creature counts as its tile, so hovering either one gives the same result.
-                    clickedOnHighlightableTile = tileController != null
-                                                 || creatureController != null;
+                    hoveringHighlightableTile = tileController != null
+                                                || creatureController != null;
 
-                    if (clickedOnHighlightableTile)
+                    if (hoveringHighlightableTile)
                     {
                         var hoveredTile = tileController != null
                                               ? tileController.Tile
@@ -238,7 +238,7 @@ namespace RaldeRa.ArmelloUnity
                     cursorType = CursorType.Blocked;
                 }
                 // Only check for UI hovering if not hovering a highlightable tile.
-                else if (!clickedOnHighlightableTile)
+                else if (!hoveringHighlightableTile)
                 {
                     var clickableFound = false;
                     var wasDisabled = false;

@@ -12,7 +12,7 @@ namespace RaldeRa.ArmelloUnity {
 
     public override void InitSingletonInstance() {
       NetworkView = gameObject.AddComponent<PhotonView>();
-      NetworkView.viewID = 1;
+      NetworkView.viewID = NetworkConnection.PhotonViewId;
 
       Network = gameObject.AddComponent<NetworkConnection>();
       Matchmaking = gameObject.AddComponent<Matchmaking>();

@@ -142,10 +142,10 @@ namespace RaldeRa.ArmelloUnity
                 EventDelegate.Add(toggle.onChange, this.OnInputBindingToggled);
             }
 
-            InputActionsBase vitaActions = MonoBehaviourSingleton<InputController>.Instance.CurrentActions;
+            InputActionsBase currentActions = MonoBehaviourSingleton<InputController>.Instance.CurrentActions;
             // Escape cancels listening and rejects the key, so Escape can never be bound to an
             // action.
-            vitaActions.ListenOptions.OnBindingFound = (action, binding) =>
+            currentActions.ListenOptions.OnBindingFound = (action, binding) =>
             {
                 if (binding == new KeyBindingSource(new[]{Key.Escape}))
                 {
@@ -155,7 +155,7 @@ namespace RaldeRa.ArmelloUnity
 
                 return true;
             };
-            vitaActions.ListenOptions.OnBindingAdded += (action, binding) =>
+            currentActions.ListenOptions.OnBindingAdded += (action, binding) =>
             {
                 Log.Trace("Added binding: device: {0}, binding: {1}, action: {2}", binding.DeviceName, binding.Name, action.Name);
 

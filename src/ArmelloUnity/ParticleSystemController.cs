@@ -24,7 +24,7 @@ namespace RaldeRa.ArmelloUnity
         /// </summary>
         public static ParticleSystemController Create(GameObject prefab, Transform parent)
         {
-            GameObject effect = (GameObject)Instantiate(prefab, parent);
+            GameObject effect = Instantiate(prefab, parent);
             return effect.GetComponent<ParticleSystemController>();
         }
 

@@ -45,11 +45,11 @@ namespace RaldeRa.ArmelloUnity
 
 		public void SetPauseEnabled(bool pauseEnabled)
 		{
-			bool objWasPaused = Paused;
+			bool wasPaused = Paused;
 			// Every true call needs a matching false call. The pause message and Time.paused
 			// change only when the count crosses between zero and one.
 			_pauseEnabledRefCount += pauseEnabled ? 1 : -1;
-			if (Paused != objWasPaused)
+			if (Paused != wasPaused)
 			{
 				Message.Pause.Send(Paused, LogTag.UI);
 				Time.paused = Paused;

@@ -27,7 +27,7 @@ namespace RaldeRa.ArmelloUnity
 		private EventDelegate _onClickPeekPerilDelegate;
 		private UIControllerIcon _peekPerilControllerIcon;
 		private UIControllerIcon _currentPerilVisionControllerIcon;
-		private List<DiceSymbol> _presetQuickRolleResultSymbols;
+		private List<DiceSymbol> _presetQuickRollResultSymbols;
 		private Dictionary<Pos, GameObject> _perilVisionIconDictionary = new Dictionary<Pos, GameObject>();
 
 		public float QuickPerilResolveStartDelay = 1.0f;
@@ -95,7 +95,7 @@ namespace RaldeRa.ArmelloUnity
 	            {
 		            TileController tileController = MapController.Instance.GetTileController(pos);
 		            Vector3 tilePos = tileController.GetPerilFlagTransform().position;
-	                perilVisionIcon = Instantiate(PerilVisionPrefab) as GameObject;
+	                perilVisionIcon = Instantiate(PerilVisionPrefab);
 	                perilVisionIcon.transform.position += tilePos;
 	                perilVisionIcon.transform.localScale = PerilVisionPrefab.transform.localScale;
 	
@@ -174,7 +174,7 @@ namespace RaldeRa.ArmelloUnity
                 if (!perilChallenge.LocalPlayerInPeril && perilChallenge.Player.Creature.IsVisibleToLocalPlayer())
                 {
 					Vector3 tilePos = MapController.Instance.GetWorldPos(perilChallenge.Tile.MapPos);
-                    _peekPerilGameObject = Instantiate(PeekPerilPrefab) as GameObject;
+                    _peekPerilGameObject = Instantiate(PeekPerilPrefab);
                     _peekPerilGameObject.transform.position += tilePos;
                     _peekPerilGameObject.transform.localScale = PeekPerilPrefab.transform.localScale;
                     _peekPerilControllerIcon = _peekPerilGameObject.GetComponentInChildren<UIControllerIcon>();
@@ -186,8 +186,8 @@ namespace RaldeRa.ArmelloUnity
 			{
 				// Preset symbols apply to every later quick-resolved challenge; the list is never
 				// cleared here.
-				if (_presetQuickRolleResultSymbols != null)
-					perilChallenge.DiceConfig.RollResolver.PresetInstantRollResults = _presetQuickRolleResultSymbols;
+				if (_presetQuickRollResultSymbols != null)
+					perilChallenge.DiceConfig.RollResolver.PresetInstantRollResults = _presetQuickRollResultSymbols;
 			}
 		}
 
@@ -364,11 +364,11 @@ namespace RaldeRa.ArmelloUnity
 			// own effects.
 			BuildStatusEffectLists(diceConfig.Creature, perilStat, perilsChallenge.Phase, perilsChallenge.Tile, ref perilStatStatusEffects, ref diceAddingStatusEffects, ref diceReducingStatusEffects, ref detrimentalStatusEffects, ref autoMatchStatusEffects);
 
-			SimpleTransaction readyToVizualizeTransaction = SimpleTransaction.Create();
-			IMessage<Message.ReadyToVisualize, SimpleTransaction>.Send(readyToVizualizeTransaction, LogTag.Gameplay);
+			SimpleTransaction readyToVisualizeTransaction = SimpleTransaction.Create();
+			IMessage<Message.ReadyToVisualize, SimpleTransaction>.Send(readyToVisualizeTransaction, LogTag.Gameplay);
 			// An unaccepted transaction means no listener took it, so the loop falls through at
 			// once; an accepted one holds the build until its listener completes it.
-			while (readyToVizualizeTransaction.Accepted && !readyToVizualizeTransaction.Completed)
+			while (readyToVisualizeTransaction.Accepted && !readyToVisualizeTransaction.Completed)
 				yield return null;
             
 			yield return StartCoroutine(BuildStatDice(diceConfig, perilStat, perilStatStatusEffects));
@@ -512,7 +512,7 @@ namespace RaldeRa.ArmelloUnity
 
 		public void PresetQuickRollResultSymbols(DiceSymbol[] presetSymbols)
 		{
-			_presetQuickRolleResultSymbols = new List<DiceSymbol>(presetSymbols);
+			_presetQuickRollResultSymbols = new List<DiceSymbol>(presetSymbols);
 		}
 	}
 }

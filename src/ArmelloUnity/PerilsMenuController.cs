@@ -90,7 +90,7 @@ namespace RaldeRa.ArmelloUnity
 			if(peril.LocalPlayerInPeril)
 			{
 				UILocalPlayerHandController.CardLayer = CardLayer.All;
-				NGUITools.SetLayer(UiLocalPlayerCreatureStats.gameObject, (int)Layer.GameUI);
+				NGUITools.SetLayer(UiLocalPlayerCreatureStats.gameObject, Layer.GameUI);
 			}
 			PerilSymbolPanel.CreateSymbolsForData(data);
 			int statValue = peril.Player.Hero.CreatureStats.GetStat(data.CharacterStatsType);
@@ -258,15 +258,14 @@ namespace RaldeRa.ArmelloUnity
 			{
 				if (_cardObject != null)
 				{
-					UIPrologueElement el = _cardObject.GetComponent<UIPrologueElement>();
-					if (el != null)
-						el.Register("PERILCHALLENGE_CARD");
+					UIPrologueElement cardElement = _cardObject.GetComponent<UIPrologueElement>();
+					if (cardElement != null)
+						cardElement.Register("PERILCHALLENGE_CARD");
 				}
 				
-				UICardController ctlr = _cardObject.GetComponent<UICardController>();
-				UIPrologueElement rangel = ctlr.RangeLabel.AddComponent<UIPrologueElement>();
-				if (rangel != null)
-					rangel.Register("PERILCHALLENGE_CARD_PERILRATING");
+				UIPrologueElement rangeLabelElement = _cardObject.RangeLabel.AddComponent<UIPrologueElement>();
+				if (rangeLabelElement != null)
+					rangeLabelElement.Register("PERILCHALLENGE_CARD_PERILRATING");
 			}
 			
 			// Colliders are disabled so the displayed card cannot be clicked or dragged while on

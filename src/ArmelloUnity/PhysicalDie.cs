@@ -98,10 +98,9 @@ namespace RaldeRa.ArmelloUnity
 
         void Awake ()
         {
-            GameObject thisDie = gameObject;
-			if (thisDie.GetComponent<Rigidbody>() == null)
+			if (gameObject.GetComponent<Rigidbody>() == null)
 			{
-			    thisDie.AddComponent<Rigidbody>();
+			    gameObject.AddComponent<Rigidbody>();
 			}
             	
 			_trailRenderer = GetComponent<TrailRenderer>();
@@ -144,7 +143,7 @@ namespace RaldeRa.ArmelloUnity
             
             // The skin model is attached as a child with no offset; the physics components stay on
             // this object.
-            GameObject result = (GameObject)Instantiate(asset.ModelPrefab);
+            GameObject result = Instantiate(asset.ModelPrefab);
             result.transform.parent = transform;
 			result.transform.localPosition = Vector3.zero;
 			result.transform.localRotation = Quaternion.identity;
@@ -317,10 +316,10 @@ namespace RaldeRa.ArmelloUnity
         {
             get
             {
-                float angle = Vector3.Dot(Vector3.up, transform.up);
+                float upDot = Vector3.Dot(Vector3.up, transform.up);
                 // Dot of two unit vectors lies in the range -1 to 1; only the remainder mod 1 is
                 // compared.
-                return angle % 1.0f < AngleThreshold;
+                return upDot % 1.0f < AngleThreshold;
             }
         }
 
@@ -350,8 +349,7 @@ namespace RaldeRa.ArmelloUnity
         {
             set
             {
-                Material mat = DieAsset.GetSourceTrailMaterial(value);
-                _trailRenderer.material = mat;
+                _trailRenderer.material = DieAsset.GetSourceTrailMaterial(value);
 
                 // Force trailrenderer to persist only for the current frame, causing the user not to observe it at all
                 // That way we make it seem like it's always in the correct color, when in reality things can get out
@@ -366,10 +364,10 @@ namespace RaldeRa.ArmelloUnity
         /// </summary>
         private IEnumerator ClearTrail()
         {
-            float tmp = _trailRenderer.time;
+            float savedTrailTime = _trailRenderer.time;
             _trailRenderer.time = -1.0f;
             yield return null;
-            _trailRenderer.time = tmp;
+            _trailRenderer.time = savedTrailTime;
         }
 
         public BoxFace Face(DiceSymbol symbol)

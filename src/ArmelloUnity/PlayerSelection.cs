@@ -203,7 +203,7 @@ namespace RaldeRa.ArmelloUnity
 
 		public void FillInDefaultAIPlayers()
 		{
-			int numPlayersToAdd = 4 - Game.Instance.Players.Count;
+			int numPlayersToAdd = Game.MaxPlayers - Game.Instance.Players.Count;
 
 			for (int index = 0; index < numPlayersToAdd; ++index) {
 				PlayerId nextPlayerId = MonoBehaviourSingleton<MetaGame>.Instance.PlayerSelection.GetNextAvailablePlayerId();

@@ -333,7 +333,7 @@ namespace RaldeRa.ArmelloUnity
 					continue;
 				}
 
-				// Check the player TurnState to find out if all players are created and ready to launch
+				// Check the player PlayerGameState to find out if all players are created and ready to launch
 				if ( player.PlayerGameState != PlayerGameState.PreGameReady )
 				{
 					isReady = false;

@@ -90,10 +90,10 @@ namespace RaldeRa.ArmelloUnity
             MonoBehaviourSingleton<UINavigationPanel>.Instance.AddControllerIcon(StringTable.Strings.UI_SELECT, "Select");
             MonoBehaviourSingleton<UINavigationPanel>.Instance.AddNavigationItem(StringTable.Strings.UI_BACK, "Back", null, this.OnBack, UINavigationItemAlignment.Left, InputControlScheme.All);
 
-            foreach (UIPrologueButton go in this.PrologueActButtons)
+            foreach (UIPrologueButton actButton in this.PrologueActButtons)
             {
-                UIEventListener.Get(go.gameObject).onPress += this.OnSelect;
-                UIEventListener.Get(go.gameObject).onHover += OnActButtonHover;
+                UIEventListener.Get(actButton.gameObject).onPress += this.OnSelect;
+                UIEventListener.Get(actButton.gameObject).onHover += OnActButtonHover;
             }
 
             _flyOutPos = MonoBehaviourSingleton<FrontendManager>.Instance.FlyBotPos;
@@ -165,7 +165,7 @@ namespace RaldeRa.ArmelloUnity
                     act = prologueAct;
                 }
             }
-            var actPlayed = act == PrologueAct.Act4 ? PrologueAct.Act1 : act;
+            var nextAct = act == PrologueAct.Act4 ? PrologueAct.Act1 : act;
 
             float fadeInDelay = this.HeroFadeInDelay;
             foreach (UIPrologueButton button in this.PrologueActButtons)
@@ -174,7 +174,7 @@ namespace RaldeRa.ArmelloUnity
                 bool unlockButton = prologueAsset.IsUnlocked();
                 if (unlockButton)
                 {
-                    button.EnableAndFadeInHero(fadeInDelay, prologueAsset.Config.PrologueAct == actPlayed);
+                    button.EnableAndFadeInHero(fadeInDelay, prologueAsset.Config.PrologueAct == nextAct);
                     // Heroes fade in one after another: with a 1.0 delay, the first unlocked
                     // button fades at 1s, the second at 2s, and so on.
                     fadeInDelay += this.HeroFadeInDelay;

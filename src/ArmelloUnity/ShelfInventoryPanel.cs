@@ -74,7 +74,7 @@ namespace RaldeRa.ArmelloUnity
 			
 			// Exactly three slots are read; slots are matched by Index rather than array position,
 			// and a slot with no matching UICardSlot is skipped.
-			for (int slot = 0; slot < 3; ++slot)
+			for (int slot = 0; slot < Creature.EquipSlotCount; ++slot)
 			{
 				Card card = creature.EquippedItemSlots[slot];
 			
@@ -99,7 +99,7 @@ namespace RaldeRa.ArmelloUnity
 				}
 			}
 			
-			for (int slot = 0; slot < 3; ++slot)
+			for (int slot = 0; slot < Creature.EquipSlotCount; ++slot)
 			{
 				Card card = creature.EquippedFollowerSlots[slot];
 			

@@ -115,7 +115,7 @@ namespace RaldeRa.ArmelloUnity
 
         private void CreateSpiritStoneObject()
         {
-            _spiritStoneObject = (GameObject)Instantiate(SpiritStonePrefab);
+            _spiritStoneObject = Instantiate(SpiritStonePrefab);
             _spiritStoneObject.transform.parent = transform;
             _spiritStoneObject.transform.localPosition = Vector3.zero;
         }

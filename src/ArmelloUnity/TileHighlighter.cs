@@ -317,13 +317,13 @@ namespace RaldeRa.ArmelloUnity
 			_perimeterPointIndices.Clear();
 
 			// start at an arbitrary edge and progress around the perimeter until they've all been enumerated
-			int rememberEdgeVertex = perimeterEdges[perimeterEdges.Count - 1];
+			int startEdgeIndex = perimeterEdges[perimeterEdges.Count - 1];
 			perimeterEdges.RemoveAt(perimeterEdges.Count - 1);
 
-			Edge rememberEdge = _edges[rememberEdgeVertex];
-			AddPerimeterPoint(rememberEdge.StartVertex);
-			AddPerimeterPoint(rememberEdge.EndVertex);
-			int perimeterVertex = rememberEdge.EndVertex;
+			Edge startEdge = _edges[startEdgeIndex];
+			AddPerimeterPoint(startEdge.StartVertex);
+			AddPerimeterPoint(startEdge.EndVertex);
+			int perimeterVertex = startEdge.EndVertex;
 
 			// Walks the border by finding the unused edge that touches the current end vertex and
 			// stepping to its other end. Each step scans the remaining edges, so the cost grows
@@ -359,8 +359,8 @@ namespace RaldeRa.ArmelloUnity
 				_perimeterPoints.Clear();
 
 				// mesh needs to have some Values for the bounds
-				foreach (int perimiterPointIndex in _perimeterPointIndices) {
-					var worldPos = _edgeVertices[perimiterPointIndex];
+				foreach (int perimeterPointIndex in _perimeterPointIndices) {
+					var worldPos = _edgeVertices[perimeterPointIndex];
 					// Game Board is X-Z, but DreamPaint only responds to X-Y
 					_perimeterPoints.Add(new Vector3(worldPos.x, worldPos.z, 0));
 				}
@@ -406,8 +406,8 @@ namespace RaldeRa.ArmelloUnity
 		{
 			if (_perimeterLine != null) {
 				MeshFilter meshFilter = _perimeterLine.Get_MeshFilter_Game();
-				MeshRenderer _meshRenderer = meshFilter.GetComponent<MeshRenderer>();
-				_meshRenderer.enabled = false;
+				MeshRenderer meshRenderer = meshFilter.GetComponent<MeshRenderer>();
+				meshRenderer.enabled = false;
 			}
 		}
 

@@ -81,9 +81,8 @@ namespace RaldeRa.ArmelloUnity
 
 			if (TimersEnabled) {
 				Log.Trace(LogTag.Timer, "Starting new turn timer as authority.");
-				const float turnDuration = TURN_DURATION;
-				StartTurnTimer(turnDuration, MainTimerPanel);
-				NetworkGameEvent<NetworkGameEvents.StartTurnTimer, float>.SendAsAuthority(turnDuration);
+				StartTurnTimer(TURN_DURATION, MainTimerPanel);
+				NetworkGameEvent<NetworkGameEvents.StartTurnTimer, float>.SendAsAuthority(TURN_DURATION);
 			}
 		}
 
@@ -155,9 +154,8 @@ namespace RaldeRa.ArmelloUnity
 				};
 			}
 
-			const float showTimerAt = TURN_TIMER_SHOWS_AT;
 			_turnTimeRemaining = timeRemaining;
-			_showTimerAtTimeRemaining = showTimerAt;
+			_showTimerAtTimeRemaining = TURN_TIMER_SHOWS_AT;
 			_turnTimerTimeUpAction = onAuthorityTimeUpAction;
 			_currentTurnTimerPanel = timerPanel;
 			_timerCoroutine = StartCoroutine(TurnTimerCoroutine());

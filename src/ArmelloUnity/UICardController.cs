@@ -40,7 +40,7 @@ namespace RaldeRa.ArmelloUnity
         public static UICardController Create(Card card, Creature creature, bool showFront)
         {
             UICardController prefab = Resources.Load<UICardController>(PrefabPath);
-            UICardController cardController = (UICardController)Instantiate(prefab);
+            UICardController cardController = Instantiate(prefab);
             cardController.Init(card, creature, showFront);
             return cardController;
         }

@@ -376,7 +376,7 @@ namespace RaldeRa.ArmelloUnity
                 case ChatMessage.GoFor:
                 case ChatMessage.LookOutFor:
                     // PlayerID 0 marks a player slot with no assigned player.
-                    if (chatItem.PlayerID != 0 && _chatCooldownCoroutine == null)
+                    if (chatItem.PlayerID != PlayerId.Invalid && _chatCooldownCoroutine == null)
                     {
                         SendMessageToAll(chatItem.ChatMessage, chatItem.PlayerID);
                         Close();

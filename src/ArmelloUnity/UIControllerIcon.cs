@@ -308,9 +308,9 @@ namespace RaldeRa.ArmelloUnity
 					bool found = false;
 					foreach (var pair in _inputDeviceBindingSources)
 					{
-						foreach (var deviceBindinginSource in pair.Key)
+						foreach (var deviceBindingSource in pair.Key)
 						{
-							if (_inputAction.HasBinding(deviceBindinginSource))
+							if (_inputAction.HasBinding(deviceBindingSource))
 							{
 								RefreshSpriteWithKey(pair.Value, spriteNames);
 								found = true;

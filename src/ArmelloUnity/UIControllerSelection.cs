@@ -298,7 +298,8 @@ namespace RaldeRa.ArmelloUnity
 			}
 			else if (index <= _currItemIndex)
 			{
-				// Also shifts _startItemIndex when the start item lies after the insertion point.
+				// Shifts both indices whenever the item is inserted at or before the current item,
+				// whether or not the start item lies after the insertion point.
 				++_startItemIndex;
 				++_currItemIndex;
 			}

@@ -178,7 +178,7 @@ namespace RaldeRa.ArmelloUnity
             _controllerIcon.enabled = InputController.Instance.IsController && InputController.Instance.SelectedGameObject == this.gameObject;
         }
 
-        public void StartSlideIn(Action<UIDeck> a, float yPosition)
+        public void StartSlideIn(Action<UIDeck> onComplete, float yPosition)
         {
             // Repeat calls during Appear are ignored so the chain does not restart. A call while
             // Float or Disappear is running is not blocked.
@@ -188,7 +188,7 @@ namespace RaldeRa.ArmelloUnity
             }
 
             _deckState = DeckState.Appear;
-            _slideInCallback = a;
+            _slideInCallback = onComplete;
 
             GoTweenChain tweenChain = new GoTweenChain();
 
@@ -208,7 +208,7 @@ namespace RaldeRa.ArmelloUnity
             tweenChain.setOnCompleteHandler((t) =>
             {
                 _slideInCallback = null;
-                a(this);
+                onComplete(this);
                 // StartFloat clears _tween, so the finished chain is destroyed here as well.
                 StartFloat();
             });
@@ -234,13 +234,13 @@ namespace RaldeRa.ArmelloUnity
                                                   .setDelay(0.25f));
         }
 
-        public void StartSlideOut(Action<UIDeck> a, float yPosition)
+        public void StartSlideOut(Action<UIDeck> onComplete, float yPosition)
         {
             // If the deck is not showing or is already leaving, the callback runs at once so the
             // caller never waits on an animation that will not happen.
             if(_deckState != DeckState.Float && _deckState != DeckState.Appear)
             {
-                a(this);
+                onComplete(this);
                 return;
             }
 
@@ -275,7 +275,7 @@ namespace RaldeRa.ArmelloUnity
 
             tweenChain.setOnCompleteHandler((t) =>
             {
-                a(this);
+                onComplete(this);
                 // State goes back to None only once the chain completes, so StartSlideOut cannot
                 // run twice in a row meanwhile.
                 _deckState = DeckState.None;

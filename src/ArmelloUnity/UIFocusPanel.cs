@@ -40,14 +40,14 @@ namespace RaldeRa.ArmelloUnity
 		public override void InitSingletonInstance() {
 			_highlightedPanels = new Dictionary< UIPanel, int >();
 			_highlightedObjects = new List<GameObject>();
-			_fullDarkening = MonoBehaviour.Instantiate<GameObject>( FullDarkeningPrefab ) as GameObject;
+			_fullDarkening = MonoBehaviour.Instantiate<GameObject>( FullDarkeningPrefab );
 			// Both darkening layers are parented to the main UI camera so they cover the screen
 			// whichever panel is active.
 			_fullDarkening.transform.parent = CameraManager.Instance.MainUICamera.transform;
 			_fullDarkening.transform.localScale = FullDarkeningPrefab.transform.localScale;
 			_fullDarkening.transform.localPosition = FullDarkeningPrefab.transform.localPosition;
 			
-			_cutoutDarkening = MonoBehaviour.Instantiate<GameObject>( CutoutDarkeningPrefab ) as GameObject;
+			_cutoutDarkening = MonoBehaviour.Instantiate<GameObject>( CutoutDarkeningPrefab );
 			_cutoutDarkening.transform.parent = CameraManager.Instance.MainUICamera.transform;
 			_cutoutDarkening.transform.localScale = CutoutDarkeningPrefab.transform.localScale;
 			_cutoutDarkening.transform.localPosition = CutoutDarkeningPrefab.transform.localPosition;
@@ -86,9 +86,9 @@ namespace RaldeRa.ArmelloUnity
 				
 				UIPanel panel = kvp.Key;
 				if (panel != null) {
-					int oldDepth = panel.depth;
-					int newDepth = kvp.Value;
-					NGUITools.AdjustDepth( panel.gameObject, ( newDepth - oldDepth ) );
+					int currentDepth = panel.depth;
+					int storedDepth = kvp.Value;
+					NGUITools.AdjustDepth( panel.gameObject, ( storedDepth - currentDepth ) );
 				}
 			}
 			_highlightedPanels.Clear();
@@ -117,8 +117,8 @@ namespace RaldeRa.ArmelloUnity
 		}
 
 		public void UnhighlightObjects( List<UIPrologueElement> prologueElements ) {
-			foreach ( UIPrologueElement ppe in prologueElements ) {
-				GameObject go = ppe.gameObject;
+			foreach ( UIPrologueElement prologueElement in prologueElements ) {
+				GameObject go = prologueElement.gameObject;
 				if ( _highlightedObjects.Contains( go ) ) {
 					UIPanel panelToDestroy = go.GetComponent< UIPanel >();
 					// Destroyed immediately rather than at frame end so the parent refresh below
@@ -131,13 +131,13 @@ namespace RaldeRa.ArmelloUnity
 					}
 					_highlightedObjects.Remove( go );
 				} else {
-					int oldDepth;
+					int storedDepth;
 					UIPanel panel = go.GetComponent< UIPanel >();
 					// Restores the depth by the difference between stored and current depth, so
 					// any other depth shifts made meanwhile are kept.
-					if ( panel != null && _highlightedPanels.TryGetValue( panel, out oldDepth ) ) {
-						int newDepth = panel.depth;
-						NGUITools.AdjustDepth( panel.gameObject, ( oldDepth - newDepth ) );
+					if ( panel != null && _highlightedPanels.TryGetValue( panel, out storedDepth ) ) {
+						int currentDepth = panel.depth;
+						NGUITools.AdjustDepth( panel.gameObject, ( storedDepth - currentDepth ) );
 						_highlightedPanels.Remove( panel );
 					}
 				}
@@ -237,8 +237,8 @@ namespace RaldeRa.ArmelloUnity
 			}
 			
 			for ( int i = 0; i < prologueElements.Count; i++ ) {
-				UIPrologueElement pe = prologueElements[i];
-				HighlightObject( pe.gameObject );
+				UIPrologueElement prologueElement = prologueElements[i];
+				HighlightObject( prologueElement.gameObject );
 			}
 		}
 

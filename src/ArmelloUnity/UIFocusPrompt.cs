@@ -90,11 +90,11 @@ namespace RaldeRa.ArmelloUnity {
 				Label.alignment = NGUIText.Alignment.Left;
 
 				// Figure our what corner of the element we want to render the prompt label to.
-				Vector3 _viewportPos = _uiCamera.WorldToViewportPoint( _prologueElement.PointToWidget.worldCenter );
+				Vector3 viewportPos = _uiCamera.WorldToViewportPoint( _prologueElement.PointToWidget.worldCenter );
 				_prologueElementStartPos = _prologueElement.PointToWidget.worldCenter;
 				// Rounding the viewport position picks the nearest screen corner, so the label
 				// sits toward the screen centre; x is clamped to 0..1 and y is not.
-				UIWidget.Pivot attachPoint = NGUIMath.GetPivot( new Vector2( Mathf.Clamp01( Mathf.Round( _viewportPos.x ) ), ( Mathf.Round( _viewportPos.y ) ) ) );
+				UIWidget.Pivot attachPoint = NGUIMath.GetPivot( new Vector2( Mathf.Clamp01( Mathf.Round( viewportPos.x ) ), ( Mathf.Round( viewportPos.y ) ) ) );
 
 				_activeArrow = null;
 				Vector3 arrowOffset = new Vector3();
@@ -126,9 +126,9 @@ namespace RaldeRa.ArmelloUnity {
 						break;
 				}
 
-				Vector2 textOffestPosition = NGUIMath.GetPivotOffset( attachPoint );
+				Vector2 textOffsetPosition = NGUIMath.GetPivotOffset( attachPoint );
 				// Moves the label so its corner opposite the pivot touches the arrow point.
-				Vector3 labelPosition = -Vector3.Scale( Label.localSize, textOffestPosition );
+				Vector3 labelPosition = -Vector3.Scale( Label.localSize, textOffsetPosition );
 
 				if (_activeArrow != null) {
 					_activeArrow.gameObject.SetActive(true);

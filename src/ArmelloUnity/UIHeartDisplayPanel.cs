@@ -34,7 +34,7 @@ namespace RaldeRa.ArmelloUnity {
 			_heartList.Add(firstHeart);
 			
 			for(int i = 1; i < heartCount; ++i) {
-				GameObject heart = Instantiate(firstHeart) as GameObject;
+				GameObject heart = Instantiate(firstHeart);
 				heart.transform.parent = firstHeart.transform.parent;
 				heart.transform.localPosition = firstHeart.transform.localPosition;
 				heart.transform.localScale = firstHeart.transform.localScale;

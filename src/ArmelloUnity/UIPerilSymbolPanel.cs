@@ -38,7 +38,7 @@ namespace RaldeRa.ArmelloUnity
 			Vector3 offset = Vector3.zero;
 			for (int i = 0; i < peril.PerilSymbols.Count; i++)
 			{
-				GameObject go = Instantiate(ItemPrefab) as GameObject;
+				GameObject go = Instantiate(ItemPrefab);
 				if (go != null)
 				{
 					go.transform.parent = transform;
