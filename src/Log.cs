@@ -8,7 +8,6 @@ using Application = UnityEngine.Application;
 /// <summary>
 /// Define a custom Tag Enum that allows the log to be sorted by Tag
 /// Eg:-
-///     using Log;
 ///     Log.Warn(LogTag.Unity, "Here be the warning text");
 ///     Log.Error(LogTag.Unity, "Here be the error text");
 /// </summary>
@@ -27,10 +26,9 @@ public enum LogTag
 /// Logging can be either untagged (in which case their logging can be enabled/disabled in file at the end of the script)
 /// or LogTag'd in which case can bo enabled/disabled on a per-script basis in-editor or in file
 /// 
-/// To enable logging simply call a function with the same name as the traditional Unity Debug class
-/// eg; Debug.Trace(), Debug.Warn(), Debug.Error()
+/// To log, call Log.Trace(), Log.Warn() or Log.Error() in place of Unity's Debug.Log(), Debug.LogWarning(), Debug.LogError()
 /// 
-/// To disable log functions, disable the 'IsDebugBuild' property
+/// Console output is written only when UnityEngine.Debug.isDebugBuild is true; file output does not depend on it
 /// </summary>
 public class Log : MonoBehaviourSingleton<Log>
 {

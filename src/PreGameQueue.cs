@@ -65,7 +65,7 @@ public class PreGameQueue
     public void AddPlayer(QueuedPlayer player)
     {
         // Player counts  
-        Log.Assert(Players.Count < 4, "local:{0}, remote:{1} AI:{2} type:{3}",
+        Log.Assert(Players.Count < Game.MaxPlayers, "local:{0}, remote:{1} AI:{2} type:{3}",
             LocalPlayer != null ? 1 : 0,
             RemotePlayers.Count, 
             AIPlayers.Count,
@@ -163,8 +163,9 @@ public class PreGameQueue
 
     public void ClearAIPlayers()
     {
-        // Only AI players are removed. Humans and the seat cache order among them stay as they
-        // were.
+        // Only AI players are removed; HumanPlayers is left as it is. Each removal clears the seat
+        // cache, so the next SortedPlayers call rebuilds it and humans fill the freed seats in
+        // Photon id order.
         while (AIPlayers.Count > 0)
         {
             QueuedAIPlayer player = AIPlayers[0];

@@ -67,7 +67,7 @@ namespace RaldeRa.Common
 
                 if (callback != null)
                 {
-                    //Let's see if we have a callback that has been removed already - Don't catch them, it's a fatal error and we thus need to fix the callback setup!
+                    //Check that the callback is static or that its target still exists and is not destroyed (a destroyed Unity object equals null) - Don't catch them, it's a fatal error and we thus need to fix the callback setup!
 					Log.Assert(callback.Method.IsStatic || (callback.Target != null && !callback.Target.Equals (null)), "Trying to send message to destroyed target of type: {0}", typeof(TMessage));
 
                     callback();
@@ -164,7 +164,7 @@ namespace RaldeRa.Common
 
                 if (callback != null)
                 {
-                    //Let's see if we have a callback that has been removed already - Don't catch them, it's a fatal error and we thus need to fix the callback setup!
+                    //Check that the callback is static or that its target still exists and is not destroyed (a destroyed Unity object equals null) - Don't catch them, it's a fatal error and we thus need to fix the callback setup!
 					Log.Assert(callback.Method.IsStatic || (callback.Target != null && !callback.Target.Equals (null)), "Trying to send message to destroyed target of type: {0}", typeof(TMessage));
 
                     callback(param0);
@@ -261,7 +261,7 @@ namespace RaldeRa.Common
 
                 if (callback != null)
                 {
-                    //Let's see if we have a callback that has been removed already - Don't catch them, it's a fatal error and we thus need to fix the callback setup!
+                    //Check that the callback is static or that its target still exists and is not destroyed (a destroyed Unity object equals null) - Don't catch them, it's a fatal error and we thus need to fix the callback setup!
 					Log.Assert(callback.Method.IsStatic || (callback.Target != null && !callback.Target.Equals (null)), "Trying to send message to destroyed target of type: {0}", typeof(TMessage));
 
                     callback(param0, param1);
@@ -358,7 +358,7 @@ namespace RaldeRa.Common
 
                 if (callback != null)
                 {
-                    //Let's see if we have a callback that has been removed already - Don't catch them, it's a fatal error and we thus need to fix the callback setup!
+                    //Check that the callback is static or that its target still exists and is not destroyed (a destroyed Unity object equals null) - Don't catch them, it's a fatal error and we thus need to fix the callback setup!
 					Log.Assert(callback.Method.IsStatic || (callback.Target != null && !callback.Target.Equals (null)), "Trying to send message to destroyed target of type: {0}", typeof(TMessage));
 
                     callback(param0, param1, param2);
@@ -455,7 +455,7 @@ namespace RaldeRa.Common
 
                 if (callback != null)
                 {
-                    //Let's see if we have a callback that has been removed already - Don't catch them, it's a fatal error and we thus need to fix the callback setup!
+                    //Check that the callback is static or that its target still exists and is not destroyed (a destroyed Unity object equals null) - Don't catch them, it's a fatal error and we thus need to fix the callback setup!
 					Log.Assert(callback.Method.IsStatic || (callback.Target != null && !callback.Target.Equals (null)), "Trying to send message to destroyed target of type: {0}", typeof(TMessage));
 
                     callback(param0, param1, param2, param3);
@@ -553,7 +553,7 @@ namespace RaldeRa.Common
 
                 if (callback != null)
                 {
-                    //Let's see if we have a callback that has been removed already - Don't catch them, it's a fatal error and we thus need to fix the callback setup!
+                    //Check that the callback is static or that its target still exists and is not destroyed (a destroyed Unity object equals null) - Don't catch them, it's a fatal error and we thus need to fix the callback setup!
 					Log.Assert(callback.Method.IsStatic || (callback.Target != null && !callback.Target.Equals (null)), "Trying to send message to destroyed target of type: {0}", typeof(TMessage));
 
                     callback(param0, param1, param2, param3, param4);

@@ -123,13 +123,13 @@ namespace RaldeRa.UnityCommon
       if (SteamManager.Initialized)
       {
         string personaName = SteamFriends.GetPersonaName();
-        string friendsPath = Path.Combine(savePath, "SteamPersonaName.txt");
+        string personaNamePath = Path.Combine(savePath, "SteamPersonaName.txt");
         // The persona name of the current account is rewritten on every start.
-        if (File.Exists(friendsPath))
+        if (File.Exists(personaNamePath))
         {
-          File.Delete(friendsPath);
+          File.Delete(personaNamePath);
         }
-        File.WriteAllText(friendsPath, personaName);
+        File.WriteAllText(personaNamePath, personaName);
       }
     }
 
@@ -226,7 +226,7 @@ namespace RaldeRa.UnityCommon
         return false;
       }
 
-      // NOTE: Reader/Writer should always hash the key when reading, but DOES NOT when writing (to save on perf, but reader does writer hash operations when in editor) 
+      // Encrypted categories store hashed keys, so the key is hashed before every read and write.
       if (settings.encrypt)
       {
         key = HashKey(key);
@@ -280,7 +280,7 @@ namespace RaldeRa.UnityCommon
       }
       var settings = GetSettings(category);
       
-      // NOTE: Reader/Writer should always hash the key when reading, but DOES NOT when writing (to save on perf, but reader does writer hash operations when in editor) 
+      // Encrypted categories store hashed keys, so the key is hashed before every read and write.
       if(settings.encrypt)
       {
         key = HashKey(key);
@@ -481,7 +481,7 @@ namespace RaldeRa.UnityCommon
       var settings = GetSettings(category);
       if (ES2File.Exists(settings))
       {
-        // NOTE: Reader/Writer should always hash the key when reading, but DOES NOT when writing (to save on perf, but reader does writer hash operations when in editor) 
+        // Encrypted categories store hashed keys, so the key is hashed before every read and write.
         if(settings.encrypt)
         {
           key = HashKey(key);
@@ -525,7 +525,7 @@ namespace RaldeRa.UnityCommon
       var settings = GetSettings(category);
       if (ES2File.Exists(settings))
       {
-        // NOTE: Reader/Writer should always hash the key when reading, but DOES NOT when writing (to save on perf, but reader does writer hash operations when in editor) 
+        // Encrypted categories store hashed keys, so the key is hashed before every read and write.
         if(settings.encrypt)
         {
           key = HashKey(key);
@@ -565,7 +565,7 @@ namespace RaldeRa.UnityCommon
     /// </summary>
     private void SetValueOnSettings<T>(ES2Settings settings, string key, T value)
     {
-      // NOTE: Reader/Writer should always hash the key when reading, but DOES NOT when writing (to save on perf, but reader does writer hash operations when in editor) 
+      // Encrypted categories store hashed keys, so the key is hashed before every read and write.
       if (settings.encrypt)
       {
         key = HashKey(key);
@@ -602,7 +602,7 @@ namespace RaldeRa.UnityCommon
     public override void SaveGameProgress(SaveGameCategory category, string key, byte[] gameData)
     {
       var settings = GetSettings(category);
-      // NOTE: Reader/Writer should always hash the key when reading, but DOES NOT when writing (to save on perf, but reader does writer hash operations when in editor)
+      // Encrypted categories store hashed keys, so the key is hashed before every read and write.
       if (settings.encrypt)
       {
         key = HashKey(key);
@@ -621,7 +621,7 @@ namespace RaldeRa.UnityCommon
 
       if (ES2File.Exists(settings))
       {
-        // NOTE: Reader/Writer should always hash the key when reading, but DOES NOT when writing (to save on perf, but reader does writer hash operations when in editor) 
+        // Encrypted categories store hashed keys, so the key is hashed before every read and write.
         if(settings.encrypt)
         {
           key = HashKey(key);
@@ -665,7 +665,7 @@ namespace RaldeRa.UnityCommon
       }
 
       // Cinematic Opening (Bool)
-      MergeSetting(settings, settingsToMerge, "OPENING_CINEMATIC_SKIPPABLE", (val1, val2) => (val1 || val2) ? true : false, false);
+      MergeSetting(settings, settingsToMerge, "OPENING_CINEMATIC_SKIPPABLE", (val1, val2) => val1 || val2, false);
 
       // Cards (Int)
       var cards = MonoBehaviourSingleton<GameDatabaseManager>.Instance.GetAssets<CardAsset>();

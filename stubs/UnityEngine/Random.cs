@@ -1,5 +1,6 @@
-// Stands in for Unity's engine API: UnityEngine.Random (a real seeded generator; max is exclusive for ints and
-// inclusive for floats, as in Unity).
+// Stands in for Unity's engine API: UnityEngine.Random (a real seeded generator). Range excludes max for ints, as in
+// Unity; for floats it returns min + [0, 1) * (max - min), so max is excluded there too (barring float rounding),
+// whereas Unity includes it.
 namespace UnityEngine
 {
     public static class Random
