@@ -171,7 +171,7 @@ namespace Game.Tests
             StandIn.Frames(5);
             Assert.False(Matchmaking.IsPublic);
 
-            StandIn.Frames(60 * 60);
+            StandIn.Frames(Matchmaking.TimePenaltyForQuittingGame * 60);
             Assert.False(Matchmaking.IsJerkPenalty);
             HostBoot.Click("FindGameButton");
             StandIn.Frames(5);
@@ -184,7 +184,7 @@ namespace Game.Tests
             foreach (var other in FillPublicRoom())
                 SetReady(other, true);
 
-            StandIn.Frames(31 * 60);
+            StandIn.Frames((Matchmaking.TimeInPublicQueueBeforeKickingPlayer + 1) * 60);
 
             Assert.False(Matchmaking.IsPublic);
             Assert.True(Matchmaking.IsJerkPenalty);
@@ -223,7 +223,7 @@ namespace Game.Tests
             Assert.True(Matchmaking.IsCountdownState);
             Assert.Equal(Matchmaking.TimeInPrivateCountdown, Matchmaking.CountdownRemaining);
 
-            StandIn.Frames(6 * 60 + 5);
+            StandIn.Frames((Matchmaking.TimeInPrivateCountdown + 1) * 60 + 5);
 
             Assert.True(Matchmaking.IsMatchBegunState);
             Assert.Equal("ChooseHeroState", HostBoot.Screen);
@@ -261,7 +261,7 @@ namespace Game.Tests
         {
             OpenQueue();
             FillPrivateParty();
-            StandIn.Frames(6 * 60);
+            StandIn.Frames((Matchmaking.TimeInPrivateCountdown + 1) * 60);
 
             StandIn.Frames(PlayerSetup.TimeInSelectionCountdown * 60 + 60);
 

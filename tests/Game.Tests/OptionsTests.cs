@@ -12,7 +12,7 @@ namespace Game.Tests
         {
             var screen = FrontendManager.Instance.StateMachine.ChangeState<T>();
             StandIn.Frame();
-            return (T)screen;
+            return screen;
         }
 
         [Fact]

@@ -17,7 +17,7 @@ namespace Game.Tests
 {
     /// <summary>
     /// Plays the host's example files (host/examples) the way the host runs them, and records what the game's own
-    /// messages report on the way: the jobs of a single-player game from the main menu to its end.
+    /// messages report on the way through a single-player game from the main menu to its end.
     /// </summary>
     internal sealed class ScriptedGame
     {
