@@ -19,7 +19,7 @@ namespace Game.Tests
             var game = Match.Play();
             Player player = game.LocalPlayer;
             var deckCards = new[] { CardType.Item, CardType.Spell, CardType.Trickery }.SelectMany(type => game.DeckManager.GetDeck(type).Cards);
-            var (tile, card) = game.TileManager.AllPerilTiles.Where(t => t.Category == TileCategory.World && t.Peril.PerilSymbols.Count > 1 && t.AdjacentTiles.Any(CombatTests.IsOpen))
+            var (tile, card) = game.TileManager.AllPerilTiles.Where(t => t.Category == TileCategory.World && !t.IsOccupied() && t.Peril.PerilSymbols.Count > 1 && t.AdjacentTiles.Any(CombatTests.IsOpen))
                 .SelectMany(t => deckCards.Where(c => t.Peril.PerilSymbols.Contains(c.CurrentSymbol)).Take(1), (t, c) => (t, c)).First();
             player.Hero.SnapPosition(tile.AdjacentTiles.First(CombatTests.IsOpen).MapPos);
             Peril peril = tile.Peril;
@@ -48,6 +48,8 @@ namespace Game.Tests
         public void ABaneKilledInAFightGivesTheHeroWhoKilledItOnePrestige()
         {
             var game = Match.Play();
+            // The dice are drawn from the game's generator: seeded, as the host's seed command seeds it, the fight is the same each run.
+            typeof(RaldeRa.ArmelloEngine.Game).GetProperty("GameplayRandom").SetValue(game, new System.Random(1));
             Hero hero = game.LocalPlayer.Hero;
             Tile tile = game.TileManager.Tiles.First(t => CombatTests.IsOpen(t) && t.AdjacentTiles.Any(CombatTests.IsOpen));
             hero.SnapPosition(tile.AdjacentTiles.First(CombatTests.IsOpen).MapPos);
