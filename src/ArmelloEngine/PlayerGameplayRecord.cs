@@ -682,22 +682,23 @@ namespace RaldeRa.ArmelloEngine
             // Cooperative cards count as diplomatic even when they are spells or trickery.
             if (turnTaker is Player turnTakerPlayer)
             {
-                if (_player.Equals(turnTakerPlayer) && card.IsCooperative)
+                bool playedByThisPlayer = _player.Equals(turnTakerPlayer);
+                if (playedByThisPlayer && card.IsCooperative)
                 {
                     ++NumberOfDiplomaticCardsPlayed;
                 }
-                else if (_player.Equals(turnTakerPlayer) && card.Type == CardType.Spell)
+                else if (playedByThisPlayer && card.Type == CardType.Spell)
                 {
                     ++NumberOfSpellCardsPlayed;
                 }
-                else if (_player.Equals(turnTakerPlayer) && card.Type == CardType.Trickery)
+                else if (playedByThisPlayer && card.Type == CardType.Trickery)
                 {
                     ++NumberOfTrickeryCardsPlayed;
                 }
 
                 if (creature is Hero otherHero)
                 {
-                    if (_player.Equals(turnTakerPlayer) && Game.Instance.TileManager.IsInPalace(creature.MapPos) && card.AssetId == new GameDatabaseAssetId("MAG04"))
+                    if (playedByThisPlayer && Game.Instance.TileManager.IsInPalace(creature.MapPos) && card.AssetId == new GameDatabaseAssetId("MAG04"))
                     {
                         ++NumberOfLightningStrikesPlayedToHeroesInPalace;
                         if (NumberOfLightningStrikesPlayedToHeroesInPalace >= 1)
