@@ -194,19 +194,15 @@ namespace Game.Tests
         [Fact]
         public void AFriendsLobbyWithSteamNotRunningFailsToJoinBackToTheMainMenu()
         {
-            int exceptions = 0;
-            Application.LogCallback onLog = (message, stack, type) => exceptions += type == LogType.Exception ? 1 : 0;
-            // As a start with +connect_lobby: the frontend opens straight into the queue.
-            HostBoot.Start(() =>
+            int exceptions = HostBoot.Exceptions(() =>
             {
-                Application.logMessageReceived += onLog;
-                FrontendManager.ShowMultiplayerQueueStateOnLoad = true;
-            });
-            Assert.Equal("MultiplayerQueueState", HostBoot.Screen);
+                // As a start with +connect_lobby: the frontend opens straight into the queue.
+                HostBoot.Start(() => FrontendManager.ShowMultiplayerQueueStateOnLoad = true);
+                Assert.Equal("MultiplayerQueueState", HostBoot.Screen);
 
-            IMessage<MatchmakingPlatform.Message.FriendRequestJoinRoom, object>.Send(76561198000000001UL);
-            StandIn.Frames(10);
-            Application.logMessageReceived -= onLog;
+                IMessage<MatchmakingPlatform.Message.FriendRequestJoinRoom, object>.Send(76561198000000001UL);
+                StandIn.Frames(10);
+            });
 
             Assert.Equal(0, exceptions);
             Assert.Equal("MainMenuState", HostBoot.Screen);
