@@ -200,6 +200,7 @@ namespace RaldeRa.ArmelloEngine
 
             jsonSerializer.ContractResolver = new SaveGameContractResolver();
             jsonSerializer.TypeNameHandling = TypeNameHandling.Auto;
+            jsonSerializer.SerializationBinder = new SaveGameSerializationBinder();
             jsonSerializer.ConstructorHandling = ConstructorHandling.AllowNonPublicDefaultConstructor;
             jsonSerializer.ObjectCreationHandling = ObjectCreationHandling.Replace;
 

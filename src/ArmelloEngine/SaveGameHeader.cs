@@ -22,6 +22,23 @@ namespace RaldeRa.ArmelloEngine
         }
     }
 
+    /// <summary>
+    /// Binds the type names embedded in save data to the game's own types alone, so a save can't make any
+    /// other type.
+    /// </summary>
+    internal class SaveGameSerializationBinder : DefaultSerializationBinder
+    {
+        public override Type BindToType(string assemblyName, string typeName)
+        {
+            Type type = typeof(Game).Assembly.GetType(typeName);
+            if (type == null)
+            {
+                throw new JsonSerializationException("Save game names a type that isn't the game's own: " + typeName);
+            }
+            return type;
+        }
+    }
+
     [JsonObject(MemberSerialization.OptIn)]
     public class SaveGameHeader
     {
