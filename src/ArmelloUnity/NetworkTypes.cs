@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.Linq;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using ExitGames.Client.Photon;
@@ -25,6 +27,34 @@ namespace RaldeRa.ArmelloUnity {
       PhotonPeer.RegisterType(typeof(PreGameConfig), 77, SerializeCustomObject, DeserializeCustomObject);
     }
 
+    /// <summary>
+    /// Binds only the types these payloads hold: the game's own, and the values and system collections inside
+    /// them. A payload naming any other type is refused before anything is made from it.
+    /// </summary>
+    private class PayloadBinder : SerializationBinder {
+      private static readonly string[] SystemTypes = {
+        "System.Collections.Generic.List`1", "System.Collections.Generic.Dictionary`2", "System.Collections.Generic.KeyValuePair`2",
+        "System.Collections.Generic.ObjectEqualityComparer`1", "System.Collections.Generic.GenericEqualityComparer`1", "System.Collections.Generic.EnumEqualityComparer`1"
+      };
+
+      public override Type BindToType(string assemblyName, string typeName) {
+        Type type = Type.GetType(typeName + ", " + assemblyName);
+        if (type == null || !IsPayloadType(type)) {
+          throw new SerializationException("NetworkTypes: type not allowed in a payload: " + typeName);
+        }
+        return type;
+      }
+
+      private static bool IsPayloadType(Type type) {
+        if (type.IsArray) {
+          return IsPayloadType(type.GetElementType());
+        }
+        Type definition = type.IsGenericType ? type.GetGenericTypeDefinition() : type;
+        return (type.IsPrimitive || type == typeof(string) || definition.Assembly == typeof(NetworkTypes).Assembly || SystemTypes.Contains(definition.FullName))
+          && type.GetGenericArguments().All(IsPayloadType);
+      }
+    }
+
     private static byte[] SerializeCustomObject(object customObject) {
       IFormatter formatter = new BinaryFormatter();
       var stream = new MemoryStream();
@@ -36,6 +66,7 @@ namespace RaldeRa.ArmelloUnity {
 
     private static object DeserializeCustomObject(byte[] serializedCustomObject) {
       IFormatter formatter = new BinaryFormatter();
+      formatter.Binder = new PayloadBinder();
       var stream = new MemoryStream(serializedCustomObject);
       var loadedObject = formatter.Deserialize(stream);
       stream.Close();
@@ -63,6 +94,7 @@ namespace RaldeRa.ArmelloUnity {
       var info = new NetworkDiceLaunchInfo();
 
       IFormatter formatter = new BinaryFormatter();
+      formatter.Binder = new PayloadBinder();
       var stream = new MemoryStream(serializedCustomObject);
       info.DiceInstanceId = (InstanceId)formatter.Deserialize(stream);
       info.ExplodeDie = (bool)formatter.Deserialize(stream);
