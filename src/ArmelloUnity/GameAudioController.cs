@@ -329,18 +329,18 @@ namespace RaldeRa.ArmelloUnity
 			King king = Game.Instance.King;
 
 			CreatureStats kingStats = king.CreatureStats;
-            // The branches are checked in order and the first one that matches wins. With the
-            // default thresholds, health 5 matches the first test (5 >= 2) and picks
-            // DayToNight4Audio.
-            if (kingStats.Health >= KingsBodyThreshold3)
+            // The branches are checked in order and the first one that matches wins: the weaker the
+            // King, the later the track. With the default thresholds, health 5 matches the third
+            // test (5 <= 6) and picks DayToNight2Audio.
+            if (kingStats.Health <= KingsBodyThreshold3)
             {
                 return DayToNight4Audio;
             }
-            if (kingStats.Health >= KingsBodyThreshold2)
+            if (kingStats.Health <= KingsBodyThreshold2)
             {
                 return DayToNight3Audio;
             }
-            if (kingStats.Health >= KingsBodyThreshold1)
+            if (kingStats.Health <= KingsBodyThreshold1)
             {
                 return DayToNight2Audio;
             }
@@ -363,15 +363,15 @@ namespace RaldeRa.ArmelloUnity
 			CreatureStats kingStats = king.CreatureStats;
             // The same threshold order as the day-to-night choice is used, so day and night tracks
             // change at the same health values.
-            if (kingStats.Health >= KingsBodyThreshold3)
+            if (kingStats.Health <= KingsBodyThreshold3)
             {
                 return NightToDay4Audio;
             }
-            if (kingStats.Health >= KingsBodyThreshold2)
+            if (kingStats.Health <= KingsBodyThreshold2)
             {
                 return NightToDay3Audio;
             }
-            if (kingStats.Health >= KingsBodyThreshold1)
+            if (kingStats.Health <= KingsBodyThreshold1)
             {
                 return NightToDay2Audio;
             }

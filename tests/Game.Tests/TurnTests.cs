@@ -1,7 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
 using RaldeRa.ArmelloEngine;
+using RaldeRa.ArmelloUnity;
 using RaldeRa.Common;
+using RaldeRa.UnityCommon;
 using UnityEngine;
 using Xunit;
 
@@ -35,6 +37,38 @@ namespace Game.Tests
             Assert.Equal(day.Skip(2).Concat(day.Take(1)), order);
             Assert.Equal(CircadianPeriod.Night, turns.CircadianPeriod);
             Assert.All(game.Players, p => Assert.Equal(TurnState.Waiting, p.TurnState));
+        }
+
+        /// <summary>
+        /// The music of the coming phase follows the King's health: the weaker he is, the later the track (thresholds
+        /// 6, 4 and 2). At the game's start no hero stands in the palace, whose music would override it.
+        /// </summary>
+        [Fact]
+        public void TheMusicOfTheComingNightAndDayFollowsTheKingsHealth()
+        {
+            var game = Match.Play();
+            TurnManager turns = game.TurnManager;
+            var audio = Object.FindObjectOfType<GameAudioController>();
+            foreach (string phase in new[] { "DayToNight", "NightToDay" })
+                for (int track = 1; track <= 4; track++)
+                    typeof(GameAudioController).GetField(phase + track + "Audio").SetValue(audio, new FMODAudioEvent { Path = phase + track });
+            int[] healthOfTrack = { 8, 5, 3, 1 };
+
+            foreach (string phase in new[] { "DayToNight", "NightToDay" })
+            {
+                if (phase == "NightToDay")
+                {
+                    // As in the first night, when the coming day has its own track.
+                    typeof(TurnManager).GetProperty("PhaseCount").SetValue(turns, 2);
+                    typeof(TurnManager).GetProperty("NextPhase").SetValue(turns, PhaseType.Day);
+                }
+                for (int track = 1; track <= 4; track++)
+                {
+                    game.King.CreatureStats.ChangeStatRelative(CreatureStatsType.Health, healthOfTrack[track - 1] - game.King.CreatureStats.Health);
+                    turns.PrepareToChangePhase();
+                    Assert.Equal(phase + track, audio.GetComponents<FMODAudioSource>().Single(source => source.IsPlaying).Audio.Path);
+                }
+            }
         }
 
         [Fact]
