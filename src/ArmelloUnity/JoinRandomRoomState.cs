@@ -51,7 +51,7 @@ namespace RaldeRa.ArmelloUnity
             if (Matchmaking.IsPublic)
             {
                 // Leaving the platform presence lets a public match drop the platform invite room.
-                Matchmaking.Platform.JoinOrCreateRoom();
+                Matchmaking.Platform.LeaveRoom();
             }
 
             Done();
