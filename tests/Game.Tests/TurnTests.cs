@@ -49,13 +49,12 @@ namespace Game.Tests
             var game = Match.Play();
             TurnManager turns = game.TurnManager;
             var audio = Object.FindObjectOfType<GameAudioController>();
-            foreach (string phase in new[] { "DayToNight", "NightToDay" })
-                for (int track = 1; track <= 4; track++)
-                    typeof(GameAudioController).GetField(phase + track + "Audio").SetValue(audio, new FMODAudioEvent { Path = phase + track });
             int[] healthOfTrack = { 8, 5, 3, 1 };
 
             foreach (string phase in new[] { "DayToNight", "NightToDay" })
             {
+                for (int track = 1; track <= 4; track++)
+                    typeof(GameAudioController).GetField(phase + track + "Audio").SetValue(audio, new FMODAudioEvent { Path = phase + track });
                 if (phase == "NightToDay")
                 {
                     // As in the first night, when the coming day has its own track.
